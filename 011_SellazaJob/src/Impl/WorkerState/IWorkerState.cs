@@ -1,0 +1,14 @@
+using System.Threading.Tasks;
+
+namespace Sellaza.Job.Impl.WorkerState
+{
+    /// <summary>
+    /// Each transition returns the next state instead of changing itself.
+    /// </summary>
+    internal interface IWorkerState
+    {
+        Task<IWorkerState> Start(IJob job);
+        
+        Task<IWorkerState> Stop();
+    }
+}

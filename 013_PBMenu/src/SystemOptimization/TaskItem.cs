@@ -1,0 +1,96 @@
+using System;
+using System.Management.Automation;
+using System.Reactive.Subjects;
+using PB_Menu;
+using PB_Menu.SystemOptimization.Scripts;
+
+namespace PB_Menu.SystemOptimization
+{
+    public class TaskItem
+    {
+        private readonly Subject<LogEntry> _log;
+
+        public Guid Id { get; set; } = Guid.NewGuid();
+
+        public TaskItem(IScript script, Subject<LogEntry> log)
+        {
+            Script = script;
+            _log = log;
+        }
+
+        public IScript Script { get; }
+        public string TaskName { get; set; }
+        public string ToolTip { get; set; }
+        public TaskStatus Status { get; set; }
+        public bool IsSelected { get; set; }
+        public bool NeedReboot { get; set; }
+
+        /// <summary>
+        /// Runs the script in-process and blocks until it finishes. Output and error records are
+        /// forwarded to the shared log as they arrive.
+        /// </summary>
+        public TaskStatus Execute()
+        {
+            if (Script is null)
+            {
+                return TaskStatus.Pending;
+            }
+
+            using PowerShell powerShell = PowerShell.Create();
+            powerShell.AddScript(Script.ScriptBlock);
+
+
+            PSDataCollection<string> outputCollection = new PSDataCollection<string>();
+            outputCollection.DataAdded += OnDataAdded;
+            powerShell.Streams.Error.DataAdded += OnError;
+
+            var asyncResult = powerShell.BeginInvoke<object, string>(null, outputCollection);
+
+            // WaitOne with no timeout returns only when signalled, so this branch is not reached
+            // through a timeout.
+            if (!asyncResult.AsyncWaitHandle.WaitOne())
+            {
+                return TaskStatus.Stopped;
+            }
+
+            powerShell.EndInvoke(asyncResult);
+            // HadErrors reflects non-terminating errors too, giving CompletedWithErrors even when
+            // the script ran to the end.
+            return powerShell.HadErrors ? TaskStatus.CompletedWithErrors : TaskStatus.Completed;
+        }
+
+        private void OnDataAdded(object? sender, DataAddedEventArgs eventArgs)
+        {
+            // Guards against a sender of an unexpected type and against an index past the end of
+            // the collection.
+            if (sender is not PSDataCollection<string> outputCollection || eventArgs.Index >= outputCollection.Count)
+            {
+                return;
+            }
+
+            var log = outputCollection[eventArgs.Index];
+            Log(log);
+        }
+
+        private void OnError(object? sender, DataAddedEventArgs e)
+        {
+            if (sender is not PSDataCollection<ErrorRecord> error || e.Index >= error.Count)
+            {
+                return;
+            }
+
+            var err = error[e.Index];
+            Log(err.Exception.Message, true);
+        }
+
+        private void Log(string? message, bool isError = false)
+        {
+            if (string.IsNullOrEmpty(message))
+            {
+                return;
+            }
+
+            _log.OnNext(new LogEntry((isError ? "Error: " : "") + message));
+        }
+    }
+}

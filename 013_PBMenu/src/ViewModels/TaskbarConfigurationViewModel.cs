@@ -1,0 +1,34 @@
+namespace PB_Menu.ViewModels;
+
+using System;
+using PB_Menu.Util.ConfigProviders;
+using ReactiveUI;
+using System.Reactive.Linq;
+using System.Reactive.Disposables;
+
+/// <summary>
+/// Shows the taskbar-on-start flag as On/Off. Every change is written back, including the initial
+/// value emitted on subscription.
+/// </summary>
+public class TaskbarConfigurationViewModel : ReactiveObject, IConfigurationItemViewModel, IDisposable
+{
+    private readonly System.Reactive.Disposables.CompositeDisposable _disposable = new System.Reactive.Disposables.CompositeDisposable();
+    private OnOffChoice _isEnabled = OnOffChoice.Off;
+    public OnOffChoice IsEnabled { get => _isEnabled; set => this.RaiseAndSetIfChanged(ref _isEnabled, value); }
+    public Array Choices { get; }
+
+    public TaskbarConfigurationViewModel(ITaskbarConfigProvider config)
+    {
+        this.Choices = Enum.GetValues(typeof(OnOffChoice));
+        this.IsEnabled = config.EnableTaskbarUponStart ? OnOffChoice.On : OnOffChoice.Off;
+
+        this.WhenAnyValue(p => p.IsEnabled)
+            .Do(v => { config.EnableTaskbarUponStart = v == OnOffChoice.On; })
+            .Subscribe().DisposeWith(this._disposable);
+    }
+
+    public void Dispose()
+    {
+        this._disposable.Dispose();
+    }
+}
