@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Reactive.Linq;
+using Sellaza.Core;
 using Sellaza.Log;
 
 namespace Sellaza.Net

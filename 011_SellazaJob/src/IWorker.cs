@@ -5,7 +5,7 @@ namespace Sellaza.Job
     /// <summary>
     /// Worker whose job can be swapped; a change takes effect on the next start or restart.
     /// </summary>
-    public interface IWorker<T> where T : IJob
+    public interface IWorker<T> : IWorker where T : IJob
     {
         T Job { get; set; }
         
