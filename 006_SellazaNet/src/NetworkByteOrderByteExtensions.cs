@@ -37,7 +37,9 @@ namespace Sellaza.Net
 
         public static Double AsNetworkDouble(this byte[] bytes, Int32 startIndex)
         {
-            return BitConverter.ToDouble(bytes, startIndex);
+            return BitConverter.IsLittleEndian
+                ? BitConverter.ToDouble(bytes.Skip(startIndex).Take(8).Reverse().ToArray(), 0)
+                : BitConverter.ToDouble(bytes, startIndex);
         }
         public static Double AsNetworkDouble(this byte[] bytes, Int32 startIndex, ref Int32 incrementByBytesRead)
         {

@@ -21,8 +21,7 @@ namespace Sellaza.Net.Util
         public static Option<string> ToUtf8StringOption(this NetEvent evt)
         {
             var dce = evt as DataClientNetEvent;
-            dce?.Bytes.ToMaybeUtf8String();
-            return Option.None<string>();
+            return dce?.Bytes.ToMaybeUtf8String() ?? Option.None<string>();
         }
     }
 }
