@@ -40,7 +40,7 @@ namespace Sellaza.Core
             return wpfBitmap;
         }
 
-        public static BitmapFrame ResizedImage(this ImageSource source, int width, int height, int margin)
+        public static BitmapFrame ResizedImage(this ImageSource source, int width, int height, int margin = 0)
         {
             // The margin is applied on every side. For example, width 100 with margin 10 draws the
             // image 80 wide starting at x 10. Width and height must exceed twice the margin,
