@@ -456,14 +456,14 @@ namespace Sellaza.Testpattern
         }
 
         /// <summary>
-        /// Black, DesktopLogo and Calibrate get no labels (an empty array). All other kinds get
+        /// Black, White, DesktopLogo and Calibrate get no labels (an empty array). All other kinds get
         /// exactly three entries, the count DrawAuxInfo requires. A negative index leaves the ID
         /// empty, which the label code skips.
         /// </summary>
         private static string[] GetAuxInfo(PatternKind kind, string name, string ipAddress, (int Index, Rectangle ScreenBounds) screen)
         {
             var auxInfo = new List<string>();
-            if (!new[] { PatternKind.Black, PatternKind.DesktopLogo, PatternKind.Calibrate }.Contains(kind))
+            if (!new[] { PatternKind.Black, PatternKind.White, PatternKind.DesktopLogo, PatternKind.Calibrate }.Contains(kind))
             {
                 auxInfo.Add(name);
                 auxInfo.Add(screen.Index > -1
@@ -638,9 +638,12 @@ namespace Sellaza.Testpattern
             {
                 case PatternKind.Black:
                     return GenerateBlack();
+                case PatternKind.White:
+                    return GenerateWhite();
                 case PatternKind.Calibrate:
                     return GenerateCalibrate();
                 case PatternKind.ColorBars:
+                case PatternKind.Bars_SDI:
                     return GenerateColorBars(auxInfo);
                 case PatternKind.ColorGradients:
                     return GenerateHDRColorGradients(auxInfo, generateForScreens);
@@ -671,6 +674,16 @@ namespace Sellaza.Testpattern
             var g = Graphics.FromImage(bmp);
 
             drawBackground(g, Color.Black);
+
+            return bmp;
+        }
+
+        public Bitmap GenerateWhite()
+        {
+            var bmp = new Bitmap(m_Width, m_Height);
+            var g = Graphics.FromImage(bmp);
+
+            drawBackground(g, Color.White);
 
             return bmp;
         }
@@ -1094,7 +1107,7 @@ namespace Sellaza.Testpattern
 
             x = 0;
 
-            foreach (var brush in ColorBarBrushes.Reverse())
+            foreach (var brush in Enumerable.Reverse(ColorBarBrushes))
             {
                 g.FillRectangle(brush, new Rectangle(x, topHeight, width, topHeight));
                 x += width;

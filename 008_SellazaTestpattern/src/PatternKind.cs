@@ -34,5 +34,13 @@ namespace Sellaza.Testpattern
 		PixelRasterMid,
 		[Description("RasterFine")]
 		PixelRasterFine,
+		[Description("White")]
+		White,
+		/// <summary>
+		/// Drawn as ColorBars. A member of its own, not an alias, so that skipping it when storing
+		/// to disk does not skip ColorBars too.
+		/// </summary>
+		[Description("Bars SDI")]
+		Bars_SDI,
 	}
 }
