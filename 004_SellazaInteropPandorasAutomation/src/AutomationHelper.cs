@@ -205,8 +205,8 @@ namespace Sellaza.Interop.PandorasAutomation
 					errorCode = PbAuto.GetLastError();
 				}
 
-				// NoError means the import is still in progress, so polling continues.
-				if (errorCode == ErrorCodes.NoError)
+				// None means the import is still in progress, so polling continues.
+				if (errorCode == ErrorCodes.None)
 					continue;
 
 				// InvalidMessageId is taken as success after a short pause; any other error ends
@@ -240,7 +240,7 @@ namespace Sellaza.Interop.PandorasAutomation
                 if (PbAutoB.GetResourceMetaDataAreValidByDmxId(tempFolderId, tempFileId))
                     return true;
                 var errorCode = PbAutoB.GetLastError();
-                if (errorCode == ErrorCodes.NoError)
+                if (errorCode == ErrorCodes.None)
                     continue;
 
                 if (errorCode != ErrorCodes.InvalidMessageId)

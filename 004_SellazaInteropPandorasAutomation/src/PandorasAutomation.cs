@@ -105,7 +105,7 @@ namespace Sellaza.Interop.PandorasAutomation
         eAssignResourceTargetAll = 3
     };
 
-    public static class PbAutoB
+    public static partial class PbAutoB
     {
         /// <summary>
         /// One lock serializes every call into the native library, so no two entry points ever run

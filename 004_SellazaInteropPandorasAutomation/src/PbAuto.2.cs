@@ -1,4 +1,5 @@
 using System.Net.Sockets;
+using static Sellaza.Interop.PandorasAutomation.NativeMethods;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
 

@@ -1,3 +1,5 @@
+using static Sellaza.Interop.PandorasAutomation.NativeMethods;
+
 namespace Sellaza.Interop.PandorasAutomation
 {
     public static partial class PbAuto
