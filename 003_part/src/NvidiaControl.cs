@@ -61,7 +61,7 @@ public class Size {
     }
 }
 
-public class EdidDetailedTiming {
+public partial class EdidDetailedTiming {
 
     private Size mActive;
 
