@@ -15,7 +15,8 @@ namespace ReactiveUI
     {
         public int GetAffinityForObject(Type type, string propertyName, bool beforeChanged = false)
         {
-            if (!typeof(DependencyObject).IsAssignableFrom(type))
+            // A dependency property tells only of changes made, never of changes about to be made.
+            if (beforeChanged || !typeof(DependencyObject).IsAssignableFrom(type))
             {
                 return 0;
             }
