@@ -15,46 +15,70 @@ namespace ValvoVio
 
         public void RefreshControlsValues()
         {
-            byte[] block_UB = mCEAExtension_O.GetDataBlock(mBlockIdx_i);
-            int count_i = block_UB.Length - 1;
             bool eventDisabled_b = mEvenDisabled_b;
             DisableEvent();
-            // One page of the combo per four descriptors: "1-4", "5-8", ... "9-10".
-            int pages_i = Math.Max(1, (count_i + 3) / 4);
-            if (comboBoxCEAShortVideoBlockNbr.Items.Count != pages_i || (string)comboBoxCEAShortVideoBlockNbr.Items[pages_i - 1] != PageText(pages_i - 1, count_i))
-            {
-                int selected_i = comboBoxCEAShortVideoBlockNbr.SelectedIndex;
-                comboBoxCEAShortVideoBlockNbr.Items.Clear();
-                for (int i = 0; i < pages_i; i++)
-                {
-                    comboBoxCEAShortVideoBlockNbr.Items.Add(PageText(i, count_i));
-                }
-                comboBoxCEAShortVideoBlockNbr.SelectedIndex = Math.Min(Math.Max(selected_i, 0), pages_i - 1);
-            }
-            int page_i = Math.Max(comboBoxCEAShortVideoBlockNbr.SelectedIndex, 0);
-            for (int k = 0; k < 4; k++)
-            {
-                int idx_i = page_i * 4 + k;
-                DescriptorBoxes[k].Enabled = idx_i < count_i;
-                if (idx_i < count_i)
-                {
-                    byte svd_UB = block_UB[1 + idx_i];
-                    bool native_b = svd_UB >= 129 && svd_UB <= 192;
-                    CodeBoxes[k].Text = (native_b ? svd_UB & 0x7F : svd_UB).ToString();
-                    NativeBoxes[k].Checked = native_b;
-                }
-            }
-            buttonremoveDesc.Enabled = count_i > 1;
-            buttonAddDesc.Enabled = count_i < 31;
+            ShowDescriptors(mCEAExtension_O.GetDataBlock(mBlockIdx_i), 1, comboBoxCEAShortVideoBlockNbr, DescriptorBoxes, CodeBoxes, NativeBoxes);
+            buttonremoveDesc.Enabled = (int)comboBoxCEAShortVideoBlockNbr.Tag > 1;
+            buttonAddDesc.Enabled = (int)comboBoxCEAShortVideoBlockNbr.Tag < 31;
             if (!eventDisabled_b)
             {
                 EnableEvent();
             }
         }
 
+        /// <summary>
+        /// Shows the page of four descriptors chosen in Pages_O ("1-4", "5-8", ... "9-10") from the
+        /// descriptors at First_i to the end of Block_UB; Pages_O.Tag keeps their count.
+        /// </summary>
+        internal static void ShowDescriptors(byte[] Block_UB, int First_i, ComboBox Pages_O, GroupBox[] Groups_O, TextBox[] Codes_O, CheckBox[] Natives_O)
+        {
+            int count_i = Block_UB.Length - First_i;
+            int pages_i = Math.Max(1, (count_i + 3) / 4);
+            Pages_O.Tag = count_i;
+            if (Pages_O.Items.Count != pages_i || (string)Pages_O.Items[pages_i - 1] != PageText(pages_i - 1, count_i))
+            {
+                int selected_i = Pages_O.SelectedIndex;
+                Pages_O.Items.Clear();
+                for (int i = 0; i < pages_i; i++)
+                {
+                    Pages_O.Items.Add(PageText(i, count_i));
+                }
+                Pages_O.SelectedIndex = Math.Min(Math.Max(selected_i, 0), pages_i - 1);
+            }
+            int page_i = Math.Max(Pages_O.SelectedIndex, 0);
+            for (int k = 0; k < 4; k++)
+            {
+                int idx_i = page_i * 4 + k;
+                Groups_O[k].Enabled = idx_i < count_i;
+                if (idx_i < count_i)
+                {
+                    byte svd_UB = Block_UB[First_i + idx_i];
+                    bool native_b = svd_UB >= 129 && svd_UB <= 192;
+                    Codes_O[k].Text = (native_b ? svd_UB & 0x7F : svd_UB).ToString();
+                    Natives_O[k].Checked = native_b;
+                }
+            }
+        }
+
         private static string PageText(int Page_i, int Count_i)
         {
             return (Page_i * 4 + 1) + "-" + Math.Min(Page_i * 4 + 4, Math.Max(Count_i, 1));
+        }
+
+        /// <summary>
+        /// Writes the shown page of descriptors back into Block_UB.
+        /// </summary>
+        internal static void ReadDescriptors(byte[] Block_UB, int First_i, ComboBox Pages_O, TextBox[] Codes_O, CheckBox[] Natives_O)
+        {
+            int page_i = Math.Max(Pages_O.SelectedIndex, 0);
+            for (int k = 0; k < 4 && First_i + page_i * 4 + k < Block_UB.Length; k++)
+            {
+                byte vic_B;
+                if (byte.TryParse(Codes_O[k].Text, out vic_B))
+                {
+                    Block_UB[First_i + page_i * 4 + k] = (byte)(vic_B <= 64 && Natives_O[k].Checked ? vic_B | 0x80 : vic_B);
+                }
+            }
         }
 
         public void RefreshEDIDStructure(object sender, EventArgs e)
@@ -64,15 +88,7 @@ namespace ValvoVio
                 return;
             }
             byte[] block_UB = mCEAExtension_O.GetDataBlock(mBlockIdx_i);
-            int page_i = Math.Max(comboBoxCEAShortVideoBlockNbr.SelectedIndex, 0);
-            for (int k = 0; k < 4 && page_i * 4 + k < block_UB.Length - 1; k++)
-            {
-                byte vic_B;
-                if (byte.TryParse(CodeBoxes[k].Text, out vic_B))
-                {
-                    block_UB[1 + page_i * 4 + k] = (byte)(vic_B <= 64 && NativeBoxes[k].Checked ? vic_B | 0x80 : vic_B);
-                }
-            }
+            ReadDescriptors(block_UB, 1, comboBoxCEAShortVideoBlockNbr, CodeBoxes, NativeBoxes);
             mCEAExtension_O.SetDataBlock(mBlockIdx_i, block_UB);
         }
 

@@ -29,6 +29,7 @@ namespace ValvoVio
             mMainForm_O = MainForm_O;
             mBlockIdx_i = BlockIdx_i;
             mEvenDisabled_b = false;
+            mCEAExtension_O = CEAExtension_O;
 
             // If any step below throws, the finally block disposes the half-built control before
             // the exception leaves the constructor.

@@ -23,6 +23,7 @@ namespace ValvoVio
             mMainForm_O = MainForm_O;
             mBlockIdx_i = BlockIdx_i;
             mEvenDisabled_b = false;
+            mCEAExtension_O = CEAExtension_O;
 
             Boolean constructed_b = false;
             try {
