@@ -10,23 +10,39 @@ namespace ValvoVio
     /// </summary>
     public partial class CEAVendorSpec
     {
-        private Control VendorControl(string Name_s, int Byte_i)
+        /// <summary>
+        /// The id box and the "Byte n" boxes of a vendor-specific panel; Shift_i is 1 for the
+        /// extended tag blocks, whose id starts at byte 2.
+        /// </summary>
+        internal static void ShowVendorBytes(Control Panel_O, byte[] Block_UB, int Shift_i, TextBox IEE_O, Button Add_O, Button Remove_O)
         {
-            return Controls.Find(Name_s + Byte_i, true)[0];
+            IEE_O.Text = ((Block_UB[3 + Shift_i] << 16) | (Block_UB[2 + Shift_i] << 8) | Block_UB[1 + Shift_i]).ToString("X6");
+            int i = 4;
+            for (; Panel_O.Controls.Find("textBoxCEAVendor" + i, true).Length > 0; i++)
+            {
+                Panel_O.Controls.Find("groupBoxCEAVendor" + i, true)[0].Enabled = i + Shift_i < Block_UB.Length;
+                Panel_O.Controls.Find("textBoxCEAVendor" + i, true)[0].Text = (i + Shift_i < Block_UB.Length ? Block_UB[i + Shift_i] : 0).ToString("X2");
+            }
+            Add_O.Enabled = Block_UB.Length < i + Shift_i;
+            Remove_O.Enabled = Block_UB.Length > 4 + Shift_i;
+        }
+
+        internal static void ReadVendorBytes(Control Panel_O, byte[] Block_UB, int Shift_i, TextBox IEE_O)
+        {
+            int id_i = int.Parse(IEE_O.Text, NumberStyles.HexNumber);
+            Block_UB[1 + Shift_i] = (byte)id_i;
+            Block_UB[2 + Shift_i] = (byte)(id_i >> 8);
+            Block_UB[3 + Shift_i] = (byte)(id_i >> 16);
+            for (int i = 4 + Shift_i; i < Block_UB.Length; i++)
+            {
+                Block_UB[i] = byte.Parse(Panel_O.Controls.Find("textBoxCEAVendor" + (i - Shift_i), true)[0].Text, NumberStyles.HexNumber);
+            }
         }
 
         public void RefreshControlsValues()
         {
-            byte[] block_UB = mCEAExtension_O.GetDataBlock(mBlockIdx_i);
             DisableEvent();
-            textBoxCEAIEE.Text = ((block_UB[3] << 16) | (block_UB[2] << 8) | block_UB[1]).ToString("X6");
-            for (int i = 4; i <= 31; i++)
-            {
-                VendorControl("groupBoxCEAVendor", i).Enabled = i < block_UB.Length;
-                VendorControl("textBoxCEAVendor", i).Text = (i < block_UB.Length ? block_UB[i] : 0).ToString("X2");
-            }
-            buttonAddDesc.Enabled = block_UB.Length < 32;
-            buttonremoveDesc.Enabled = block_UB.Length > 4;
+            ShowVendorBytes(this, mCEAExtension_O.GetDataBlock(mBlockIdx_i), 0, textBoxCEAIEE, buttonAddDesc, buttonremoveDesc);
             EnableEvent();
         }
 
@@ -37,14 +53,7 @@ namespace ValvoVio
                 return;
             }
             byte[] block_UB = mCEAExtension_O.GetDataBlock(mBlockIdx_i);
-            int id_i = int.Parse(textBoxCEAIEE.Text, NumberStyles.HexNumber);
-            block_UB[1] = (byte)id_i;
-            block_UB[2] = (byte)(id_i >> 8);
-            block_UB[3] = (byte)(id_i >> 16);
-            for (int i = 4; i < block_UB.Length; i++)
-            {
-                block_UB[i] = byte.Parse(VendorControl("textBoxCEAVendor", i).Text, NumberStyles.HexNumber);
-            }
+            ReadVendorBytes(this, block_UB, 0, textBoxCEAIEE);
             mCEAExtension_O.SetDataBlock(mBlockIdx_i, block_UB);
         }
 
