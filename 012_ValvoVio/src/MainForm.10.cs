@@ -506,40 +506,6 @@ namespace ValvoVio
         {
         }
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
-        {
-            // When e is true, both managed and unmanaged resources are released. When e is false,
-            // only unmanaged ones are released.
-            if (e)
-            {
-                try
-                {
-                    DisposeManagedAndUnmanaged();
-                }
-                finally
-                {
-                    // The finally block makes base.Dispose run even if the local cleanup throws,
-                    // so the form's own resources are still released.
-                    base.Dispose(true);
-                }
-            }
-            else
-            {
-                try
-                {
-                    DisposeUnmanaged();
-                }
-                finally
-                {
-                    // The same ordering applies here: local unmanaged cleanup runs first, then the
-                    // base class always follows.
-                    base.Dispose(false);
-                }
-            }
-        }
         #endregion Controls
     }
 }

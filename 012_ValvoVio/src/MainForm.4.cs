@@ -5,7 +5,6 @@ namespace ValvoVio
     using System.Diagnostics;
     using System.Drawing;
     using System.Windows.Forms;
-    using ValvoVio.About;
 
     public partial class MainForm : System.Windows.Forms.Form
     {
