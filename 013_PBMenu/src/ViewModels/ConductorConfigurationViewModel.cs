@@ -9,7 +9,6 @@ using Sellaza.Wpf.Controls.ButtonWithOpacity;
 using Sellaza.Wpf.CustomControls;
 using PB_Menu.Util;
 using PB_Menu.Util.AutoStart;
-using PB_Menu.Util.Conductor;
 using PB_Menu.Util.Configuration;
 using PB_Menu.Util.ConfigProviders;
 using PB_Menu.Util.Models;

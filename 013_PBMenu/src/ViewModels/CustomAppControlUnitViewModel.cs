@@ -86,7 +86,7 @@ namespace PB_Menu.ViewModels
         /// individually.
         /// </summary>
         public CustomAppControlUnitViewModel(int index, CustomAppInfo customAppVm
-            ,Action<CustomAppControlUnitViewModel> saveCustomApp
+            ,Action<CustomAppControlUnitViewModel> saveCustomApp = null
             , Action<int, string> saveCustomAppName = null
             , Action<int, string> saveCustomAppIconPath = null
             , Action<int, bool> saveCustomAppAutoStart = null
