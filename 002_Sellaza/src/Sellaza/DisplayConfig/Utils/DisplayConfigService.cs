@@ -139,7 +139,7 @@ public class DisplayConfigService
         {
             if (disp.SelectedConfiguration.IsDisableOption)
             {
-                allDisplays[disp.Index].ClearEdid();
+                allDisplays[disp.Index - 1].ClearEdid();
             }
             else
             {
@@ -188,7 +188,7 @@ public class DisplayConfigService
                         {
                             var name = Driver.GetPhysicalGpus().Count() > 1
                                 ? $"Output {d.Id + 1} on {g.GetName()} ({gpuCount})"
-                                : $"Output {d.Id}";
+                                : $"Output {d.Id + 1}";
                             var config = new Models.DisplayConfiguration(dispConfig.Width, dispConfig.Height,
                                 group.RefreshRate1K / 10 / 100d, false, name);
                             config.EdidString = edid.MakeCoo().ToHex();
