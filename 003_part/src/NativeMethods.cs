@@ -84,24 +84,6 @@ internal struct NV_MOSAIC_DISPLAY_SETTING_V1 {
 }
 
 [StructLayout(LayoutKind.Sequential)]
-internal struct NV_MOSAIC_DISPLAY_SETTING_V2 {
-
-    public static readonly uint VER = (uint)Marshal.SizeOf(typeof(NV_MOSAIC_DISPLAY_SETTING_V2)) | 2u << 16;
-
-    public uint version;
-
-    public uint width;
-
-    public uint height;
-
-    public uint bpp;
-
-    public uint freq;
-
-    public uint rrx1k;
-}
-
-[StructLayout(LayoutKind.Sequential)]
 internal struct NV_MOSAIC_GRID_TOPO_DISPLAY {
 
     public uint displayId;
@@ -204,7 +186,7 @@ internal static unsafe class NativeMethods {
     public delegate _NvAPI_Status Mosaic_SetDisplayGrids([In] NV_MOSAIC_GRID_TOPO[] pGridTopologies, uint gridCount, uint setTopoFlags);
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    public delegate _NvAPI_Status Mosaic_EnumDisplayModes(ref NV_MOSAIC_GRID_TOPO pGridTopology, [In, Out] NV_MOSAIC_DISPLAY_SETTING_V2[] pDisplaySettings, ref uint pDisplayCount);
+    public delegate _NvAPI_Status Mosaic_EnumDisplayModes(ref NV_MOSAIC_GRID_TOPO pGridTopology, [In, Out] NV_MOSAIC_DISPLAY_SETTING_V1[] pDisplaySettings, ref uint pDisplayCount);
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public delegate _NvAPI_Status SYS_GetDriverAndBranchVersion(out uint pDriverVersion, byte* szBuildBranchString);

@@ -328,9 +328,9 @@ public partial class Driver {
             if (NativeMethods.NvAPI_Mosaic_EnumDisplayModes(ref grid, null, ref count) != _NvAPI_Status.NVAPI_OK) {
                 return new ScreenConfig[0];
             }
-            NV_MOSAIC_DISPLAY_SETTING_V2[] settings = new NV_MOSAIC_DISPLAY_SETTING_V2[count];
+            NV_MOSAIC_DISPLAY_SETTING_V1[] settings = new NV_MOSAIC_DISPLAY_SETTING_V1[count];
             for (int i = 0; i < settings.Length; i++) {
-                settings[i].version = NV_MOSAIC_DISPLAY_SETTING_V2.VER;
+                settings[i].version = NV_MOSAIC_DISPLAY_SETTING_V1.VER;
             }
             if (NativeMethods.NvAPI_Mosaic_EnumDisplayModes(ref grid, settings, ref count) != _NvAPI_Status.NVAPI_OK) {
                 return new ScreenConfig[0];
@@ -339,7 +339,7 @@ public partial class Driver {
                 Display = display.DisplayId,
                 Width = (int)s.width,
                 Height = (int)s.height,
-                RefreshRate1k = (int)s.rrx1k,
+                RefreshRate1k = (int)s.freq * 1000,
             }).ToArray();
         }
     }

@@ -25,7 +25,6 @@ typedef struct { int unused; } gpu_t;
 typedef struct { uint32_t version; int32_t connectorType; uint32_t displayId; uint32_t flags; } displayids_t;
 typedef struct { uint32_t version; uint8_t data[256]; uint32_t sizeofEDID, edidId, offset; int32_t flag; } edid_t;
 typedef struct { uint32_t version, width, height, bpp, freq; } setting_v1_t;
-typedef struct { uint32_t version, width, height, bpp, freq, rrx1k; } setting_v2_t;
 typedef struct { uint32_t displayId; int32_t overlapX, overlapY, rotation; uint32_t cloneGroup; } topo_display_t;
 typedef struct {
     uint32_t version, rows, columns, displayCount, flags;
@@ -45,7 +44,7 @@ typedef struct {
     uint32_t forcedSize;
 } output_t;
 
-typedef struct { uint32_t width, height, freq, rrx1k; } mode_t_;
+typedef struct { uint32_t width, height, freq; } mode_t_;
 
 static int initialized;
 static gpu_t gpu;
@@ -116,8 +115,7 @@ static int modes_of(output_t *o, mode_t_ *modes) {
         mode_t_ m;
         m.width = ha;
         m.height = va * ((d[17] & 0x80) ? 2 : 1);
-        m.rrx1k = (uint32_t)(clock * 10000.0 * 1000.0 / ((double)(ha + hb) * (va + vb)));
-        m.freq = (m.rrx1k + 500) / 1000;
+        m.freq = (uint32_t)(clock * 10000.0 / ((double)(ha + hb) * (va + vb)) + 0.5);
         int seen = 0;
         for (int i = 0; i < count; i++)
             seen |= modes[i].width == m.width && modes[i].height == m.height && modes[i].freq == m.freq;
@@ -294,7 +292,7 @@ static int32_t Mosaic_SetDisplayGrids(const grid_t *in, uint32_t count, uint32_t
 }
 
 /* The modes every display of the grid offers. */
-static int32_t Mosaic_EnumDisplayModes(const grid_t *grid, void *settings, uint32_t *count) {
+static int32_t Mosaic_EnumDisplayModes(const grid_t *grid, setting_v1_t *settings, uint32_t *count) {
     CHECK_INIT();
     if (!grid || !count || grid->displayCount == 0) return INVALID_ARGUMENT;
     output_t *first = find_output(grid->displays[0].displayId);
@@ -311,13 +309,11 @@ static int32_t Mosaic_EnumDisplayModes(const grid_t *grid, void *settings, uint3
         if (all) modes[common++] = modes[m];
     }
     if (!settings) { *count = common; return OK; }
-    uint32_t version = *(uint32_t *)settings;
-    size_t stride = version == VER(setting_v2_t, 2) ? sizeof(setting_v2_t) : version == VER(setting_v1_t, 1) ? sizeof(setting_v1_t) : 0;
-    if (!stride) return INCOMPATIBLE_STRUCT_VERSION;
     if (*count < (uint32_t)common) return INVALID_ARGUMENT;
     for (int m = 0; m < common; m++) {
-        setting_v2_t s = { version, modes[m].width, modes[m].height, 32, modes[m].freq, modes[m].rrx1k };
-        memcpy((uint8_t *)settings + m * stride, &s, stride);
+        if (settings[m].version != VER(setting_v1_t, 1)) return INCOMPATIBLE_STRUCT_VERSION;
+        setting_v1_t s = { settings[m].version, modes[m].width, modes[m].height, 32, modes[m].freq };
+        settings[m] = s;
     }
     *count = common;
     return OK;
