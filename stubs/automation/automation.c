@@ -240,6 +240,21 @@ EXPORT bool AutoMoveSequenceToLastNextCue(int id, bool next) { SEQUENCE_OR_FAIL(
 EXPORT bool AutoMoveSequenceToLastNextFrame(int id, bool next) { SEQUENCE_OR_FAIL(s, id); if (next || s->frame > 0) s->frame += next ? 1 : -1; return ok(); }
 EXPORT bool AutoStoreActive(int id) { SEQUENCE_OR_FAIL(s, id); return ok(); }
 
+/* The cue a sequence stands at (previous) and the one after it (next); names and times stay zero. */
+typedef struct {
+    int32_t previousCueId, previousCueMode; char previousCueName[64]; TimeStruct previousCueTime;
+    int32_t nextCueId, nextCueMode; char nextCueName[64]; TimeStruct nextCueTime, currentSeqTime;
+} CueInfoStruct;
+
+EXPORT bool AutoGetCurrentTimeCueInfo(int id, CueInfoStruct *info)
+{
+    SEQUENCE_OR_FAIL(s, id);
+    memset(info, 0, sizeof *info);
+    info->previousCueId = s->cue;
+    info->nextCueId = s->cue + 1;
+    return ok();
+}
+
 /* ---- project tree ---- */
 
 static int find_folder(const char *name)
