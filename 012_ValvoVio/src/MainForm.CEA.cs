@@ -28,6 +28,8 @@ namespace ValvoVio
 		/// </summary>
 		public void RefreshCEAExtensions()
 		{
+			// Mono loses its selected tab when the selected page goes: the first tab is shown first.
+			tabControlGen.SelectedIndex = 0;
 			for (int i = tabControlGen.TabPages.Count - 1; i >= 0; i--)
 			{
 				if (tabControlGen.TabPages[i].Text.Contains("CEA"))
