@@ -1,10 +1,8 @@
 using System.Net;
 using System.Net.Sockets;
 
-namespace Sellaza.Net.Protocol
+namespace Sellaza.Net.Protocol.PbRemoting
 {
-    public static class PbRemoting
-    {
         /// <summary>
         /// A remote command with positional arguments; the address is set only through the
         /// three-argument constructor.
@@ -37,5 +35,4 @@ namespace Sellaza.Net.Protocol
                     $"[PbRemotingMessage: {Command}@{IPAddress} - {string.Join(":", Arguments)}]";
             }
         }
-    }
 }
