@@ -17,6 +17,7 @@ using System.Windows;
 using System.Windows.Input;
 using Sellaza.Core;
 using Sellaza.Core.Models;
+using Sellaza.Core.Optional;
 using Sellaza.Log;
 using Sellaza.Log.Filter;
 using Sellaza.Log.LogFormatter;
@@ -31,6 +32,7 @@ using PB_ServerManagement.ViewModels.DeviceViewModels;
 using ReactiveUI;
 using WPFCustomMessageBox;
 using Point = System.Windows.Point;
+using CompositeDisposable = System.Reactive.Disposables.CompositeDisposable;
 
 namespace PB_ServerManagement
 {

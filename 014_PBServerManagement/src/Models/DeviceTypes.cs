@@ -29,5 +29,37 @@ public enum DeviceTypes
     [Description("Display")]
     Display,
     [Description("Custom")]
-    Custom
+    Custom,
+    [Description("Pandoras Box")]
+    PandorasBox,
+    [Description("NewTek 920")]
+    NewTek920,
+    [Description("NewTek TriCaster")]
+    NewTekTricaster,
+    [Description("NewTek 455")]
+    NewTek455,
+    [Description("NewTek 550")]
+    NewTek550,
+    [Description("Android")]
+    Android,
+    [Description("TouchDesigner (old)")]
+    TouchDesignerOld,
+    [Description("TouchDesigner (new)")]
+    TouchDesignerNew,
+    [Description("Linux")]
+    LinuxOs,
+    [Description("Windows 7")]
+    Windows7,
+    [Description("Windows 10")]
+    Windows10,
+    [Description("iPhone")]
+    IPhone,
+    [Description("Web")]
+    Web,
+    [Description("Web link")]
+    WebLink,
+    [Description("Web page")]
+    WebPage,
+    [Description("Web page link")]
+    WebPageLink
 }

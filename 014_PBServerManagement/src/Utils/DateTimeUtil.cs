@@ -1,3 +1,5 @@
+using System;
+using System.Windows;
 using PB_ServerManagement.ViewModels;
 using PB_ServerManagement.Views;
 

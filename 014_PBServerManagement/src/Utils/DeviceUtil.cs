@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Windows;
 using PB_ServerManagement.Models;
 using PB_ServerManagement.ViewModels;
 using PB_ServerManagement.Views;

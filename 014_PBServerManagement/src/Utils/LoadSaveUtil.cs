@@ -108,7 +108,7 @@ namespace PB_ServerManagement.Utils
             _resetDeviceCache();
 
             // Create a default named page
-            _createPage(new Page("Active"), true);
+            _createPage(new Page("Active", false), true);
 
 
             // An empty list clears the address history the owner holds.

@@ -2,7 +2,6 @@ using Sellaza;
 using Sellaza.Core;
 using Sellaza.Core.Models;
 using Sellaza.Log;
-using Sellaza.Net.Enumerations;
 using Sellaza.Net.Protocol.PbRemoting;
 using Sellaza.Net.Util;
 using DynamicData;

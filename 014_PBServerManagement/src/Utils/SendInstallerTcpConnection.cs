@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using Sellaza.Core;
 using Sellaza.Log;
 using Sellaza.Net;
+using ClientWrapper = Sellaza.Net.ClientWrapper;
 using Sellaza.Net.Protocol.PbRemoting;
 using PB_ServerManagement.Models;
 

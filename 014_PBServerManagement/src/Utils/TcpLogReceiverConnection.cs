@@ -286,7 +286,7 @@ namespace PB_ServerManagement.Utils
         {
             Log.Debug("Disconnect!");
             LogReceiveCompleteEvent?.Invoke(ClientAddress,
-                isCanceled ? ViewModels.ActionStatus.Fail : ViewModels.ActionStatus.Done);
+                isCanceled ? ViewModels.ActionStatus.Failed : ViewModels.ActionStatus.Done);
             _connection.Disconnect();
         }
 

@@ -211,7 +211,7 @@ namespace PB_ServerManagement.ViewModels
                                                     // requires a WdVersion. Without the required
                                                     // version, the row is shown as NoVersionSelected and
                                                     // cannot be selected.
-                                                    if ((SelectedPbApplication.Equals(PbApplications.PbFramework
+                                                    if ((SelectedPbApplication.Equals(PbApplications.PandorasBox
                                                             .GetDescriptionFromEnumValue())) &&
                                                         string.IsNullOrEmpty(deviceVm.Value.PbVersion))
                                                     {
@@ -219,7 +219,7 @@ namespace PB_ServerManagement.ViewModels
                                                         deviceVm.Value.IsEnabled = false;
                                                         deviceVm.Value.IsSelected = false;
                                                     }
-                                                    else if ((SelectedPbApplication.Equals(PbApplications.WorkstationDesigner
+                                                    else if ((SelectedPbApplication.Equals(PbApplications.WidgetDesigner
                                                                  .GetDescriptionFromEnumValue())) &&
                                                              string.IsNullOrEmpty(deviceVm.Value.WdVersion))
                                                     {
@@ -267,7 +267,7 @@ namespace PB_ServerManagement.ViewModels
                 .DisposeWith(_disposable);
 
             // subscribe for collection change
-            _ = _deviceEntityCache.Connect()
+            _deviceEntityCache.Connect()
                 .ObserveOnDispatcher()
                 .Sort(PbSystemEntityComparer.Ascending(t => t.Address.ToString()))
                 .Bind(out var sysEntities)
@@ -329,7 +329,7 @@ namespace PB_ServerManagement.ViewModels
 
                         switch (selectedApp)
                         {
-                            case PbApplications.PbFramework:
+                            case PbApplications.PandorasBox:
                                 foreach (var item in DeviceList.Where(
                                              si => si.StatusValue != ActionStatus.NotSupported &&
                                                    si.StatusValue != ActionStatus.Offline &&
@@ -353,7 +353,7 @@ namespace PB_ServerManagement.ViewModels
                                 }
 
                                 break;
-                            case PbApplications.WorkstationDesigner:
+                            case PbApplications.WidgetDesigner:
                                 foreach (var item in DeviceList.Where(
                                              si => si.StatusValue != ActionStatus.NotSupported &&
                                                    si.StatusValue != ActionStatus.Offline &&
@@ -622,13 +622,13 @@ namespace PB_ServerManagement.ViewModels
             string prefix;
             switch (appName.GetEnumValueFromDescription<PbApplications>())
             {
-                case PbApplications.WorkstationDesigner:
+                case PbApplications.WidgetDesigner:
                     prefix = "WD_Logfiles";
                     break;
                 case PbApplications.PbMenu:
                     prefix = "PbMenu_Logfiles";
                     break;
-                case PbApplications.PbFramework:
+                case PbApplications.PandorasBox:
                 default:
                     prefix = "PB_Logfiles";
                     break;
@@ -934,11 +934,11 @@ namespace PB_ServerManagement.ViewModels
                         var app = SelectedPbApplication.GetEnumValueFromDescription<PbApplications>();
                         switch (app)
                         {
-                            case PbApplications.PbFramework:
+                            case PbApplications.PandorasBox:
                                 RequestPbLog(
                                     device.Address, server.LocalEndPoint.Address, server.LocalEndPoint.Port, 1);
                                 break;
-                            case PbApplications.WorkstationDesigner:
+                            case PbApplications.WidgetDesigner:
                                 RequestWdLog(
                                     device.Address, server.LocalEndPoint.Address, server.LocalEndPoint.Port, 1);
                                 break;

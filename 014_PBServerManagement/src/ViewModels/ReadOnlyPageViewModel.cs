@@ -78,7 +78,7 @@ namespace PB_ServerManagement.ViewModels
 										change.Current.PageNames[Id] = new Point(0.0,0.0);
 									}
 									Console.WriteLine(_panelSize);
-										var vm = change.Current.IsTcpDevice
+										var newVm = change.Current.IsTcpDevice
 											? (IDeviceViewModel) new GenericTcpDeviceViewModel(change.Current,
 												this, updateDevicePosition,
 												deviceSelectionChangeCallback, pingOk, vncUtil, networkUtil)
@@ -88,10 +88,10 @@ namespace PB_ServerManagement.ViewModels
 										
 										// Any type other than PandorasBox is shown as
 										// PandorasBoxServer4RU, including TCP devices.
-										if (vm.DeviceType != DeviceTypes.PandorasBox) vm.DeviceType = DeviceTypes.PandorasBoxServer4RU;
+										if (newVm.DeviceType != DeviceTypes.PandorasBox) newVm.DeviceType = DeviceTypes.PandorasBoxServer4RU;
 										
-										vm.Alias = vm.MachineName;
-									updater.AddOrUpdate(vm);
+										newVm.Alias = newVm.MachineName;
+									updater.AddOrUpdate(newVm);
 									break;
 								case ChangeReason.Remove:
 									// Removes only what this page holds, and raises the selection

@@ -50,7 +50,7 @@ namespace PB_ServerManagement.ViewModels
         private string _selectedPbApplication;
         private string _installerPath;
         private bool _isWrongVersion;
-        private PbMode _pbMode = PbMode.Ground;
+        private PbMode _pbMode = PbMode.Slave;
         private bool _showPbSettings;
         private bool _isFullscreenCbxEnabled;
         private bool _isFullscreen;
@@ -163,8 +163,8 @@ namespace PB_ServerManagement.ViewModels
                     InstallerPath = string.Empty;
 
                     var pbApp = app.GetEnumValueFromDescription<PbApplications>();
-                    IsSetVersion = IsSetVersionEnable = pbApp != PbApplications.PbBox;
-                    IsVncPasswordVisible = pbApp == PbApplications.PbBox;
+                    IsSetVersion = IsSetVersionEnable = pbApp != PbApplications.PbMenu;
+                    IsVncPasswordVisible = pbApp == PbApplications.PbMenu;
 
                     foreach (var d in DeviceList)
                     {
@@ -763,13 +763,13 @@ namespace PB_ServerManagement.ViewModels
             };
             switch (SelectedPbApplication.GetEnumValueFromDescription<PbApplications>())
             {
-                case PbApplications.PilotsBooking:
+                case PbApplications.PandorasBox:
                     dialog.DefaultFileName = "PB_Installer*";
                     break;
-                case PbApplications.WindowsDirector:
+                case PbApplications.WidgetDesigner:
                     dialog.DefaultFileName = "WD_Installer*";
                     break;
-                case PbApplications.PbBox:
+                case PbApplications.PbMenu:
                     dialog.DefaultFileName = "PB_Menu_Installer*";
                     break;
                 default:
@@ -788,7 +788,7 @@ namespace PB_ServerManagement.ViewModels
 
             switch (SelectedPbApplication.GetEnumValueFromDescription<PbApplications>())
             {
-                case PbApplications.PilotsBooking:
+                case PbApplications.PandorasBox:
                     {
                         // Example: "PB_Installer_V8.2.1" becomes ["8","2","1"], and 8.2 is below
                         // the 8.3 minimum. The prefix match is case-sensitive, so any other prefix
@@ -807,7 +807,7 @@ namespace PB_ServerManagement.ViewModels
                         IsWrongVersion = major < minMajor || (major == minMajor && minor < minMinor);
                         break;
                     }
-                case PbApplications.WindowsDirector:
+                case PbApplications.WidgetDesigner:
                     {
                         // Example: "WD_Installer_v6.5.2-beta" has its suffix removed and passes as
                         // 6.5.2, the minimum. "6.5.1" fails.
@@ -844,7 +844,7 @@ namespace PB_ServerManagement.ViewModels
                     }
 
                 // PbBox installers are not version-checked.
-                case PbApplications.PbBox:
+                case PbApplications.PbMenu:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();

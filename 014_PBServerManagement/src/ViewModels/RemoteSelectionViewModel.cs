@@ -60,7 +60,7 @@ namespace PB_ServerManagement.ViewModels
 			SelectedPbApplication = PbSoftWares.Last();
 			IsPandorasBox = true;
 			PbModes = Enum.GetValues(typeof(PbMode));
-			PbMode = PbMode.Alpha;
+			PbMode = PbMode.Master;
 			Domain = 0;
 			PbAutoStart = false;
 			PbAutoStartDelay = 10;
@@ -322,7 +322,7 @@ namespace PB_ServerManagement.ViewModels
 										 : !string.IsNullOrEmpty(selectedWdVersion) && selectedSystems.Count > 0;
 						  })
 						  .ObserveOnDispatcher()
-						  .ToProperty(this, p => p.CanExecute, false);
+						  .ToProperty(this, p => p.CanExecute, initialValue: false);
 
 			// One message is sent per selected system, built for the product chosen at the moment
 			// of execution.
@@ -491,7 +491,7 @@ namespace PB_ServerManagement.ViewModels
 			set => this.RaiseAndSetIfChanged(ref _applyAdditionalSettings, value);
 		}
 
-		private PbMode _pbMode = PbMode.Alpha;
+		private PbMode _pbMode = PbMode.Master;
 
 		public PbMode PbMode
 		{

@@ -190,7 +190,7 @@ namespace PB_ServerManagement.ViewModels {
 
                     // 如果设备上已经装了这个版本，允许卸载（也就是不允许更新）
                     var isAllowed = v.Equals("None") || device.PbVersions.FirstOrDefault(pb => pb.Equals(v)) != null;
-                    device.StatusValue = isAllowed ? ActionStatus.Allowed : ActionStatus.Unallowed;
+                    device.StatusValue = isAllowed ? ActionStatus.Available : ActionStatus.NotAvailable;
                     device.IsEnabled = isAllowed;
                     device.IsSelected = isAllowed;
                 }
@@ -219,7 +219,7 @@ namespace PB_ServerManagement.ViewModels {
 
                     // 如果设备上已经装了这个版本，允许卸载（也就是不允许更新）
                     var isAllowed = v.Equals("None") || device.WdVersions.FirstOrDefault(wd => wd.Equals(v)) != null;
-                    device.StatusValue = isAllowed ? ActionStatus.Allowed : ActionStatus.Unallowed;
+                    device.StatusValue = isAllowed ? ActionStatus.Available : ActionStatus.NotAvailable;
                     device.IsEnabled = isAllowed;
                     device.IsSelected = isAllowed;
                 }
@@ -231,7 +231,7 @@ namespace PB_ServerManagement.ViewModels {
                 .Do(val => {
                     var app = val.GetEnumValueFromDescription<PbApplications>();
                     switch (app) {
-                        case PbApplications.Generic:
+                        case PbApplications.PandorasBox:
                             IsPandorasBox = true;
                             foreach (var device in DeviceList) {
                                 if (device.StatusValue == ActionStatus.NotSupported || device.StatusValue == ActionStatus.Offline) {
@@ -249,13 +249,13 @@ namespace PB_ServerManagement.ViewModels {
 
                                 // 如果设备上已经装了这个版本，允许卸载（也就是不允许更新）
                                 var isAllowed = SelectedPbVersion.Equals("None") || device.PbVersions.FirstOrDefault(pb => pb.Equals(SelectedPbVersion)) != null;
-                                device.StatusValue = isAllowed ? ActionStatus.Allowed : ActionStatus.Unallowed;
+                                device.StatusValue = isAllowed ? ActionStatus.Available : ActionStatus.NotAvailable;
                                 device.IsEnabled = isAllowed;
                                 device.IsSelected = isAllowed;
                             }
 
                             break;
-                        case PbApplications.Custom:
+                        case PbApplications.WidgetDesigner:
                             IsPandorasBox = false;
                             foreach (var device in DeviceList) {
                                 if (device.StatusValue == ActionStatus.NotSupported || device.StatusValue == ActionStatus.Offline) {
@@ -272,7 +272,7 @@ namespace PB_ServerManagement.ViewModels {
                                 }
 
                                 var isAllowed = SelectedWdVersion.Equals("None") || device.WdVersions.FirstOrDefault(wd => wd.Equals(SelectedWdVersion)) != null;
-                                device.StatusValue = isAllowed ? ActionStatus.Allowed : ActionStatus.Unallowed;
+                                device.StatusValue = isAllowed ? ActionStatus.Available : ActionStatus.NotAvailable;
                                 device.IsEnabled = isAllowed;
                                 device.IsSelected = isAllowed;
                             }
@@ -298,7 +298,7 @@ namespace PB_ServerManagement.ViewModels {
             OkCommand = ReactiveCommand.CreateFromTask(async () => {
                 var app = SelectedPbApplication.GetEnumValueFromDescription<PbApplications>();
                 switch (app) {
-                    case PbApplications.Generic:
+                    case PbApplications.PandorasBox:
                         // The feedback server is started before the uninstall messages go out, so
                         // servers have an endpoint to report to.
                         if (await CreateConnection()) {
@@ -306,7 +306,7 @@ namespace PB_ServerManagement.ViewModels {
                         }
 
                         break;
-                    case PbApplications.Custom:
+                    case PbApplications.WidgetDesigner:
                         if (await CreateConnection()) {
                             SendUninstallWidgetDesigner(app, SelectedSystems, SelectedWdVersion);
                         }

@@ -19,6 +19,8 @@ using Application = System.Windows.Application;
 using System.Reactive.Concurrency;
 using WPFCustomMessageBox;
 using System.Windows.Controls;
+using Sellaza.Core.Helpers;
+using CompositeDisposable = System.Reactive.Disposables.CompositeDisposable;
 
 namespace PB_ServerManagement.ViewModels.DeviceViewModels
 {

@@ -1,5 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Net;
+using System.Reactive;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
+using System.Windows;
+using System.Windows.Media;
+using System.Windows.Media.Imaging;
+using Sellaza.Core;
+using Sellaza.Core.Helpers;
 using Sellaza.Core.Models;
 using Sellaza.Log;
+using Sellaza.Net.Protocol.PbRemoting;
+using PB_ServerManagement.Models;
+using PB_ServerManagement.Utils;
+using ReactiveUI;
+using WPFCustomMessageBox;
+using CompositeDisposable = System.Reactive.Disposables.CompositeDisposable;
 
 namespace PB_ServerManagement.ViewModels.DeviceViewModels;
 
