@@ -57,20 +57,25 @@ namespace ValvoVio
             mCEAExtension_O.SetDataBlock(mBlockIdx_i, block_UB);
         }
 
+        /// <summary>
+        /// "+" and "-" of the vendor-specific panels: one vendor byte more or less.
+        /// </summary>
+        internal static void ResizeVendorBytes(CEAExtension CEAExtension_O, int BlockIdx_i, int Delta_i, Action Refresh_O)
+        {
+            if (CEAExtension_O.ResizeDataBlock(BlockIdx_i, CEAExtension_O.GetDataBlock(BlockIdx_i).Length + Delta_i))
+            {
+                Refresh_O();
+            }
+        }
+
         private void buttonAddDesc_Click(object sender, EventArgs e)
         {
-            if (mCEAExtension_O.ResizeDataBlock(mBlockIdx_i, mCEAExtension_O.GetDataBlock(mBlockIdx_i).Length + 1))
-            {
-                RefreshControlsValues();
-            }
+            ResizeVendorBytes(mCEAExtension_O, mBlockIdx_i, 1, RefreshControlsValues);
         }
 
         private void buttonremoveDesc_Click(object sender, EventArgs e)
         {
-            if (mCEAExtension_O.ResizeDataBlock(mBlockIdx_i, mCEAExtension_O.GetDataBlock(mBlockIdx_i).Length - 1))
-            {
-                RefreshControlsValues();
-            }
+            ResizeVendorBytes(mCEAExtension_O, mBlockIdx_i, -1, RefreshControlsValues);
         }
     }
 }

@@ -29,18 +29,12 @@ namespace ValvoVio
 
         private void buttonAddDesc_Click(object sender, EventArgs e)
         {
-            if (this.mCEAExtension_O.ResizeDataBlock(this.mBlockIdx_i, this.mCEAExtension_O.GetDataBlock(this.mBlockIdx_i).Length + 1))
-            {
-                this.RefreshControlsValues();
-            }
+            CEAVendorSpec.ResizeVendorBytes(this.mCEAExtension_O, this.mBlockIdx_i, 1, this.RefreshControlsValues);
         }
 
         private void buttonremoveDesc_Click(object sender, EventArgs e)
         {
-            if (this.mCEAExtension_O.ResizeDataBlock(this.mBlockIdx_i, this.mCEAExtension_O.GetDataBlock(this.mBlockIdx_i).Length - 1))
-            {
-                this.RefreshControlsValues();
-            }
+            CEAVendorSpec.ResizeVendorBytes(this.mCEAExtension_O, this.mBlockIdx_i, -1, this.RefreshControlsValues);
         }
     }
 }

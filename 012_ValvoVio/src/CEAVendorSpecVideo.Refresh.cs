@@ -29,18 +29,12 @@ namespace ValvoVio
 
         private void buttonAddDesc_Click(object sender, EventArgs e)
         {
-            if (mCEAExtension_O.ResizeDataBlock(mBlockIdx_i, mCEAExtension_O.GetDataBlock(mBlockIdx_i).Length + 1))
-            {
-                RefreshControlsValues();
-            }
+            CEAVendorSpec.ResizeVendorBytes(mCEAExtension_O, mBlockIdx_i, 1, RefreshControlsValues);
         }
 
         private void buttonremoveDesc_Click(object sender, EventArgs e)
         {
-            if (mCEAExtension_O.ResizeDataBlock(mBlockIdx_i, mCEAExtension_O.GetDataBlock(mBlockIdx_i).Length - 1))
-            {
-                RefreshControlsValues();
-            }
+            CEAVendorSpec.ResizeVendorBytes(mCEAExtension_O, mBlockIdx_i, -1, RefreshControlsValues);
         }
     }
 }
