@@ -93,7 +93,7 @@ namespace PB_ServerManagement
             VersionString = GetVersion();
             LogStart();
             _config = new Configurations();
-            _pbRemoteUtil = new PbRemoteUtil(_messageUtil);
+            _pbRemoteUtil = new PbRemoteUtil(_messageUtil, _config.RemotingEndPoint);
             PropertiesViewModel = new PropertiesPanelViewModel();
 
 #region Observer

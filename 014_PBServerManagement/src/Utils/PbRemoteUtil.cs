@@ -44,7 +44,8 @@ public class PbRemoteUtil
     private readonly PbRemoteMessageUtil _messageUtil;
 
     /// <summary>
-    /// Status requests are sent to this multicast group and port.
+    /// Status requests are sent to this multicast group and port, unless the owner passes another
+    /// end point (the Configurations setting, e.g. 127.0.0.1 and a free port for a local system).
     /// </summary>
     private readonly IPEndPoint _remote = new(IPAddress.Parse("239.0.0.12"), 49999);
 
@@ -64,8 +65,9 @@ public class PbRemoteUtil
     private readonly Timer _deviceStatusCheckTimer = new(10000);
     private static readonly ILog _log = LogManager.GetLog(typeof(PbRemoteUtil));
 
-    public PbRemoteUtil(PbRemoteMessageUtil messageUtil)
+    public PbRemoteUtil(PbRemoteMessageUtil messageUtil, IPEndPoint remote = null)
     {
+        if (remote != null) _remote = remote;
         ActiveDeviceMessageCache = _devices.AsObservableCache();
         _statusCheckTimer.Elapsed += OnStatusCheckTimer;
         _deviceStatusCheckTimer.Elapsed += OnDeviceStatusCheckTimer;
