@@ -1013,15 +1013,15 @@ namespace ValvoVio
 
 		private void radioButtonLandscape_CheckedChanged(object sender, EventArgs e)
 		{
-			// These preset texts use ',' as the decimal mark, while digit_coma_control_KeyPress
-			// only lets '.' be typed.
+			// These preset texts use '.' as the decimal mark, as digit_coma_control_KeyPress and
+			// the en-US parsing of the aspect ratio do.
 			if (this.radioButtonLandscape.Checked != true)
 			{
-				this.textBoxAspectRatio.Text = "0,28";
+				this.textBoxAspectRatio.Text = "0.28";
 			}
 			else
 			{
-				this.textBoxAspectRatio.Text = "1,00";
+				this.textBoxAspectRatio.Text = "1.00";
 			}
 			this.ScreenSize_Validated(sender, e);
 		}

@@ -370,7 +370,7 @@ namespace ValvoVio
 		{
 			try
 			{
-				if ((UInt32)Convert.ToInt32(textBoxSerialNumber.Text) > UInt32.MaxValue) //32-bit Serial Number
+				if (Convert.ToUInt64(textBoxSerialNumber.Text) > UInt32.MaxValue) //32-bit Serial Number
 				{
 					MessageBox.Show("Serial number must be between 0 and 4294967295", "Format error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					textBoxSerialNumber.Text = "0";

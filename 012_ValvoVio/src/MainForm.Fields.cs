@@ -231,15 +231,12 @@ namespace ValvoVio
 				comboBoxColorType.SelectedIndex = (feature >> 3) & 3;
 			SetChecked(new Control[] { checkBoxSRGB, checkBoxPTM, checkBoxContFreq }, feature);
 
-			_CHROMAPOINT* chroma = &edid->ChromaPoint_X;
-			textBoxRedX.Text = Chroma((chroma->RedX_UB << 2) | ((chroma->RedGreenLow_UB >> 6) & 3));
-			textBoxRedY.Text = Chroma((chroma->RedY_UB << 2) | ((chroma->RedGreenLow_UB >> 4) & 3));
-			textBoxGreenX.Text = Chroma((chroma->GreenX_UB << 2) | ((chroma->RedGreenLow_UB >> 2) & 3));
-			textBoxGreenY.Text = Chroma((chroma->GreenY_UB << 2) | (chroma->RedGreenLow_UB & 3));
-			textBoxBlueX.Text = Chroma((chroma->BlueX_UB << 2) | ((chroma->BlueWhiteLow_UB >> 6) & 3));
-			textBoxBlueY.Text = Chroma((chroma->BlueY_UB << 2) | ((chroma->BlueWhiteLow_UB >> 4) & 3));
-			textBoxWhiteX.Text = Chroma((chroma->WhiteX_UB << 2) | ((chroma->BlueWhiteLow_UB >> 2) & 3));
-			textBoxWhiteY.Text = Chroma((chroma->WhiteY_UB << 2) | (chroma->BlueWhiteLow_UB & 3));
+			int[] chroma = GetChromaCodes(&edid->ChromaPoint_X);
+			TextBox[] chromaBoxes = ChromaBoxes;
+			for (int i = 0; i < 8; i++)
+			{
+				chromaBoxes[i].Text = Chroma(chroma[i]);
+			}
 
 			_ESTABLISHEDTIMINGS* established = &edid->EstablTimings_X;
 			SetChecked(EstablishedBoxes, (established->Timings1_UB << 9) | (established->Timings2_UB << 1) | (established->ManufTimings_UB >> 7));
@@ -589,27 +586,49 @@ namespace ValvoVio
 			}
 		}
 
-		private static int ChromaCode(TextBox Box_O)
+		private TextBox[] ChromaBoxes
 		{
-			return (int)Math.Round(Convert.ToDouble(Box_O.Text, EnUs) * 1024);
+			get { return new[] { textBoxRedX, textBoxRedY, textBoxGreenX, textBoxGreenY, textBoxBlueX, textBoxBlueY, textBoxWhiteX, textBoxWhiteY }; }
+		}
+
+		/// <summary>
+		/// The 10-bit red, green, blue and white x, y codes: bits 9..2 in their own bytes, bits 1..0
+		/// packed two by two in the first two bytes.
+		/// </summary>
+		private static unsafe int[] GetChromaCodes(_CHROMAPOINT* pChroma)
+		{
+			byte* p = (byte*)pChroma;
+			int[] codes = new int[8];
+			for (int i = 0; i < 8; i++)
+			{
+				codes[i] = (p[2 + i] << 2) | ((p[i / 4] >> (6 - 2 * (i % 4))) & 3);
+			}
+			return codes;
+		}
+
+		/// <summary>
+		/// The box's value as a 10-bit code; a box still showing the current code keeps it, as
+		/// three decimals do not tell every code apart.
+		/// </summary>
+		private static int ChromaCode(TextBox Box_O, int Current_i)
+		{
+			return Box_O.Text == Chroma(Current_i) ? Current_i : (int)Math.Round(Convert.ToDouble(Box_O.Text, EnUs) * 1024);
 		}
 
 		private unsafe void Chromaticity_Validated(object sender, EventArgs e)
 		{
 			if (mLoading == false)
 			{
-				int rx = ChromaCode(textBoxRedX), ry = ChromaCode(textBoxRedY), gx = ChromaCode(textBoxGreenX), gy = ChromaCode(textBoxGreenY);
-				int bx = ChromaCode(textBoxBlueX), by = ChromaCode(textBoxBlueY), wx = ChromaCode(textBoxWhiteX), wy = ChromaCode(textBoxWhiteY);
-				mpChromaPoint_X->RedGreenLow_UB = (byte)(((rx & 3) << 6) | ((ry & 3) << 4) | ((gx & 3) << 2) | (gy & 3));
-				mpChromaPoint_X->BlueWhiteLow_UB = (byte)(((bx & 3) << 6) | ((by & 3) << 4) | ((wx & 3) << 2) | (wy & 3));
-				mpChromaPoint_X->RedX_UB = (byte)(rx >> 2);
-				mpChromaPoint_X->RedY_UB = (byte)(ry >> 2);
-				mpChromaPoint_X->GreenX_UB = (byte)(gx >> 2);
-				mpChromaPoint_X->GreenY_UB = (byte)(gy >> 2);
-				mpChromaPoint_X->BlueX_UB = (byte)(bx >> 2);
-				mpChromaPoint_X->BlueY_UB = (byte)(by >> 2);
-				mpChromaPoint_X->WhiteX_UB = (byte)(wx >> 2);
-				mpChromaPoint_X->WhiteY_UB = (byte)(wy >> 2);
+				int[] codes = GetChromaCodes((_CHROMAPOINT*)(mpTable + 25));
+				TextBox[] boxes = ChromaBoxes;
+				byte* p = (byte*)mpChromaPoint_X;
+				p[0] = p[1] = 0;
+				for (int i = 0; i < 8; i++)
+				{
+					int code = ChromaCode(boxes[i], codes[i]);
+					p[2 + i] = (byte)(code >> 2);
+					p[i / 4] |= (byte)((code & 3) << (6 - 2 * (i % 4)));
+				}
 				SetDeltaEDID.SetChromaPoint(mpTable, mpChromaPoint_X, mTableSize_UL);
 				UpdateHexaViewer(mTableSize_UL);
 			}
@@ -807,7 +826,8 @@ namespace ValvoVio
 
 		private static void GetColorPoint(byte[] Data_UB, int Start_i, TextBox Index_O, TextBox X_O, TextBox Y_O, TextBox Gamma_O)
 		{
-			int x = ChromaCode(X_O), y = ChromaCode(Y_O);
+			int x = ChromaCode(X_O, (Data_UB[Start_i + 2] << 2) | ((Data_UB[Start_i + 1] >> 2) & 3));
+			int y = ChromaCode(Y_O, (Data_UB[Start_i + 3] << 2) | (Data_UB[Start_i + 1] & 3));
 			Data_UB[Start_i] = Convert.ToByte(Index_O.Text);
 			Data_UB[Start_i + 1] = (byte)(((x & 3) << 2) | (y & 3));
 			Data_UB[Start_i + 2] = (byte)(x >> 2);
@@ -815,11 +835,26 @@ namespace ValvoVio
 			Data_UB[Start_i + 4] = (byte)(Math.Round(Convert.ToDouble(Gamma_O.Text, EnUs) * 100) - 100);
 		}
 
-		private void Display_ColorPoint_Validated(object sender, EventArgs e)
+		/// <summary>
+		/// Data bytes 5..17 of the chosen block when it holds a descriptor of this tag, else zeros.
+		/// </summary>
+		private unsafe byte[] CurrentDescriptorData(byte Tag_UB)
+		{
+			byte* block = mpTable + 54 + (GetSelectedBlock() - 1) * 18;
+			byte[] data = new byte[13];
+			for (int i = 0; block[0] == 0 && block[1] == 0 && block[3] == Tag_UB && i < 13; i++)
+			{
+				data[i] = block[5 + i];
+			}
+			return data;
+		}
+
+		private unsafe void Display_ColorPoint_Validated(object sender, EventArgs e)
 		{
 			if (mLoading == false)
 			{
-				byte[] data = { 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0x0A, 0x20, 0x20 };
+				byte[] data = CurrentDescriptorData(0xFB);
+				new byte[] { 0x0A, 0x20, 0x20 }.CopyTo(data, 10);
 				GetColorPoint(data, 0, textBoxCPIndex1, textBoxCPWhiteX1, textBoxCPWhiteY1, textBoxCPGamma1);
 				GetColorPoint(data, 5, textBoxCPIndex2, textBoxCPWhiteX2, textBoxCPWhiteY2, textBoxCPGamma2);
 				SetDescriptorData(data, false);
