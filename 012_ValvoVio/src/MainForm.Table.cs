@@ -81,8 +81,8 @@ namespace ValvoVio
 			toolStripButtonHexaViewer.Enabled = true;
 			toolStripLabelEDIDExtensions.Enabled = true;
 			toolStripButtonCEA.Enabled = true;
-			toolStripButtonLoadEDIDToDELTADvi.Enabled = mVideoMasterTxDVIPresent;
-			writeEDIDToDELTAdviToolStripMenuItem.Enabled = mVideoMasterTxDVIPresent;
+			toolStripButtonLoadEDIDToDELTADvi.Enabled = mVideoMasterRxDVIPresent || mVideoMasterTxDVIPresent;
+			writeEDIDToDELTAdviToolStripMenuItem.Enabled = toolStripButtonLoadEDIDToDELTADvi.Enabled;
 
 			GenerateRawControls();
 			FillRawControls(panelOriginalRaw, mSavedTableSize_UL);
