@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace ValvoVio
@@ -6,23 +5,11 @@ namespace ValvoVio
 	/// <summary>
 	/// Help > About: the program's name and version.
 	/// </summary>
-	public class About : Form
+	public class About : ToolDialog
 	{
 		public About()
+			: base("About", new Label { Text = "Jalrorel E-EDID Editor\n\nVersion " + Application.ProductVersion, Width = 300, Height = 60 }, "OK", DialogResult.OK, false)
 		{
-			Text = "About";
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			StartPosition = FormStartPosition.CenterParent;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			ClientSize = new System.Drawing.Size(280, 110);
-			Label labelName = new Label { Text = "Jalrorel E-EDID Editor", AutoSize = true, Font = new System.Drawing.Font(Font, System.Drawing.FontStyle.Bold) };
-			labelName.Location = new System.Drawing.Point(16, 16);
-			Label labelVersion = new Label { Text = "Version " + Application.ProductVersion, AutoSize = true, Location = new System.Drawing.Point(16, 42) };
-			Button buttonOK = new Button { Text = "OK", DialogResult = DialogResult.OK };
-			buttonOK.SetBounds(189, 76, 75, 23);
-			Controls.AddRange(new Control[] { labelName, labelVersion, buttonOK });
-			AcceptButton = buttonOK;
 		}
 	}
 }

@@ -9,38 +9,18 @@ namespace ValvoVio
 	/// Edits the table's bytes as hexadecimal text, 16 to a line; OK writes them back into the
 	/// table and refreshes the main form from it.
 	/// </summary>
-	public unsafe class HexaEditor : Form
+	public unsafe class HexaEditor : ToolDialog
 	{
 		private readonly MainForm mMainForm_O;
-		private readonly TextBox textBoxHexa = new TextBox();
-		private readonly Button buttonOK = new Button();
-		private readonly Button buttonCancel = new Button();
+		private readonly TextBox textBoxHexa;
 
 		public HexaEditor(MainForm MainForm_O)
+			: base("Hexa Editor", new TextBox { Name = "textBoxHexa", Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, CharacterCasing = CharacterCasing.Upper, Width = 400, Height = 370 }, "OK", DialogResult.None, true)
 		{
 			mMainForm_O = MainForm_O;
-
-			Text = "Hexa Editor";
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			StartPosition = FormStartPosition.CenterParent;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			ClientSize = new System.Drawing.Size(420, 420);
-			textBoxHexa.Name = "textBoxHexa";
-			textBoxHexa.Multiline = true;
-			textBoxHexa.ScrollBars = ScrollBars.Vertical;
-			textBoxHexa.CharacterCasing = CharacterCasing.Upper;
+			textBoxHexa = (TextBox)Controls["textBoxHexa"];
 			textBoxHexa.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9F);
-			textBoxHexa.SetBounds(10, 10, 400, 370);
-			buttonOK.Name = "buttonOK";
-			buttonOK.Text = "OK";
-			buttonOK.SetBounds(254, 388, 75, 23);
 			buttonOK.Click += new EventHandler(buttonOK_Click);
-			buttonCancel.Text = "Cancel";
-			buttonCancel.DialogResult = DialogResult.Cancel;
-			buttonCancel.SetBounds(335, 388, 75, 23);
-			Controls.AddRange(new Control[] { textBoxHexa, buttonOK, buttonCancel });
-			CancelButton = buttonCancel;
 
 			StringBuilder text = new StringBuilder();
 			for (uint i = 0; i < mMainForm_O.mTableSize_UL; i++)

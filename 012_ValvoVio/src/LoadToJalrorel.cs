@@ -7,41 +7,23 @@ namespace ValvoVio
 	/// Chooses a DVI input or output of the board, then loads the table into it or (Read_b) reads
 	/// its E-EDID into the buffer, which has room for VideoMasterDll.MaxEEDIDSize bytes.
 	/// </summary>
-	public unsafe class LoadToJalrorel : Form
+	public unsafe class LoadToJalrorel : ToolDialog
 	{
 		private readonly byte* mpTable;
 		private readonly bool mRead_b;
 		private readonly VideoMasterDll mVideoMaster = new VideoMasterDll();
-		private readonly ListBox listBoxChannel = new ListBox();
-		private readonly Button buttonOK = new Button();
-		private readonly Button buttonCancel = new Button();
+		private readonly ListBox listBoxChannel;
 
 		/// <summary>Bytes read from the board.</summary>
 		public uint EEDIDSize_UL;
 
 		public LoadToJalrorel(byte* pTable, bool Read_b)
+			: base(Read_b ? "Read E-EDID from the board" : "Write E-EDID into the board", new ListBox { Name = "listBoxChannel", Width = 240, Height = 116 }, Read_b ? "Read" : "Write", DialogResult.None, true)
 		{
 			mpTable = pTable;
 			mRead_b = Read_b;
-
-			Text = Read_b ? "Read E-EDID from the board" : "Write E-EDID into the board";
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			StartPosition = FormStartPosition.CenterParent;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			ClientSize = new System.Drawing.Size(260, 170);
-			listBoxChannel.Name = "listBoxChannel";
-			listBoxChannel.SetBounds(10, 10, 240, 116);
-			buttonOK.Name = "buttonOK";
-			buttonOK.Text = Read_b ? "Read" : "Write";
-			buttonOK.SetBounds(94, 136, 75, 23);
+			listBoxChannel = (ListBox)Controls["listBoxChannel"];
 			buttonOK.Click += new EventHandler(buttonOK_Click);
-			buttonCancel.Text = "Cancel";
-			buttonCancel.DialogResult = DialogResult.Cancel;
-			buttonCancel.SetBounds(175, 136, 75, 23);
-			Controls.AddRange(new Control[] { listBoxChannel, buttonOK, buttonCancel });
-			AcceptButton = buttonOK;
-			CancelButton = buttonCancel;
 
 			if (mVideoMaster.Load())
 			{

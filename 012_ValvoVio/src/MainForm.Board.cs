@@ -92,19 +92,11 @@ namespace ValvoVio
 				MessageBox.Show("No E-EDID found in the registry", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
-			using (Form chooser = new Form())
+			ListBox list = new ListBox { Name = "listBoxMonitors", Width = 280, Height = 110 };
+			list.Items.AddRange(new List<string>(edids.Keys).ToArray());
+			list.SelectedIndex = 0;
+			using (ToolDialog chooser = new ToolDialog("Extract EDID from registry", list, "OK", DialogResult.OK, true))
 			{
-				ListBox list = new ListBox { Dock = DockStyle.Fill, Name = "listBoxMonitors" };
-				list.Items.AddRange(new List<string>(edids.Keys).ToArray());
-				list.SelectedIndex = 0;
-				Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-				chooser.Text = "Extract EDID from registry";
-				chooser.ClientSize = new System.Drawing.Size(300, 160);
-				chooser.FormBorderStyle = FormBorderStyle.FixedDialog;
-				chooser.StartPosition = FormStartPosition.CenterParent;
-				chooser.Controls.Add(list);
-				chooser.Controls.Add(ok);
-				chooser.AcceptButton = ok;
 				if (chooser.ShowDialog(this) == DialogResult.OK && LoadTable(edids[(string)list.SelectedItem]))
 				{
 					FileNameGen = null;
