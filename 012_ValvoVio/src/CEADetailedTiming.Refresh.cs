@@ -22,21 +22,19 @@ namespace ValvoVio
             fixed (byte* p = mCEAExtension_O.GetDTD(comboBoxCEADetNbr.SelectedIndex))
             {
                 _DETAILEDTIMING* dt = (_DETAILEDTIMING*)p;
-                int hActive = dt->HActiveLow_UB | ((dt->HActBlankHigh_UB & 0xF0) << 4);
-                int hBlank = dt->HBlankLow_UB | ((dt->HActBlankHigh_UB & 0x0F) << 8);
-                int vActive = dt->VActiveLow_UB | ((dt->VActBlankHigh_UB & 0xF0) << 4);
-                int vBlank = dt->VBlankLow_UB | ((dt->VActBlankHigh_UB & 0x0F) << 8);
+                int hActive = dt->HActive, hBlank = dt->HBlank;
+                int vActive = dt->VActive, vBlank = dt->VBlank;
                 textBoxCEAPxlClk.Text = (dt->PixelClock_UW / 100.0).ToString("0.00", EnUs);
                 textBoxCEAHActPxl.Text = hActive.ToString();
                 textBoxCEAHBlank.Text = hBlank.ToString();
                 textBoxCEAVActPxl.Text = vActive.ToString();
                 textBoxCEAVBl.Text = vBlank.ToString();
-                textBoxCEAHFPorch.Text = (dt->HFPorchLow_UB | ((dt->PorchSyncHigh_UB & 0xC0) << 2)).ToString();
-                textBoxCEAHSyncWidth.Text = (dt->HSyncWidthLow_UB | ((dt->PorchSyncHigh_UB & 0x30) << 4)).ToString();
-                textBoxCEAVFPorch.Text = ((dt->VFPorchSyncLow_UB >> 4) | ((dt->PorchSyncHigh_UB & 0x0C) << 2)).ToString();
-                textBoxCEAVSyncWidth.Text = ((dt->VFPorchSyncLow_UB & 0x0F) | ((dt->PorchSyncHigh_UB & 0x03) << 4)).ToString();
-                textBoxCEAHSize.Text = (dt->HImSizeLow_UB | ((dt->ImSizeHigh_UB & 0xF0) << 4)).ToString();
-                textBoxCEAVSize.Text = (dt->VImSizeLow_UB | ((dt->ImSizeHigh_UB & 0x0F) << 8)).ToString();
+                textBoxCEAHFPorch.Text = dt->HFPorch.ToString();
+                textBoxCEAHSyncWidth.Text = dt->HSyncWidth.ToString();
+                textBoxCEAVFPorch.Text = dt->VFPorch.ToString();
+                textBoxCEAVSyncWidth.Text = dt->VSyncWidth.ToString();
+                textBoxCEAHSize.Text = dt->HImSize.ToString();
+                textBoxCEAVSize.Text = dt->VImSize.ToString();
                 textBoxCEAHBorder.Text = dt->HBorder_UB.ToString();
                 textBoxCEAVBorder.Text = dt->VBorder_UB.ToString();
                 int flags = dt->Flags_UB;
@@ -82,19 +80,7 @@ namespace ValvoVio
             {
                 _DETAILEDTIMING* dt = (_DETAILEDTIMING*)p;
                 dt->PixelClock_UW = (ushort)pixelClock;
-                dt->HActiveLow_UB = (byte)hActive;
-                dt->HBlankLow_UB = (byte)hBlank;
-                dt->HActBlankHigh_UB = (byte)(((hActive >> 4) & 0xF0) | ((hBlank >> 8) & 0x0F));
-                dt->VActiveLow_UB = (byte)vActive;
-                dt->VBlankLow_UB = (byte)vBlank;
-                dt->VActBlankHigh_UB = (byte)(((vActive >> 4) & 0xF0) | ((vBlank >> 8) & 0x0F));
-                dt->HFPorchLow_UB = (byte)hFPorch;
-                dt->HSyncWidthLow_UB = (byte)hSync;
-                dt->VFPorchSyncLow_UB = (byte)(((vFPorch & 0x0F) << 4) | (vSync & 0x0F));
-                dt->PorchSyncHigh_UB = (byte)(((hFPorch >> 2) & 0xC0) | ((hSync >> 4) & 0x30) | ((vFPorch >> 2) & 0x0C) | ((vSync >> 4) & 0x03));
-                dt->HImSizeLow_UB = (byte)hImage;
-                dt->VImSizeLow_UB = (byte)vImage;
-                dt->ImSizeHigh_UB = (byte)(((hImage >> 4) & 0xF0) | ((vImage >> 8) & 0x0F));
+                dt->SetTiming(hActive, hBlank, vActive, vBlank, hFPorch, hSync, vFPorch, vSync, hImage, vImage);
                 dt->HBorder_UB = Convert.ToByte(textBoxCEAHBorder.Text);
                 dt->VBorder_UB = Convert.ToByte(textBoxCEAVBorder.Text);
                 int stereo = new[] { 0, 2, 4, 3, 5, 6, 7 }[Math.Max(0, Array.FindIndex(new[] { radioButtonCEANoStereo, radioButtonCEAFSR, radioButtonCEAFSL, radioButtonCEA2WayR, radioButtonCEA2WayL, radioButtonCEA4Way, radioButtonCEASBS }, r => r.Checked))];

@@ -82,6 +82,37 @@ public struct _DETAILEDTIMING
     public byte HBorder_UB;
     public byte VBorder_UB;
     public byte Flags_UB;               // interlace, stereo, sync definition
+
+    public int HActive => HActiveLow_UB | ((HActBlankHigh_UB & 0xF0) << 4);
+    public int HBlank => HBlankLow_UB | ((HActBlankHigh_UB & 0x0F) << 8);
+    public int VActive => VActiveLow_UB | ((VActBlankHigh_UB & 0xF0) << 4);
+    public int VBlank => VBlankLow_UB | ((VActBlankHigh_UB & 0x0F) << 8);
+    public int HFPorch => HFPorchLow_UB | ((PorchSyncHigh_UB & 0xC0) << 2);
+    public int HSyncWidth => HSyncWidthLow_UB | ((PorchSyncHigh_UB & 0x30) << 4);
+    public int VFPorch => (VFPorchSyncLow_UB >> 4) | ((PorchSyncHigh_UB & 0x0C) << 2);
+    public int VSyncWidth => (VFPorchSyncLow_UB & 0x0F) | ((PorchSyncHigh_UB & 0x03) << 4);
+    public int HImSize => HImSizeLow_UB | ((ImSizeHigh_UB & 0xF0) << 4);
+    public int VImSize => VImSizeLow_UB | ((ImSizeHigh_UB & 0x0F) << 8);
+
+    /// <summary>
+    /// Splits the timing values into their low bytes and shared high bits.
+    /// </summary>
+    public void SetTiming(int hActive, int hBlank, int vActive, int vBlank, int hFPorch, int hSync, int vFPorch, int vSync, int hImage, int vImage)
+    {
+        HActiveLow_UB = (byte)hActive;
+        HBlankLow_UB = (byte)hBlank;
+        HActBlankHigh_UB = (byte)(((hActive >> 4) & 0xF0) | ((hBlank >> 8) & 0x0F));
+        VActiveLow_UB = (byte)vActive;
+        VBlankLow_UB = (byte)vBlank;
+        VActBlankHigh_UB = (byte)(((vActive >> 4) & 0xF0) | ((vBlank >> 8) & 0x0F));
+        HFPorchLow_UB = (byte)hFPorch;
+        HSyncWidthLow_UB = (byte)hSync;
+        VFPorchSyncLow_UB = (byte)(((vFPorch & 0x0F) << 4) | (vSync & 0x0F));
+        PorchSyncHigh_UB = (byte)(((hFPorch >> 2) & 0xC0) | ((hSync >> 4) & 0x30) | ((vFPorch >> 2) & 0x0C) | ((vSync >> 4) & 0x03));
+        HImSizeLow_UB = (byte)hImage;
+        VImSizeLow_UB = (byte)vImage;
+        ImSizeHigh_UB = (byte)(((hImage >> 4) & 0xF0) | ((vImage >> 8) & 0x0F));
+    }
 }
 
 /// <summary>

@@ -302,21 +302,19 @@ namespace ValvoVio
 
 		private unsafe void ShowDetailedTiming(_DETAILEDTIMING* dt)
 		{
-			int hActive = dt->HActiveLow_UB | ((dt->HActBlankHigh_UB & 0xF0) << 4);
-			int hBlank = dt->HBlankLow_UB | ((dt->HActBlankHigh_UB & 0x0F) << 8);
-			int vActive = dt->VActiveLow_UB | ((dt->VActBlankHigh_UB & 0xF0) << 4);
-			int vBlank = dt->VBlankLow_UB | ((dt->VActBlankHigh_UB & 0x0F) << 8);
+			int hActive = dt->HActive, hBlank = dt->HBlank;
+			int vActive = dt->VActive, vBlank = dt->VBlank;
 			textBoxPxlClk.Text = (dt->PixelClock_UW / 100.0).ToString("0.00", EnUs);
 			textBoxHActPxl.Text = hActive.ToString();
 			textBoxHBlank.Text = hBlank.ToString();
 			textBoxVActPxl.Text = vActive.ToString();
 			textBoxVBlank.Text = vBlank.ToString();
-			textBoxHFPorch.Text = (dt->HFPorchLow_UB | ((dt->PorchSyncHigh_UB & 0xC0) << 2)).ToString();
-			textBoxHSyncWidth.Text = (dt->HSyncWidthLow_UB | ((dt->PorchSyncHigh_UB & 0x30) << 4)).ToString();
-			textBoxVFPorch.Text = ((dt->VFPorchSyncLow_UB >> 4) | ((dt->PorchSyncHigh_UB & 0x0C) << 2)).ToString();
-			textBoxVSyncWidth.Text = ((dt->VFPorchSyncLow_UB & 0x0F) | ((dt->PorchSyncHigh_UB & 0x03) << 4)).ToString();
-			textBoxHImSize.Text = (dt->HImSizeLow_UB | ((dt->ImSizeHigh_UB & 0xF0) << 4)).ToString();
-			textBoxVImSize.Text = (dt->VImSizeLow_UB | ((dt->ImSizeHigh_UB & 0x0F) << 8)).ToString();
+			textBoxHFPorch.Text = dt->HFPorch.ToString();
+			textBoxHSyncWidth.Text = dt->HSyncWidth.ToString();
+			textBoxVFPorch.Text = dt->VFPorch.ToString();
+			textBoxVSyncWidth.Text = dt->VSyncWidth.ToString();
+			textBoxHImSize.Text = dt->HImSize.ToString();
+			textBoxVImSize.Text = dt->VImSize.ToString();
 			textBoxHBorder.Text = dt->HBorder_UB.ToString();
 			textBoxVBorder.Text = dt->VBorder_UB.ToString();
 
@@ -693,19 +691,7 @@ namespace ValvoVio
 				int hImage = Convert.ToInt32(textBoxHImSize.Text), vImage = Convert.ToInt32(textBoxVImSize.Text);
 				_DETAILEDTIMING* dt = mpDetailedTiming_X;
 				dt->PixelClock_UW = (ushort)pixelClock;
-				dt->HActiveLow_UB = (byte)hActive;
-				dt->HBlankLow_UB = (byte)hBlank;
-				dt->HActBlankHigh_UB = (byte)(((hActive >> 4) & 0xF0) | ((hBlank >> 8) & 0x0F));
-				dt->VActiveLow_UB = (byte)vActive;
-				dt->VBlankLow_UB = (byte)vBlank;
-				dt->VActBlankHigh_UB = (byte)(((vActive >> 4) & 0xF0) | ((vBlank >> 8) & 0x0F));
-				dt->HFPorchLow_UB = (byte)hFPorch;
-				dt->HSyncWidthLow_UB = (byte)hSync;
-				dt->VFPorchSyncLow_UB = (byte)(((vFPorch & 0x0F) << 4) | (vSync & 0x0F));
-				dt->PorchSyncHigh_UB = (byte)(((hFPorch >> 2) & 0xC0) | ((hSync >> 4) & 0x30) | ((vFPorch >> 2) & 0x0C) | ((vSync >> 4) & 0x03));
-				dt->HImSizeLow_UB = (byte)hImage;
-				dt->VImSizeLow_UB = (byte)vImage;
-				dt->ImSizeHigh_UB = (byte)(((hImage >> 4) & 0xF0) | ((vImage >> 8) & 0x0F));
+				dt->SetTiming(hActive, hBlank, vActive, vBlank, hFPorch, hSync, vFPorch, vSync, hImage, vImage);
 				dt->HBorder_UB = Convert.ToByte(textBoxHBorder.Text);
 				dt->VBorder_UB = Convert.ToByte(textBoxVBorder.Text);
 				int stereo = new[] { 0, 2, 4, 3, 5, 6, 7 }[GetRadio(new Control[] { radioButtonNoStereo, radioButtonFSR, radioButtonFSL, radioButton2WayR, radioButton2WayL, radioButton4Way, radioButtonSBS })];
