@@ -17,9 +17,6 @@ namespace PB_Menu.Properties
         [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue(@"True")]
         public bool UpdateRequired { get => (bool)this[nameof(UpdateRequired)]; set => this[nameof(UpdateRequired)] = value; }
 
-        [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue(@"0")]
-        public int SettingsIndex { get => (int)this[nameof(SettingsIndex)]; set => this[nameof(SettingsIndex)] = value; }
-
         [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue(@"C:\Program Files\Zenrolio")]
         public string DefaultInstallDirectoryPath { get => (string)this[nameof(DefaultInstallDirectoryPath)]; set => this[nameof(DefaultInstallDirectoryPath)] = value; }
 

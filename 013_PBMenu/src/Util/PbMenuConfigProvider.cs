@@ -22,7 +22,6 @@ namespace PB_Menu.Util
         IUacConfigProvider, INotifyPropertyChanged
     {
         public const int CustomAppCount = 12;
-        public const int InfoSectionSlotCount = 4;
 
         private readonly Settings _settings;
         private readonly SourceCache<CustomAppInfo, int> _customApps = new SourceCache<CustomAppInfo, int>(a => a.Index);
@@ -73,7 +72,6 @@ namespace PB_Menu.Util
 
         public bool WindowsEulaAccepted { get => Get<bool>(); set => Set(value); }
         public string PbMenuVersion { get => Get<string>(); set => Set(value); }
-        public int SettingsIndex { get => Get<int>(); set => Set(value); }
         public string DefaultInstallDirectoryPath { get => Get<string>(); set => Set(value); }
 
         public string PbSystemPath { get => Get<string>(); set => Set(value); }

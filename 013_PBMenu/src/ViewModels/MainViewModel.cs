@@ -56,6 +56,7 @@ namespace PB_Menu.ViewModels
         private ConfigurationViewModel _settingsViewModel;
         private UtilityViewModel _utilityViewModel;
         private SpinnerViewModel _spinnerViewModel;
+        private int _settingsIndex;
 
         /// <summary>
         /// Asks the window to come to front; the action, when given, brings the test pattern up.
@@ -160,11 +161,9 @@ namespace PB_Menu.ViewModels
 
         private void ShowSettings()
         {
-            var index = _config.SettingsIndex;
             SettingsViewModel = new ConfigurationViewModel(_config, _statusProvider, _pbUtil, _wdUtil, _mystiqueUtil, _conductorUtil,
                 _vncUtil, _dateTimeUtil, _taskbar, _testPatternService, _dataDirectoryPath, HideSettings, _statusProvider.ReinitializePbAuto,
-                i => _config.SettingsIndex = i, index >= 0 && index < Enum.GetValues(typeof(ConfigurationItemsEnum)).Length ? index : 0,
-                OpenOptimizationWizardHelp, _systemOptimizationWizard);
+                i => _settingsIndex = i, _settingsIndex, OpenOptimizationWizardHelp, _systemOptimizationWizard);
             IsMainMenuVisible = false;
         }
 
