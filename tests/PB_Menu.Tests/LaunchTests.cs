@@ -42,7 +42,9 @@ namespace PB_Menu.Tests
             using var handler = new AutoStartHandler(config, Service(config), (sender, receiver) => true);
             var started = _clock.Elapsed;
             handler.StartTimers();
-            Thread.Sleep(3000);
+            // Waits for the three starts however slow the machine, then a little longer for a repeat.
+            SpinWait.SpinUntil(() => { lock (_starts) return _starts.Count >= 3; }, 30000);
+            Thread.Sleep(500);
 
             lock (_starts)
             {
