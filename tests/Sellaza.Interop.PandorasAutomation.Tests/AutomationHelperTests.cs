@@ -118,11 +118,10 @@ namespace Sellaza.Interop.PandorasAutomation.Tests
         {
             var helper = new AutomationHelper();
 
-            // An address that is not this machine: the stand-in refuses it without any traffic.
-            helper.ConnectPbMaster("192.0.2.1", 1, true);
+            helper.ConnectPbMaster("not-an-address", 1, true);
 
             Assert.False(PbAuto.GetIsConnected());
-            Assert.Equal(ErrorCodes.CouldNotConnectToSocket, PbAuto.GetLastError());
+            Assert.Equal(ErrorCodes.AddressTranslation, PbAuto.GetLastError());
         }
     }
 }
