@@ -52,7 +52,7 @@ namespace PB_Menu.Tests
                 Assert.True(_starts[1].At - started >= TimeSpan.FromMilliseconds(900));
                 Assert.True(_starts[2].At - started >= TimeSpan.FromMilliseconds(1900));
                 // The show software starts on its domain.
-                Assert.Equal("-domain 4 -master", _starts[2].Start.Arguments);
+                Assert.Equal("-domain 4", _starts[2].Start.Arguments);
             }
         }
 
@@ -81,7 +81,7 @@ namespace PB_Menu.Tests
             var starts = _starts.Select(s => s.Start).ToList();
             Assert.Equal(new[] { config.PbSystemPath, config.WdPath, document, warper, Path.Combine(baseDirectory, "PB_ServerManagement.exe") },
                 starts.Select(s => s.FileName));
-            Assert.Equal(new[] { "-domain 2 -client", "\"/shows/main.wdp\" -mode 4 -viewer", "", "", "" }, starts.Select(s => s.Arguments));
+            Assert.Equal(new[] { "-domain 2", "\"/shows/main.wdp\" -mode 4 -viewer", "", "", "" }, starts.Select(s => s.Arguments));
             Assert.All(starts, s => Assert.Equal(Path.GetDirectoryName(s.FileName), s.WorkingDirectory));
             // Only a custom app goes through the shell, which opens any file with its program.
             Assert.Equal(new[] { false, false, true, false, false }, starts.Select(s => s.UseShellExecute));

@@ -87,10 +87,9 @@ namespace PB_Menu.Util
         public string RunPandorasBox() => Run(_config.PbSystemPath);
 
         /// <summary>
-        /// Starts the show software on the configured domain, as master or as client.
+        /// Starts the show software on the configured domain, as the desktop link does.
         /// </summary>
-        public string RunPandorasBoxWithDomain() =>
-            Run(_config.PbSystemPath, $"-domain {_config.PbSystemDomain}" + (_config.PbSystemModeIsMaster ? " -master" : " -client"));
+        public string RunPandorasBoxWithDomain() => Run(_config.PbSystemPath, $"-domain {_config.PbSystemDomain}");
 
         /// <summary>
         /// Opens the stored project in the stored mode; with single instance on, a running copy is
