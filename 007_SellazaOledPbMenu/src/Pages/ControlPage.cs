@@ -35,11 +35,6 @@ namespace Sellaza.OledPbMenu.Pages
             _titleX = titleX < 0 ? spec.NavButtonWidth + spec.Padding : titleX;
         }
 
-        /// <summary>
-        /// Width of a row's leading label.
-        /// </summary>
-        private protected int LabelWidth => Spec.ScreenWidth * 3 / 10;
-
         private List<IControl> Focusable => _controls
             .Where(c => c is IControlable && (!(c is PbLabel label) || label.IsButton))
             .ToList();

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Sellaza.OledPbMenu.Constants;
 using Sellaza.OledPbMenu.Controls;
 
 namespace Sellaza.OledPbMenu.Pages
@@ -12,10 +13,12 @@ namespace Sellaza.OledPbMenu.Pages
         public MessagePage(int screenMode, string message, Func<bool> backHandler)
             : base(new LayoutSpec.LayoutSpec(screenMode), "", 0)
         {
+            var textWidth = screenMode == 2 ? Screen256X64.MessageTextWidth : Screen200X64.MessageTextWidth;
+            var buttonWidth = screenMode == 2 ? Screen256X64.MessageButtonWidth : Screen200X64.MessageButtonWidth;
             var buttonY = Spec.ScreenHeight - Spec.MenuButtonHeight - Spec.SmallPadding;
-            Add(new PbLabel(message), new Rectangle(Spec.Padding, 0, Spec.ScreenWidth - 2 * Spec.Padding, buttonY - Spec.SmallPadding));
+            Add(new PbLabel(message), new Rectangle((Spec.ScreenWidth - textWidth) / 2, 0, textWidth, buttonY - Spec.SmallPadding));
             Add(new PbLabel("OK", backHandler),
-                new Rectangle(Spec.ScreenWidth * 3 / 8, buttonY, Spec.ScreenWidth / 4, Spec.MenuButtonHeight));
+                new Rectangle((Spec.ScreenWidth - buttonWidth) / 2, buttonY, buttonWidth, Spec.MenuButtonHeight));
         }
     }
 }

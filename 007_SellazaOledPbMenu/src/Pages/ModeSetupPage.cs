@@ -1,5 +1,6 @@
 using System;
 using Sellaza.Core.Models;
+using Sellaza.OledPbMenu.Constants;
 using Sellaza.OledPbMenu.Controls;
 using Sellaza.OledPbMenu.Enums;
 
@@ -16,10 +17,11 @@ namespace Sellaza.OledPbMenu.Pages
             : base(new LayoutSpec.LayoutSpec(screenMode), title, 1)
         {
             AddNav(Nav.back, backHandler);
-            AddRow(0, "VERSION", LabelWidth, new PbList(versions, versionSelected)).ValueText = modeInfo.Version;
-            AddRow(1, "DOMAIN", LabelWidth, new PbList(Numbers(256), domainSelected)).ValueText = modeInfo.Domain;
+            var labelWidth = screenMode == 2 ? Screen256X64.ModeLabelWidth : Screen200X64.ModeLabelWidth;
+            AddRow(0, "VERSION", labelWidth, new PbList(versions, versionSelected)).ValueText = modeInfo.Version;
+            AddRow(1, "DOMAIN", labelWidth, new PbList(Numbers(256), domainSelected)).ValueText = modeInfo.Domain;
             // Index 0 is client and 1 master, as SetMasterMode reads them.
-            AddRow(2, "MODE", LabelWidth, new PbRadioButtons(new[] { new PbCheckBox("CLIENT"), new PbCheckBox("MASTER") }, setMasterMode))
+            AddRow(2, "MODE", labelWidth, new PbRadioButtons(new[] { new PbCheckBox("CLIENT"), new PbCheckBox("MASTER") }, setMasterMode))
                 .SelectedIndex = modeInfo.IsMaster ? 1 : 0;
             AddNav(Nav.select, saveHandler);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using Sellaza.Core.Models;
+using Sellaza.OledPbMenu.Constants;
 using Sellaza.OledPbMenu.Controls;
 using Sellaza.OledPbMenu.Enums;
 
@@ -13,24 +14,26 @@ namespace Sellaza.OledPbMenu.Pages
     public class OutputSetupPage : ControlPage
     {
         private readonly bool[] _ports;
+        private readonly int _labelWidth;
 
         public OutputSetupPage(int screenMode, string title, string resolutionField, OutputInfo outputInfo, string[] resolutions, bool[] ports,
             Action<int> setMosaicMode, Func<bool> saveHandler, Func<bool> backHandler, Action resolutionSelected)
             : base(new LayoutSpec.LayoutSpec(screenMode), title, 1)
         {
             _ports = ports ?? new bool[0];
+            _labelWidth = screenMode == 2 ? Screen256X64.OutputLabelWidth : Screen200X64.OutputLabelWidth;
             AddNav(Nav.back, backHandler);
             // Index 0 is mosaic, as SetMosaicMode reads it.
             Add(new PbRadioButtons(new[] { new PbCheckBox("MOSAIC"), new PbCheckBox("SINGLE") }, setMosaicMode),
                 Row(0, 0, Spec.ScreenWidth - Spec.Padding)).SelectedIndex = outputInfo.IsMosaic ? 0 : 1;
-            AddRow(1, resolutionField, Spec.ScreenWidth * 2 / 5, new PbList(resolutions, resolutionSelected)).ValueText = outputInfo.Resolution;
-            Add(new PbLabel("PORTS"), Row(2, 0, Spec.ScreenWidth * 2 / 5));
+            AddRow(1, resolutionField, _labelWidth, new PbList(resolutions, resolutionSelected)).ValueText = outputInfo.Resolution;
+            Add(new PbLabel("PORTS"), Row(2, 0, _labelWidth));
             AddNav(Nav.select, saveHandler);
         }
 
         private protected override void PaintExtras(Graphics graphics, Pen pen)
         {
-            var row = Row(2, Spec.ScreenWidth * 2 / 5, 0);
+            var row = Row(2, _labelWidth, 0);
             var size = row.Height - 2 * Spec.SmallPadding;
             for (var i = 0; i < _ports.Length; i++)
             {

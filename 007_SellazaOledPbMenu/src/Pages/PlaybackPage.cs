@@ -1,4 +1,5 @@
 using System;
+using Sellaza.OledPbMenu.Constants;
 using Sellaza.OledPbMenu.Controls;
 using Sellaza.OledPbMenu.Enums;
 using Sellaza.OledPbMenu.SysConfigInterface;
@@ -27,12 +28,13 @@ namespace Sellaza.OledPbMenu.Pages
             {
                 Add(new PbLabel(buttons[i].Item1, buttons[i].Item2), Row(0, i * width, width - Spec.SmallPadding));
             }
-            _time = AddRow(1, gotoTime, LabelWidth, new PbLabel("", () =>
+            var labelWidth = screenMode == 2 ? Screen256X64.PlayBackLabelWidth : Screen200X64.PlayBackLabelWidth;
+            _time = AddRow(1, gotoTime, labelWidth, new PbLabel("", () =>
             {
                 _provider.GoToTime();
                 return true;
             }));
-            _cue = AddRow(2, gotoCue, LabelWidth, new PbLabel("", () =>
+            _cue = AddRow(2, gotoCue, labelWidth, new PbLabel("", () =>
             {
                 _provider.GoToCue();
                 return true;
