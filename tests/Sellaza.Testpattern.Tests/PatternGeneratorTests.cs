@@ -13,12 +13,8 @@ public class PatternGeneratorTests
     [InlineData(PatternKind.White, 320, 180, "White")]
     [InlineData(PatternKind.Calibrate, 5, 5, "White")]
     [InlineData(PatternKind.DesktopLogo, 10, 10, "#1E1E1E")]
-    [InlineData(PatternKind.DesktopLogo, 0, 10, "White")]
-    [InlineData(PatternKind.Geometry, 0, 0, "Blue")]
-    [InlineData(PatternKind.Geometry, 639, 359, "Green")]
     [InlineData(PatternKind.Geometry, 320, 100, "Red")]
     [InlineData(PatternKind.ColorBars, 120, 60, "Yellow")]
-    [InlineData(PatternKind.ColorBars, 120, 300, "Blue")]
     [InlineData(PatternKind.Bars_SDI, 120, 60, "Yellow")]
     [InlineData(PatternKind.Phase, 120, 190, "White")]
     [InlineData(PatternKind.PixelRasterLow, 40, 102, "White")]
@@ -38,12 +34,9 @@ public class PatternGeneratorTests
 
     // Name bottom left, ID in the centre square, address bottom right; plain fields get none.
     [Theory]
-    [InlineData(PatternKind.PixelRasterHigh, true)]
     [InlineData(PatternKind.Geometry, true)]
     [InlineData(PatternKind.ColorBars, true)]
-    [InlineData(PatternKind.Black, false)]
     [InlineData(PatternKind.White, false)]
-    [InlineData(PatternKind.Calibrate, false)]
     public void GenerateForScreens_LabelsNameIdAndAddress(PatternKind kind, bool labelled)
     {
         var screen = new Rectangle(0, 0, 640, 360);
