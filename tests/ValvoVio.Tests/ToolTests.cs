@@ -28,6 +28,17 @@ public class ToolTests
     public void RegistryExtractLoadsTheChosenMonitor()
     {
         const string monitor = @"SYSTEM\CurrentControlSet\Enum\DISPLAY\TST0001";
+        // The keys above the monitor are made too where the store has none: all made go again.
+        string made = monitor;
+        for (string parent = monitor; parent.Contains(@"\"); made = parent)
+        {
+            parent = parent.Substring(0, parent.LastIndexOf('\\'));
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(parent))
+            {
+                if (key != null)
+                    break;
+            }
+        }
         using (RegistryKey parameters = Registry.LocalMachine.CreateSubKey(monitor + @"\1&test&0\Device Parameters"))
         {
             parameters.SetValue("EDID", Sample, RegistryValueKind.Binary);
@@ -48,7 +59,7 @@ public class ToolTests
         }
         finally
         {
-            Registry.LocalMachine.DeleteSubKeyTree(monitor);
+            Registry.LocalMachine.DeleteSubKeyTree(made);
         }
     }
 
