@@ -107,6 +107,17 @@ namespace Sellaza.PBDisplay.Tests
         }
 
         [Fact]
+        public void DisplayPageSliderSetsThePanelBrightness()
+        {
+            Open();
+            _linker.PageManager.SetFocusedPage(PageListEnum.DisplayPage.ToString());
+            Device.Press(); // the slider starts at 50
+            Device.Turn(3);
+
+            Assert.Equal(0.53f, Device.Brightness, 3);
+        }
+
+        [Fact]
         public void ModeStartIsRefusedForAManagerVersionOnAClient()
         {
             Open();
