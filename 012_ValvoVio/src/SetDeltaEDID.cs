@@ -146,10 +146,6 @@ internal static unsafe class SetDeltaEDID
         {
             return 3;
         }
-        if (pTiming->PixelClock_UW == 0)
-        {
-            return 4;
-        }
         return SetBytes(pTable, pTiming, 54 + (Block_UB - 1) * 18, 18, TableSize_UL);
     }
 
