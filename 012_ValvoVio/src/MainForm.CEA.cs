@@ -83,11 +83,6 @@ namespace ValvoVio
 		/// </summary>
 		private unsafe void toolStripButtonCEA_Click(object sender, EventArgs e)
 		{
-			if (mTableSize_UL >= 255 * 128)
-			{
-				MessageBox.Show("No more E-EDID extension can be added", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				return;
-			}
 			uint block = mTableSize_UL;
 			ResizeTable(block, -128);
 			mpTable[block] = 0x02;
