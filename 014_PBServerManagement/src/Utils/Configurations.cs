@@ -53,8 +53,8 @@ namespace PB_ServerManagement.Utils
         }
 
         /// <summary>
-        /// Group (or single address) and port of the remote status requests, "address:port"; a
-        /// value that does not parse gives null, which keeps the remoting default.
+        /// Group (or single address) and port of the remote status requests, "address:port"; no
+        /// value, or one that does not parse, gives null, which keeps the remoting default.
         /// </summary>
         public IPEndPoint RemotingEndPoint
         {
@@ -88,7 +88,7 @@ namespace PB_ServerManagement.Utils
             public string PreferredAdapterName { get; set; } = string.Empty;
             public bool LoadProjectOnStart { get; set; }
             public string ProjectPath { get; set; } = string.Empty;
-            public string RemotingEndPoint { get; set; } = "239.0.0.12:49999";
+            public string RemotingEndPoint { get; set; }
         }
     }
 }
