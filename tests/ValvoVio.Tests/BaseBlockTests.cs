@@ -75,6 +75,24 @@ public class BaseBlockTests
     }
 
     [Fact]
+    public void PortraitPresetAndA32BitSerialAreTaken()
+    {
+        WithForm(form =>
+        {
+            form.Open(Sample);
+            form.Get<RadioButton>("radioButtonARSize").Checked = true;
+            form.Get<RadioButton>("radioButtonPortrait").Checked = true;
+            Assert.Equal(new byte[] { 0, 255 }, form.Table().Skip(21).Take(2));
+
+            form.Get<TextBox>("textBoxSerialNumber").Text = "4000000000";
+            System.ComponentModel.CancelEventArgs leaving = new System.ComponentModel.CancelEventArgs();
+            OnDialog<Form>(box => box.Close());
+            form.Call("textBoxSerialNumber_Validating", form, leaving);
+            Assert.False(leaving.Cancel);
+        });
+    }
+
+    [Fact]
     public void NewGivesTheTemplateAndTheVersionSwitchRewritesTheInputBits()
     {
         WithForm(form =>
