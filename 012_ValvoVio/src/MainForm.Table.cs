@@ -145,10 +145,15 @@ namespace ValvoVio
 
 		/// <summary>
 		/// Writes the table to FileNameGen, asking for a name first when there is none or when
-		/// SaveAs is set. Returns true when the user cancelled, so nothing was saved.
+		/// SaveAs is set; the box being edited is validated first, as the toolbar takes no focus.
+		/// Returns true when nothing was saved (cancelled or not valid).
 		/// </summary>
 		private unsafe bool SaveEDID(bool SaveAs)
 		{
+			if (this.Validate() == false)
+			{
+				return true;
+			}
 			if (SaveAs || FileNameGen == null)
 			{
 				if (saveFileDialog1.ShowDialog(this) != DialogResult.OK)
