@@ -37,13 +37,12 @@ namespace Sellaza.Net.ClientWrapper
             _listener = listener;
             _bufferSize = bufferSize;
             LocalEndPoint = (IPEndPoint) listener.LocalEndpoint;
-            // Background poller that never exits, even after the listener is terminated.
             Task.Factory.StartNew(CheckClientConnection);
         }
 
         private void CheckClientConnection()
         {
-            while (true)
+            while (_listener != null)
             {
                 // Keys are collected first and removed in a second pass, so the dictionary is not
                 // changed during the enumeration.
