@@ -176,6 +176,11 @@ namespace PB_ServerManagement.Views
                         Observable.Never<Window>().StartWith(this))
                     .DisposeWith(d);
 
+                this.BindCommand(ViewModel,
+                        vm => vm.CancelAllCommand,
+                        vw => vw.CancelAll)
+                    .DisposeWith(d);
+
                 // Awaiting Execute() subscribes to the observable the command returns, which is
                 // what starts the command.
                 OkButton.Click += async (s, e) => await ViewModel.OkCommand.Execute();
