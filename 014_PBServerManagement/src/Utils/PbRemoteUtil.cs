@@ -386,6 +386,8 @@ public class PbRemoteUtil
                 device.MacAddress = msg.MacAddress;
                 device.NetworkConnectionSpeed = msg.NetworkConnectionSpeed;
                 device.GpuName = msg.GpuName;
+                device.GraphicsCardDriverVersion = msg.GraphicsCardDriverVersion;
+                device.Fps = msg.Fps;
                 device.PbStatus = msg.PbStatus;
                 device.PbVersion = msg.PbVersion;
                 device.WdStatus = msg.WdStatus;
