@@ -279,7 +279,7 @@ namespace PB_ServerManagement.Utils
         }
 
         /// <summary>
-        /// Reports Fail when cancelled and Done otherwise, before the connection is closed. Dispose
+        /// Reports Failed when cancelled and Done otherwise, before the connection is closed. Dispose
         /// also ends up here, so it reports Done too.
         /// </summary>
         public void Disconnect(bool isCanceled = false)

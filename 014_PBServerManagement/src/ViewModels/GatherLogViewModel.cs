@@ -207,7 +207,7 @@ namespace PB_ServerManagement.ViewModels
                                                     deviceVm.Value.StatusValue != ActionStatus.Queued &&
                                                     deviceVm.Value.StatusValue != ActionStatus.Receiving)
                                                 {
-                                                    // The Framework requires a PbVersion and the WD
+                                                    // The show software requires a PbVersion and the WD
                                                     // requires a WdVersion. Without the required
                                                     // version, the row is shown as NoVersionSelected and
                                                     // cannot be selected.
@@ -319,7 +319,7 @@ namespace PB_ServerManagement.ViewModels
                 .DisposeWith(_disposable);
 
             // On an application change, rows not busy, offline or unsupported get progress 0.
-            // Framework and WD rows also get their status re-evaluated against the matching
+            // Show software and WD rows also get their status re-evaluated against the matching
             // version, so Done, Failed and Canceled turn into None or NoVersionSelected.
             this.WhenAnyValue(p => p.SelectedPbApplication)
                 .Where(app => !string.IsNullOrEmpty(app))

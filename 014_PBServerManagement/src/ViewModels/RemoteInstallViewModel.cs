@@ -156,7 +156,7 @@ namespace PB_ServerManagement.ViewModels
 
             // Switching the application clears the chosen installer and resets finished rows to
             // None, so earlier results do not carry over. Set-version is forced off and disabled
-            // for PbBox.
+            // for PbMenu.
             this.WhenAnyValue(p => p.SelectedPbApplication)
                 .Do(app =>
                 {
@@ -494,7 +494,7 @@ namespace PB_ServerManagement.ViewModels
             var app = SelectedPbApplication.GetEnumValueFromDescription<PbApplications>();
             var createServerTask = new Task(() =>
             {
-                // A password is sent only when the field is shown (PbBox) and enabled; otherwise
+                // A password is sent only when the field is shown (PbMenu) and enabled; otherwise
                 // an empty string is sent.
                 var vncPassword = IsVncPasswordVisible && IsVncPasswordEnable ? VncPassword : string.Empty;
                 CreateTcpServer(localEp, selectedSystems.ToList(),
@@ -843,7 +843,7 @@ namespace PB_ServerManagement.ViewModels
                         break;
                     }
 
-                // PbBox installers are not version-checked.
+                // PbMenu installers are not version-checked.
                 case PbApplications.PbMenu:
                     break;
                 default:
