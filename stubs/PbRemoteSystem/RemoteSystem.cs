@@ -1,8 +1,10 @@
 // Stand-in for a remote media-server system: it answers the status request with its status reply
 // and plays the system's side of remote install (receives the streamed installer into its files
-// folder), uninstall and log transfer (sends a zip of its log), all through 006's message
-// builders. It listens on one UDP end point (a group address is joined) and answers each request
-// at the address it came from.
+// folder and adds the version its name carries), uninstall (removes the version) and log transfer
+// (sends a zip of its log), all through 006's message builders. Its status and installed-versions
+// replies come from its own version lists; the status names the last installed versions. It
+// listens on one UDP end point (a group address is joined) and answers each request at the
+// address it came from.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,6 +13,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -47,9 +50,7 @@ namespace PbRemoteSystem
                 GpuName = "Stand-in GPU",
                 GraphicsCardDriverVersion = "1.0",
                 PbStatus = "Running",
-                PbVersion = "8.3.0",
                 WdStatus = "Running",
-                WdVersion = "6.5.2",
                 AvailableDiskSpace = $"{new DriveInfo(Path.GetFullPath(filesPath)).AvailableFreeSpace / 1000000000} GB",
                 OutputResolution1 = "1920x1080@60",
                 Fps = "60",
@@ -57,6 +58,7 @@ namespace PbRemoteSystem
                 OsVersion = Environment.OSVersion.ToString(),
                 MenuVersion = "7.3.0"
             };
+            UpdateVersions();
         }
 
         public IPAddress Address => Status.IpAddress;
@@ -69,6 +71,14 @@ namespace PbRemoteSystem
         public List<string> InstalledPbVersions { get; } = new List<string> { "8.3.0" };
 
         public List<string> InstalledWdVersions { get; } = new List<string> { "6.5.2" };
+
+        private List<string> Installed(PbApplications app) => app == PbApplications.WidgetDesigner ? InstalledWdVersions : InstalledPbVersions;
+
+        private void UpdateVersions()
+        {
+            Status.PbVersion = InstalledPbVersions.LastOrDefault() ?? "";
+            Status.WdVersion = InstalledWdVersions.LastOrDefault() ?? "";
+        }
 
         public void Start()
         {
@@ -133,7 +143,7 @@ namespace PbRemoteSystem
                         JsonConvert.SerializeObject(Details(), new IpAddressConverter())), sender);
                     break;
                 case "PbAppInstallRequest":
-                    Run(() => Install(Server(args), args[2], long.Parse(args[3])));
+                    Run(() => Install(Server(args), args[2], long.Parse(args[3]), (PbApplications)Enum.Parse(typeof(PbApplications), args[6])));
                     break;
                 case "PbAppUninstallRequest":
                     Run(() => Uninstall(Server(args), (PbApplications)Enum.Parse(typeof(PbApplications), args[2]), args[3]));
@@ -167,9 +177,10 @@ namespace PbRemoteSystem
         });
 
         /// <summary>
-        /// Takes the installer the server streams, then reports received, verifying and installed.
+        /// Takes the installer the server streams, then reports received, verifying and installed;
+        /// a whole installer adds the version in its name (the menu's sets the menu version).
         /// </summary>
-        private void Install(IPEndPoint server, string fileName, long fileSize)
+        private void Install(IPEndPoint server, string fileName, long fileSize, PbApplications app)
         {
             using (var client = new TcpClient())
             {
@@ -191,6 +202,14 @@ namespace PbRemoteSystem
                 Send(stream, _messages.GetPbInstallerFeedbackMessage(server.Address, Address, fileName, received));
                 Send(stream, _messages.GetPbInstallerReceivedFeedbackMessage(server.Address, Address, fileName, received));
                 Send(stream, _messages.GetPbVerifyInstallerFeedbackMessage(server.Address, Address, fileName, received));
+                if (received == fileSize)
+                {
+                    var version = Regex.Match(Path.GetFileNameWithoutExtension(fileName), @"\d+(\.\d+)+").Value;
+                    if (app == PbApplications.PbMenu) Status.MenuVersion = version;
+                    else if (!Installed(app).Contains(version)) Installed(app).Add(version);
+                    UpdateVersions();
+                }
+
                 Send(stream, _messages.GetPbInstallationCompleteFeedbackMessage(server.Address, Address,
                     received == fileSize ? 0 : 1, fileName, received));
                 WaitForClose(stream);
@@ -208,8 +227,9 @@ namespace PbRemoteSystem
                 var stream = client.GetStream();
                 Send(stream, _messages.GetUninstallRequestReceivedMessage(Address, app, version));
                 Send(stream, _messages.GetUninstallingFeedbackMessage(Address, app, version));
-                var installed = app == PbApplications.WidgetDesigner ? InstalledWdVersions : InstalledPbVersions;
-                Send(stream, _messages.GetUninstallationCompleteFeedbackMessage(Address, app, version, installed.Remove(version)));
+                var removed = Installed(app).Remove(version);
+                UpdateVersions();
+                Send(stream, _messages.GetUninstallationCompleteFeedbackMessage(Address, app, version, removed));
                 WaitForClose(stream);
             }
         }
