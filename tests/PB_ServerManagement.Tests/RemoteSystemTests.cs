@@ -73,6 +73,12 @@ namespace PB_ServerManagement.Tests
         [Fact]
         public void InstallStreamsTheFileAndCompletes()
         {
+            var installer = Install();
+            Assert.Equal(File.ReadAllBytes(installer), File.ReadAllBytes(Path.Combine(_folder, "system", Path.GetFileName(installer))));
+        }
+
+        private string Install()
+        {
             var installer = Path.Combine(_folder, "PB_Installer_V8.4.0.exe");
             var bytes = Enumerable.Range(0, 300000).Select(i => (byte)(i * 7)).ToArray();
             File.WriteAllBytes(installer, bytes);
@@ -93,12 +99,13 @@ namespace PB_ServerManagement.Tests
                 Assert.Equal((Local.ToString(), "0"), (complete.Arguments[0], complete.Arguments[1]));
             }
 
-            Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(_folder, "system", Path.GetFileName(installer))));
+            return installer;
         }
 
         [Fact]
-        public void UninstallCompletesWithItsFeedback()
+        public void AfterAnInstallAndAnUninstallTheReportedVersionsFollow()
         {
+            Install();
             var feedback = new BlockingCollection<string>();
             var noClient = new ManualResetEventSlim();
             using (var connection = new UninstallerTcpConnection(new IPEndPoint(Local, 0), new CancellationTokenSource()))
@@ -120,13 +127,25 @@ namespace PB_ServerManagement.Tests
                 Assert.True(noClient.Wait(Timeout));
             }
 
-            Assert.DoesNotContain("8.3.0", _system.InstalledPbVersions);
+            var versions = new BlockingCollection<string>();
+            _remote.DeviceInstalledVersionsReplyEvent += (address, pb, wd) => versions.Add($"{address} {string.Join("|", pb)} {string.Join("|", wd)}");
+            _remote.SendMessage(_messages.GetPbInstalledVersionsMessage(Local));
+            Assert.Equal("127.0.0.1 8.4.0 6.5.2", Take(versions));
+            WaitFor(() => _remote.ActiveDeviceMessageCache.Lookup(Local).Value.PbVersion == "8.4.0");
         }
 
         [Fact]
-        public void LogGatheringReceivesTheSystemsLog()
+        public void ThreeLogGatheringsAfterAnInstallAllComplete()
         {
-            var logPath = Path.Combine(_folder, "logs");
+            Install();
+            for (var i = 0; i < 3; i++)
+            {
+                GatherLog(Path.Combine(_folder, "logs" + i));
+            }
+        }
+
+        private void GatherLog(string logPath)
+        {
             Directory.CreateDirectory(logPath);
             var statuses = new BlockingCollection<ActionStatus>();
             using (var connection = new TcpLogReceiverConnection(logPath, new IPEndPoint(Local, 0), Local))
