@@ -17,8 +17,6 @@ namespace ReactiveUI
             typeof(ReactiveUserControl<TViewModel>),
             new PropertyMetadata(null));
 
-        public TViewModel BindingRoot => ViewModel;
-
         public TViewModel ViewModel
         {
             get => (TViewModel)GetValue(ViewModelProperty);

@@ -16,8 +16,6 @@ namespace ReactiveUI
             typeof(ReactiveWindow<TViewModel>),
             new PropertyMetadata(null));
 
-        public TViewModel BindingRoot => ViewModel;
-
         public TViewModel ViewModel
         {
             get => (TViewModel)GetValue(ViewModelProperty);

@@ -33,8 +33,6 @@ namespace Sellaza.Device.Coousb.Device
         /// </summary>
         public int DisplayType { get; set; } = 1;
 
-        public bool IsStarted { get; private set; }
-
         /// <summary>
         /// A copy of the last bitmap drawn; the caller may dispose its own.
         /// </summary>
@@ -44,11 +42,8 @@ namespace Sellaza.Device.Coousb.Device
 
         public float Brightness { get; private set; }
 
-        public float Contrast { get; private set; }
-
         public void Start()
         {
-            IsStarted = true;
         }
 
         public void DrawOnScreen(Bitmap bitmap)
@@ -65,7 +60,6 @@ namespace Sellaza.Device.Coousb.Device
         public void SetDisplaySettings(float brightness, float contrast)
         {
             Brightness = brightness;
-            Contrast = contrast;
         }
 
         // What the panel reports: a connection change, a knob press, a knob turn, a key.

@@ -21,7 +21,7 @@ enum { ERR_OK = 0, ERR_BAD_HANDLE = 1, ERR_BAD_INDEX = 2, ERR_NO_EEDID = 3, ERR_
 
 typedef struct { uint32_t size; uint8_t data[EEDID_MAX]; } eedid_t;
 typedef struct { int open; } board_t;
-typedef struct { board_t *board; eedid_t *eedid; uint32_t properties[16]; } stream_t;
+typedef struct { board_t *board; eedid_t *eedid; } stream_t;
 
 static board_t board;
 static eedid_t rx[CHANNELS], tx[CHANNELS];
@@ -100,7 +100,6 @@ EXPORT uint32_t VHD_SetStreamProperty(void *StreamHandle, uint32_t Property, uin
         return ERR_BAD_HANDLE;
     if (Property >= 16)
         return ERR_BAD_PROPERTY;
-    stream->properties[Property] = Value;
     return ERR_OK;
 }
 

@@ -226,15 +226,6 @@ EXPORT int AutoGetSequenceTransportMode(int id)
 
 EXPORT bool AutoSetSequenceTransparency(int id, int value) { SEQUENCE_OR_FAIL(s, id); s->transparency = value; return ok(); }
 
-EXPORT int AutoGetSequenceTransparency(int id)
-{
-    if (!connected) { fail(ErrNoConnection); return 0; }
-    Sequence *s = sequence(id);
-    if (!s) { fail(ErrHostInvalidSequence); return 0; }
-    ok();
-    return s->transparency;
-}
-
 EXPORT bool AutoMoveSequenceToCue(int id, int cue) { SEQUENCE_OR_FAIL(s, id); s->cue = cue; return ok(); }
 EXPORT bool AutoMoveSequenceToLastNextCue(int id, bool next) { SEQUENCE_OR_FAIL(s, id); if (next || s->cue > 0) s->cue += next ? 1 : -1; return ok(); }
 EXPORT bool AutoMoveSequenceToLastNextFrame(int id, bool next) { SEQUENCE_OR_FAIL(s, id); if (next || s->frame > 0) s->frame += next ? 1 : -1; return ok(); }
@@ -367,17 +358,5 @@ EXPORT bool AutoExecuteMeshGeneratedBinaryCmdByDmxId(int folderId, int id, const
 {
     char target[64];
     snprintf(target, sizeof target, "%d,%d", folderId, id);
-    return keep_mesh_cmd(target, cmd, size);
-}
-
-EXPORT bool AutoExecuteMeshGeneratedBinaryCmdByPath(const char *path, const unsigned char *cmd, int size)
-{
-    return keep_mesh_cmd(path ? path : "", cmd, size);
-}
-
-EXPORT bool AutoExecuteMeshGeneratedBinaryCmdByItemId(int itemId, const unsigned char *cmd, int size)
-{
-    char target[64];
-    snprintf(target, sizeof target, "#%d", itemId);
     return keep_mesh_cmd(target, cmd, size);
 }
