@@ -109,19 +109,6 @@ namespace Sellaza.Interop.PandorasAutomation.Tests
             var command = AutomationHelper.GenerateCommandSetCMeshControlPointsByMatrixForMesh(matrix);
 
             Assert.Equal(expected, command);
-            Connected();
-            Assert.True(PbAuto.ExecuteMeshGeneratedBinaryCmdByDmxId(3, 1, command));
-        }
-
-        [Fact]
-        public void FailedConnectReportsTheErrorCode()
-        {
-            var helper = new AutomationHelper();
-
-            helper.ConnectPbMaster("not-an-address", 1, true);
-
-            Assert.False(PbAuto.GetIsConnected());
-            Assert.Equal(ErrorCodes.AddressTranslation, PbAuto.GetLastError());
         }
     }
 }

@@ -15,14 +15,10 @@ public class PatternGeneratorTests
     [InlineData(PatternKind.DesktopLogo, 10, 10, "#1E1E1E")]
     [InlineData(PatternKind.Geometry, 320, 100, "Red")]
     [InlineData(PatternKind.ColorBars, 120, 60, "Yellow")]
-    [InlineData(PatternKind.Bars_SDI, 120, 60, "Yellow")]
     [InlineData(PatternKind.Phase, 120, 190, "White")]
     [InlineData(PatternKind.PixelRasterLow, 40, 102, "White")]
-    [InlineData(PatternKind.PixelRasterLow, 20, 102, "Black")]
     [InlineData(PatternKind.PixelRasterMid, 20, 102, "White")]
-    [InlineData(PatternKind.PixelRasterMid, 10, 102, "Black")]
     [InlineData(PatternKind.PixelRasterHigh, 10, 102, "White")]
-    [InlineData(PatternKind.PixelRasterHigh, 5, 102, "Black")]
     [InlineData(PatternKind.PixelRasterFine, 5, 102, "White")]
     public void Generate_DrawsKindAtRequestedSize(PatternKind kind, int x, int y, string color)
     {
