@@ -5,9 +5,9 @@
  *
  * It plays client and host in one: no network at all. A connect succeeds only for an address of
  * this machine (loopback or one of its own interfaces) and fails with CouldNotConnectToSocket for
- * any other one. What is set (parameters, sequence transport, added folders and media, text,
- * binary commands) is held in memory so that it can be read back. Exported are only the entry
- * points the program's jobs call. Error numbers follow 004's ErrorCodes.
+ * any other one. What is set (parameters, sequence transport, added folders and media, text) is
+ * held in memory so that it can be read back. Exported are only the entry points the program's
+ * jobs call. Error numbers follow 004's ErrorCodes.
  */
 #include <arpa/inet.h>
 #include <ifaddrs.h>
@@ -62,9 +62,6 @@ static Sequence sequences[MAX_SEQUENCES];
 static int sequence_count;
 static Text texts[MAX_TEXTS];
 static int text_count;
-static unsigned char *mesh_cmd;
-static int mesh_cmd_size;
-static char mesh_cmd_target[1024];
 
 static bool fail(int error) { last_error = error; return false; }
 static bool ok(void) { last_error = ErrNone; return true; }
@@ -340,23 +337,3 @@ EXPORT bool AutoGetMediaInfoFromTreeItem(int index, MediaStruct1 *info)
     return ok();
 }
 
-/* ---- binary commands ---- */
-
-static bool keep_mesh_cmd(const char *target, const unsigned char *cmd, int size)
-{
-    if (!online()) return false;
-    if (!cmd || size <= 0) return fail(ErrWrongParam);
-    free(mesh_cmd);
-    mesh_cmd = malloc(size);
-    memcpy(mesh_cmd, cmd, size);
-    mesh_cmd_size = size;
-    snprintf(mesh_cmd_target, sizeof mesh_cmd_target, "%s", target);
-    return ok();
-}
-
-EXPORT bool AutoExecuteMeshGeneratedBinaryCmdByDmxId(int folderId, int id, const unsigned char *cmd, int size)
-{
-    char target[64];
-    snprintf(target, sizeof target, "%d,%d", folderId, id);
-    return keep_mesh_cmd(target, cmd, size);
-}
