@@ -100,7 +100,7 @@ namespace PB_Menu
 
         public NetworkInfo CurrentNetworkInfo { get; set; }
 
-        public NetworkInfo[] NetworkInfos => _networkInfos;
+        public NetworkInfo[] NetworkInfos => _networkInfos.ToArray();
 
         /// <summary>
         /// Connected adapters first, then by name.
@@ -196,9 +196,13 @@ namespace PB_Menu
 
         public string GetHostName() => Dns.GetHostName();
 
+        /// <summary>
+        /// The panel edits address, mask and DHCP only: its gateway 0.0.0.0 keeps the adapter's own.
+        /// </summary>
         public bool SaveNetworkConfig(NetworkInfo networkInfo) =>
             ApplyNetworkConfig(networkInfo.AdapterName, networkInfo.IpAddress?.ToString(), networkInfo.SubnetMask?.ToString(),
-                networkInfo.GatewayAddress, networkInfo.IsDHCP);
+                networkInfo.GatewayAddress == "0.0.0.0" ? _networkInfos.FirstOrDefault(n => n.AdapterName == networkInfo.AdapterName)?.GatewayAddress : networkInfo.GatewayAddress,
+                networkInfo.IsDHCP);
 
         /// <summary>
         /// Sets the adapter's IPv4 address through netsh; once set, the adapter reports the new
