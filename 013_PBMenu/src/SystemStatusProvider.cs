@@ -398,17 +398,13 @@ namespace PB_Menu
         }
 
         /// <summary>
-        /// Back to the driver's own setup: no mosaic, no fixed EDIDs.
+        /// Back to the driver's own setup: no mosaic, no fixed EDIDs, each output at its preferred mode.
         /// </summary>
         public void ResetDisplayConfiguration()
         {
             try
             {
-                Driver.ClearMosaic();
-                foreach (var display in Driver.GetAllDisplays())
-                {
-                    display.ClearEdid();
-                }
+                Driver.Reset();
             }
             catch (Exception e)
             {
