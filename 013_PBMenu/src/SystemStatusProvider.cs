@@ -90,6 +90,7 @@ namespace PB_Menu
             InitializeNetworkConfig();
             UpdateDrives();
             RescanDisplayConfiguration();
+            InitializeModeConfig();
         }
 
         #region Network
