@@ -440,11 +440,11 @@ namespace PB_Menu
 
         public OutputInfo GetCurrentOutputInfo() => new OutputInfo
         {
-            Resolution = OutputData.FirstOrDefault(o => o.IsInUse && o.CurrentConfigData != null)?.CurrentConfigData.ToString() ?? string.Empty,
+            Resolution = OutputData.Where(o => o.IsInUse && o.CurrentConfigData != null).Select(o => ModeText(o.CurrentConfigData)).FirstOrDefault() ?? string.Empty,
             IsMosaic = IsMosaic()
         };
 
-        public string[] OutputInfos => OutputData.Select(o => o.IsInUse ? o.CurrentConfigData?.ToString() ?? string.Empty : "Off").ToArray();
+        public string[] OutputInfos => OutputData.Select(o => !o.IsInUse ? "Off" : o.CurrentConfigData == null ? string.Empty : ModeText(o.CurrentConfigData)).ToArray();
 
         public bool[] GetOutputPorts()
         {
