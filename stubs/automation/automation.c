@@ -49,7 +49,7 @@ typedef struct {
    device (value = folder id, value2 = id), or the ASIO master volume of a site (device -1). */
 typedef struct { int site, device; char name[128]; double value, value2; } Value;
 typedef struct { int type, parent, dmxFolderId, dmxId; char path[1024], file[1024], idPath[256]; } Item;
-typedef struct { int id, transport, transparency, cue, frame; } Sequence;
+typedef struct { int id, transport, transparency, cue, frame; TimeStruct time; } Sequence;
 typedef struct { int dmxFolderId, dmxId; uint16_t *text; } Text;
 
 static int last_error, connected, domain_nr;
@@ -237,10 +237,12 @@ EXPORT int AutoGetSequenceTransparency(int id)
 
 EXPORT bool AutoMoveSequenceToCue(int id, int cue) { SEQUENCE_OR_FAIL(s, id); s->cue = cue; return ok(); }
 EXPORT bool AutoMoveSequenceToLastNextCue(int id, bool next) { SEQUENCE_OR_FAIL(s, id); if (next || s->cue > 0) s->cue += next ? 1 : -1; return ok(); }
+EXPORT bool AutoMoveSequenceToTime(int id, int h, int m, int sec, int f) { SEQUENCE_OR_FAIL(s, id); s->time = (TimeStruct){ 0, h, m, sec, f }; return ok(); }
 EXPORT bool AutoMoveSequenceToLastNextFrame(int id, bool next) { SEQUENCE_OR_FAIL(s, id); if (next || s->frame > 0) s->frame += next ? 1 : -1; return ok(); }
 EXPORT bool AutoStoreActive(int id) { SEQUENCE_OR_FAIL(s, id); return ok(); }
 
-/* The cue a sequence stands at (previous) and the one after it (next); names and times stay zero. */
+/* The cue a sequence stands at (previous), the one after it (next) and the time it was moved to;
+   names and cue times stay zero. */
 typedef struct {
     int32_t previousCueId, previousCueMode; char previousCueName[64]; TimeStruct previousCueTime;
     int32_t nextCueId, nextCueMode; char nextCueName[64]; TimeStruct nextCueTime, currentSeqTime;
@@ -252,6 +254,7 @@ EXPORT bool AutoGetCurrentTimeCueInfo(int id, CueInfoStruct *info)
     memset(info, 0, sizeof *info);
     info->previousCueId = s->cue;
     info->nextCueId = s->cue + 1;
+    info->currentSeqTime = s->time;
     return ok();
 }
 
