@@ -68,9 +68,20 @@ namespace PB_Menu.Util
     /// </summary>
     public static class Shutdown
     {
-        public static void Shut() => WindowsSettings.RunHidden("shutdown", "/s /t 0");
+        /// <summary>
+        /// Runs before the machine shuts down or restarts (the front panel shows its shutdown screen).
+        /// </summary>
+        public static event Action Starting;
 
-        public static void Restart() => WindowsSettings.RunHidden("shutdown", "/r /t 0");
+        public static void Shut() => Run("/s /t 0");
+
+        public static void Restart() => Run("/r /t 0");
+
+        private static void Run(string arguments)
+        {
+            Starting?.Invoke();
+            WindowsSettings.RunHidden("shutdown", arguments);
+        }
 
         /// <summary>
         /// Starts the menu again two seconds after this copy has ended, once its single-instance

@@ -241,6 +241,7 @@ namespace PB_Menu.ViewModels
             try
             {
                 _linker = new Linker(_statusProvider);
+                Shutdown.Starting += _linker.DrawShutdownScreen;
             }
             catch (Exception e)
             {
