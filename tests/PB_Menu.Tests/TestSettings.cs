@@ -7,7 +7,9 @@ namespace PB_Menu.Tests
 {
     /// <summary>
     /// The menu's user settings file goes to a temp folder: Mono places user.config under
-    /// XDG_CONFIG_HOME, set here before the first settings are read.
+    /// XDG_CONFIG_HOME, set here before the first settings are read. The folder is also the working
+    /// directory: off Windows the display setup's fixed EDID folder is one relative name, and
+    /// without it the first output scan stops on a message box.
     /// </summary>
     internal static class TestSettings
     {
@@ -18,6 +20,8 @@ namespace PB_Menu.Tests
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Folder);
+            Directory.CreateDirectory(Path.Combine(Folder, @"C:\Program Files\Zenrolio\PB_Menu\Quad DVI SDI Modes\QuadroEdids"));
+            Environment.CurrentDirectory = Folder;
         }
 
         /// <summary>
