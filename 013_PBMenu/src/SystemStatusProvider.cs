@@ -90,6 +90,7 @@ namespace PB_Menu
             InitializeNetworkConfig();
             UpdateDrives();
             RescanDisplayConfiguration();
+            InitializeModeConfig();
         }
 
         #region Network
@@ -100,7 +101,7 @@ namespace PB_Menu
 
         public NetworkInfo CurrentNetworkInfo { get; set; }
 
-        public NetworkInfo[] NetworkInfos => _networkInfos;
+        public NetworkInfo[] NetworkInfos => _networkInfos.ToArray();
 
         /// <summary>
         /// Connected adapters first, then by name.
@@ -196,9 +197,13 @@ namespace PB_Menu
 
         public string GetHostName() => Dns.GetHostName();
 
+        /// <summary>
+        /// The panel edits address, mask and DHCP only: its gateway 0.0.0.0 keeps the adapter's own.
+        /// </summary>
         public bool SaveNetworkConfig(NetworkInfo networkInfo) =>
             ApplyNetworkConfig(networkInfo.AdapterName, networkInfo.IpAddress?.ToString(), networkInfo.SubnetMask?.ToString(),
-                networkInfo.GatewayAddress, networkInfo.IsDHCP);
+                networkInfo.GatewayAddress == "0.0.0.0" ? _networkInfos.FirstOrDefault(n => n.AdapterName == networkInfo.AdapterName)?.GatewayAddress : networkInfo.GatewayAddress,
+                networkInfo.IsDHCP);
 
         /// <summary>
         /// Sets the adapter's IPv4 address through netsh; once set, the adapter reports the new
@@ -394,17 +399,13 @@ namespace PB_Menu
         }
 
         /// <summary>
-        /// Back to the driver's own setup: no mosaic, no fixed EDIDs.
+        /// Back to the driver's own setup: no mosaic, no fixed EDIDs, each output at its preferred mode.
         /// </summary>
         public void ResetDisplayConfiguration()
         {
             try
             {
-                Driver.ClearMosaic();
-                foreach (var display in Driver.GetAllDisplays())
-                {
-                    display.ClearEdid();
-                }
+                Driver.Reset();
             }
             catch (Exception e)
             {
@@ -439,11 +440,11 @@ namespace PB_Menu
 
         public OutputInfo GetCurrentOutputInfo() => new OutputInfo
         {
-            Resolution = OutputData.FirstOrDefault(o => o.IsInUse && o.CurrentConfigData != null)?.CurrentConfigData.ToString() ?? string.Empty,
+            Resolution = OutputData.Where(o => o.IsInUse && o.CurrentConfigData != null).Select(o => ModeText(o.CurrentConfigData)).FirstOrDefault() ?? string.Empty,
             IsMosaic = IsMosaic()
         };
 
-        public string[] OutputInfos => OutputData.Select(o => o.IsInUse ? o.CurrentConfigData?.ToString() ?? string.Empty : "Off").ToArray();
+        public string[] OutputInfos => OutputData.Select(o => !o.IsInUse ? "Off" : o.CurrentConfigData == null ? string.Empty : ModeText(o.CurrentConfigData)).ToArray();
 
         public bool[] GetOutputPorts()
         {
