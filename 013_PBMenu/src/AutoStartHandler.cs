@@ -36,7 +36,7 @@ namespace PB_Menu
         private readonly PbMenuConfigProvider _menuConfig;
         private readonly RunApplicationService _service;
         /// <summary>
-        /// Public and not locked: filled from outside while the check timer reads it on a
+        /// Public and not locked: filled by PbPresenceReceiver while the check timer reads it on a
         /// thread-pool thread. Keys are IP addresses, so one health entry is held per sender.
         /// </summary>
         public Dictionary<IPAddress, PbHealthItem> PbHealthItemDictionary = new Dictionary<IPAddress, PbHealthItem>();

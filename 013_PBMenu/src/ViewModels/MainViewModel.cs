@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using PB_Menu.SystemOptimization;
 using PB_Menu.Util;
+using PB_Menu.Util.PbRemote;
 using PB_Menu.ViewModels.EULA;
 using PB_Menu.Views.EULA;
 using ReactiveUI;
@@ -49,6 +50,7 @@ namespace PB_Menu.ViewModels
         private readonly string _dataDirectoryPath =
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Zenrolio\\PB_Menu");
         private Linker _linker;
+        private PbPresenceReceiver _presenceReceiver;
 
         private double _positionLeft;
         private double _positionTop;
@@ -225,7 +227,8 @@ namespace PB_Menu.ViewModels
 
         /// <summary>
         /// Once the window shows: test-pattern images for the current screens (renewed after a menu
-        /// update), the auto-start timers, the front panel and the automation connection.
+        /// update), the auto-start timers, the show software's presence (the process check reads it),
+        /// the front panel and the automation connection.
         /// </summary>
         public void OnLoading()
         {
@@ -237,6 +240,7 @@ namespace PB_Menu.ViewModels
             Task.Run(() => _testPatternService.GenerateTestPatternForAllScreens(resolutions, updated));
 
             _autoStartHandler.StartTimers();
+            _presenceReceiver = new PbPresenceReceiver(_autoStartHandler.PbHealthItemDictionary);
             _statusProvider.ReinitializePbAuto(_statusProvider.PreferredAdapter1);
             try
             {
@@ -254,6 +258,7 @@ namespace PB_Menu.ViewModels
         public void OnClosing()
         {
             _autoStartHandler.Dispose();
+            _presenceReceiver?.Dispose();
             MainMenuViewModel.Dispose();
             _testPatternService.Dispose();
             _statusProvider.DisconnectPbAuto();
