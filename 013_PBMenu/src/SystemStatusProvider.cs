@@ -8,8 +8,10 @@ using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using System.Reactive.Concurrency;
 using System.Runtime.CompilerServices;
 using DynamicData;
+using ReactiveUI;
 using PB_Menu.Util;
 using PB_Menu.Util.ConfigProviders;
 using PB_Menu.Util.Models;
@@ -346,17 +348,26 @@ namespace PB_Menu
             try
             {
                 _displays = new SetConfigurationsViewModel();
-                var outputs = _displays.SingleGpu
-                    ? _displays.DisplayInfos.Take(4).Select((d, i) => new KeyValuePair<int, IDisplayData>(i, new DisplayData(d)))
-                    : new[] { new KeyValuePair<int, IDisplayData>(0, new DisplayData(_displays.TwoGpuDisplayInfo)) };
-                _outputs.AddOrUpdate(outputs.ToList());
+                var infos = _displays.SingleGpu ? _displays.DisplayInfos.Take(4).ToArray() : new[] { _displays.TwoGpuDisplayInfo };
+                // One object per output, given each new reading, so a page holding it applies what is chosen on it.
+                _outputs.AddOrUpdate(infos.Select((d, i) =>
+                {
+                    var output = _outputs.Items.FirstOrDefault(o => o.Key == i).Value as DisplayData ?? new DisplayData(d);
+                    output.Info = d;
+                    return new KeyValuePair<int, IDisplayData>(i, output);
+                }).ToList());
                 _outputPorts.AddOrUpdate(DisplayConfigService.GetDisplayArrangementInGpu()
                     .Select((connected, i) => new OutputPort { Index = i, IsConnected = connected }).ToList());
-                CustomEdids.Clear();
-                foreach (var edid in DisplayConfigService.GetFixEdidConfigs())
+                // The EDID list is bound to the page, so it changes on the dispatcher.
+                var edids = DisplayConfigService.GetFixEdidConfigs().ToList();
+                RxApp.MainThreadScheduler.Schedule(() =>
                 {
-                    CustomEdids.Add(edid);
-                }
+                    CustomEdids.Clear();
+                    foreach (var edid in edids)
+                    {
+                        CustomEdids.Add(edid);
+                    }
+                });
             }
             catch (Exception e)
             {

@@ -30,7 +30,10 @@ namespace PB_Menu.Util.Models
             Info = info;
         }
 
-        public IDisplayInfo Info { get; }
+        /// <summary>
+        /// The output as last read; a rescan replaces it and keeps this object.
+        /// </summary>
+        public IDisplayInfo Info { get; set; }
 
         public object InfoString => Info.InfoString;
         public DisplayConfigData[] AvailableConfigDataArray => Info.AvailableConfigurations;
