@@ -37,5 +37,7 @@ namespace Sellaza.Core.Models
         public string MacAddress { get; set; }
         public bool IsConnected { get; set; }
         public long Speed { get; set; }
+
+        public override string ToString() => AdapterName;
     }
 }

@@ -9,5 +9,7 @@ namespace PB_Menu.Util.ConfigProviders
         public int Index { get; set; }
         public string DisplayName { get; set; }
         public long DriveAvailableSpace { get; set; }
+
+        public override string ToString() => DisplayName;
     }
 }
