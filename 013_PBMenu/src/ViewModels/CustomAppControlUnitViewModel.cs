@@ -82,8 +82,8 @@ namespace PB_Menu.ViewModels
 
         
         /// <summary>
-        /// The per-field callbacks default to null, and then those fields are not saved
-        /// individually.
+        /// The save callbacks default to null, and then nothing is saved: neither the whole row
+        /// (saveCustomApp) nor the single fields.
         /// </summary>
         public CustomAppControlUnitViewModel(int index, CustomAppInfo customAppVm
             ,Action<CustomAppControlUnitViewModel> saveCustomApp = null
