@@ -7,6 +7,10 @@ using System.Windows.Media;
 using Sellaza.Core;
 using Sellaza.Interop.PandorasAutomation;
 using Sellaza.Log;
+using Sellaza.Log.Filter;
+using Sellaza.Log.IO.Writer;
+using Sellaza.Log.LogFormatter;
+using Sellaza.Log.TypeFormatter;
 using ReactiveUI;
 using Splat;
 
@@ -21,6 +25,10 @@ namespace PB_Menu
 
         public App()
         {
+            // Every Log line of the menu and of the parts it runs goes to one file beside the program.
+            LogManager.RegisterLogHandler(new LevelLogFilter(new OneLineLogFormatter(
+                new SingleFileWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PB_Menu.Log")),
+                new FullNameTypeFormatter()), Level.Debug));
             // Software rendering applies to every window in the process, not just one.
             RenderOptions.ProcessRenderMode = System.Windows.Interop.RenderMode.SoftwareOnly;
             Startup += App_Startup;
