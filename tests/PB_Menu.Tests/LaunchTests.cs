@@ -30,13 +30,13 @@ namespace PB_Menu.Tests
             config.PbSystemPath = TestSettings.Program("PandorasBox.exe");
             config.PbSystemDomain = 4;
             config.PbAutoStartEnabled = true;
-            config.PbAutoStartDelay = 2;
+            config.PbAutoStartDelay = 3;
             config.WdPath = TestSettings.Program("WidgetDesigner.exe");
             config.WdAutoStartEnabled = true;
-            config.WdAutoStartDelay = 1;
+            config.WdAutoStartDelay = 2;
             config.MystiqueAutoStartEnabled = true; // no path: not started
             var app1 = TestSettings.Program("app1.exe");
-            config.SaveCustomAppSettings(new CustomAppInfo(0) { Path = app1, AutoStart = true, Delay = 0 });
+            config.SaveCustomAppSettings(new CustomAppInfo(0) { Path = app1, AutoStart = true, Delay = 1 });
             config.SaveCustomAppSettings(new CustomAppInfo(1) { Path = TestSettings.Program("app2.exe"), AutoStart = false });
 
             using var handler = new AutoStartHandler(config, Service(config), (sender, receiver) => true);
@@ -49,8 +49,8 @@ namespace PB_Menu.Tests
             lock (_starts)
             {
                 Assert.Equal(new[] { app1, config.WdPath, config.PbSystemPath }, _starts.Select(s => s.Start.FileName));
-                Assert.True(_starts[1].At - started >= TimeSpan.FromMilliseconds(900));
-                Assert.True(_starts[2].At - started >= TimeSpan.FromMilliseconds(1900));
+                Assert.True(_starts[1].At - started >= TimeSpan.FromMilliseconds(1900));
+                Assert.True(_starts[2].At - started >= TimeSpan.FromMilliseconds(2900));
                 // The show software starts on its domain.
                 Assert.Equal("-domain 4", _starts[2].Start.Arguments);
             }
