@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using PB_Menu.Util;
 
@@ -7,21 +5,9 @@ namespace PB_Menu.Tests
 {
     /// <summary>
     /// The display setup on the graphics-driver stand-in (four outputs, 1920x1080 and 1280x720).
-    /// Off Windows the EDID profile folder is one relative name: a temp working directory holds it.
     /// </summary>
-    public class DisplaySetupTests : IDisposable
+    public class DisplaySetupTests
     {
-        private readonly string _oldDirectory = Environment.CurrentDirectory;
-        private readonly string _temp = Path.Combine(TestSettings.Folder, Guid.NewGuid().ToString("N"));
-
-        public DisplaySetupTests()
-        {
-            Directory.CreateDirectory(Path.Combine(_temp, @"C:\Program Files\Zenrolio\PB_Menu\Quad DVI SDI Modes\QuadroEdids"));
-            Environment.CurrentDirectory = _temp;
-        }
-
-        public void Dispose() => Environment.CurrentDirectory = _oldDirectory;
-
         [Fact]
         public void ApplyAfterARescanSetsTheModeChosenOnThePage()
         {
