@@ -40,10 +40,18 @@ namespace PB_Menu.Tests
             // order, leader, project name, wow64, processor, host name, description.
             var announcement = new byte[] { 0, 0, 0, 27, 0, 1, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 0, 127, 0, 0, 0, 0, 0, 0, 0, 0, 0 };
             using var sender = new UdpClient();
+            // Data runs after the decoder's write, on the receiving thread: disposing there stops that
+            // thread from writing again before the checks read the dictionary.
+            using var heard = new ManualResetEventSlim();
+            presence.Data += (s, e) =>
+            {
+                presence.Dispose();
+                heard.Set();
+            };
             Assert.True(SpinWait.SpinUntil(() =>
             {
                 sender.Send(announcement, announcement.Length, new IPEndPoint(IPAddress.Loopback, port));
-                return SpinWait.SpinUntil(() => handler.PbHealthItemDictionary.ContainsKey(IPAddress.Loopback), 100);
+                return heard.Wait(100);
             }, 10000));
             Check();
             Assert.Single(starts);
