@@ -13,7 +13,7 @@ namespace Sellaza.PBDisplay
 {
     /// <summary>
     /// Wires the display device's events to the page manager and the playback provider, and
-    /// repaints the focused page after every input.
+    /// repaints the focused page after every input; a press leaves the shutdown screen in place.
     /// </summary>
     public class Linker
     {
@@ -23,6 +23,10 @@ namespace Sellaza.PBDisplay
         public PageManager PageManager;
         public CreatePages CreatePages;
         public ISystemConfigProvider ConfigProvider;
+        /// <summary>
+        /// Set once the shutdown screen is drawn; a press no longer paints over it.
+        /// </summary>
+        private bool _shutdownScreenShown;
 
         public Linker(ISystemConfigProvider provider)
         {
@@ -131,6 +135,7 @@ namespace Sellaza.PBDisplay
 
         public void DrawShutdownScreen()
         {
+            _shutdownScreenShown = true;
             Bitmap bmp = new Bitmap(Properties.Resources.pb_system_shutdown);
 
             if (DisplayDevice.DisplayType == 2)
@@ -152,6 +157,8 @@ namespace Sellaza.PBDisplay
             // Each input restarts the provider's timer before the page handles it.
             ConfigProvider.RestartTimer();
             PageManager.Press();
+            // SHUTDOWN and RESTART draw the shutdown screen, which stays while the machine goes down.
+            if (_shutdownScreenShown) return;
             using(var bitmap = PageManager.FocusedPage.Paint())
             {
                 DisplayDevice.DrawOnScreen(bitmap);

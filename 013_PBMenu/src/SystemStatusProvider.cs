@@ -651,13 +651,13 @@ namespace PB_Menu
 
         public bool RestartSystem()
         {
-            Shutdown.Restart();
+            Shutdown.Restart(_runCommand);
             return true;
         }
 
         public bool ShutdownSystem()
         {
-            Shutdown.Shut();
+            Shutdown.Shut(_runCommand);
             return true;
         }
 

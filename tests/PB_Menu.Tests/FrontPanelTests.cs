@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -215,6 +216,32 @@ namespace PB_Menu.Tests
             Assert.IsType<MessagePage>(((ModeManager)_linker.PageManager.FocusedPage).FocusedPage);
             Assert.Empty(_started);
         }
+
+        [Fact]
+        public void PanelShutdownKeepsTheShutdownScreen()
+        {
+            Open();
+            Shutdown.Starting += _linker.DrawShutdownScreen;
+            try
+            {
+                _linker.PageManager.SetFocusedPage(PageListEnum.RestartPage.ToString());
+                Device.Press(); // SHUTDOWN
+            }
+            finally
+            {
+                Shutdown.Starting -= _linker.DrawShutdownScreen;
+            }
+            Assert.Equal(new[] { "shutdown /s /t 0" }, _commands);
+
+            var shown = new Bitmap(Device.LastDrawn);
+            _linker.DrawShutdownScreen();
+            Assert.Equal(Pixels(Device.LastDrawn), Pixels(shown));
+        }
+
+        private static IEnumerable<int> Pixels(Bitmap bitmap) =>
+            from y in Enumerable.Range(0, bitmap.Height)
+            from x in Enumerable.Range(0, bitmap.Width)
+            select bitmap.GetPixel(x, y).ToArgb();
 
         [Fact]
         public void DisplayPageSliderSetsThePanelBrightness()

@@ -73,14 +73,15 @@ namespace PB_Menu.Util
         /// </summary>
         public static event Action Starting;
 
-        public static void Shut() => Run("/s /t 0");
+        /// <param name="runCommand">Runs the shutdown tool; WindowsSettings.RunHidden when null.</param>
+        public static void Shut(Func<string, string, bool> runCommand = null) => Run("/s /t 0", runCommand);
 
-        public static void Restart() => Run("/r /t 0");
+        public static void Restart(Func<string, string, bool> runCommand = null) => Run("/r /t 0", runCommand);
 
-        private static void Run(string arguments)
+        private static void Run(string arguments, Func<string, string, bool> runCommand)
         {
             Starting?.Invoke();
-            WindowsSettings.RunHidden("shutdown", arguments);
+            (runCommand ?? WindowsSettings.RunHidden)("shutdown", arguments);
         }
 
         /// <summary>
