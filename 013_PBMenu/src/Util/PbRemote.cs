@@ -31,8 +31,8 @@ namespace PB_Menu.Util.PbRemote
 
         public event EventHandler<byte[]> Data;
 
-        /// <param name="listen">A multicast group is joined at its port on every adapter; any other end
-        /// point is listened on as it is.</param>
+        /// <param name="listen">A multicast group is joined at its port on IPAddress.Any, the adapter the
+        /// system picks; any other end point is listened on as it is.</param>
         public PbPresenceReceiver(IDictionary<IPAddress, PbHealthItem> health, IPEndPoint listen = null)
         {
             listen ??= PbRemoting;
