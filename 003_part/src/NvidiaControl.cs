@@ -131,15 +131,15 @@ public partial class Edid : System.IEquatable<Edid> {
 
     private static int EDID_DATA_OFFSET_DETAILED_TIMING2 = 72;
 
-    private static int EDID_DATA_OFFSET_DETAILED_TIMING3 = 132;
+    private static int EDID_DATA_OFFSET_DETAILED_TIMING3 = 90;
 
-    private static int EDID_DATA_OFFSET_DETAILED_TIMING4 = 150;
+    private static int EDID_DATA_OFFSET_DETAILED_TIMING4 = 108;
 
     /// <summary>
-    /// These are the same offsets as the DETAILED_TIMING constants, and the last two lie in the
-    /// second 128-byte block.
+    /// These are the same offsets as the DETAILED_TIMING constants, and all four lie in the
+    /// base 128-byte block.
     /// </summary>
-    private static int[] EDID_DATA_OFFSET_TIMING_GROUPS = new int[] { 54, 72, 132, 150 };
+    private static int[] EDID_DATA_OFFSET_TIMING_GROUPS = new int[] { 54, 72, 90, 108 };
 
     public static int EDID_SIZE_BLOCK = 128;
 
