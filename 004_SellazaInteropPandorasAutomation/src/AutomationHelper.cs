@@ -55,6 +55,8 @@ namespace Sellaza.Interop.PandorasAutomation
                 if (!PbAuto.GetIsConnected()) return;
 
                 _isRefreshing = true;
+                try
+                {
 
                 // A new dictionary replaces the old one rather than clearing it, so readers
                 // holding the previous reference keep a complete snapshot.
@@ -176,7 +178,11 @@ namespace Sellaza.Interop.PandorasAutomation
                 }
 
                 ProjectTreeUpdated?.Invoke(null, EventArgs.Empty);
-                _isRefreshing = false;
+                }
+                finally
+                {
+                    _isRefreshing = false;
+                }
             }
         }
 
