@@ -121,19 +121,25 @@ namespace Sellaza.Interop.PandorasAutomation
         }
         
         /// <summary>
-        /// This call goes straight to the native function without taking _lock.
+        /// This call takes _lock for the native call like the other wrappers.
         /// </summary>
         public static void PlaylistJumpToNextItem(int siteNum, int deviceNum)
         {
-            _PlaylistJumpToNextItem(siteNum, deviceNum);
+            lock (_lock)
+            {
+                _PlaylistJumpToNextItem(siteNum, deviceNum);
+            }
         }
         
         /// <summary>
-        /// This call goes straight to the native function without taking _lock.
+        /// This call takes _lock for the native call like the other wrappers.
         /// </summary>
         public static void PlaylistJumpToPreviousItem(int siteNum, int deviceNum)
         {
-            _PlaylistJumpToPreviousItem(siteNum, deviceNum);
+            lock (_lock)
+            {
+                _PlaylistJumpToPreviousItem(siteNum, deviceNum);
+            }
         }
         
         /// <summary>

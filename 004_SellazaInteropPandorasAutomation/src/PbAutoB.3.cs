@@ -86,11 +86,15 @@ namespace Sellaza.Interop.PandorasAutomation {
         }
 
         public static void PlaylistJumpToNextItem(int siteNum, int deviceNum) {
-            _PlaylistJumpToNextItem(siteNum, deviceNum);
+            lock (_lock) {
+                _PlaylistJumpToNextItem(siteNum, deviceNum);
+            }
         }
 
         public static void PlaylistJumpToPreviousItem(int siteNum, int deviceNum) {
-            _PlaylistJumpToPreviousItem(siteNum, deviceNum);
+            lock (_lock) {
+                _PlaylistJumpToPreviousItem(siteNum, deviceNum);
+            }
         }
 
         /// <summary>
