@@ -12,7 +12,7 @@ namespace Sellaza.Net.ClientWrapper
 {
     /// <summary>
     /// Server side that accepts exactly one TCP connection per subscription to Handle and then
-    /// relays that client's events; once the accept completes, IsConnected turns false.
+    /// relays that client's events; once that client's stream ends, IsConnected turns false.
     /// </summary>
     public class TcpServerSingleClientWrapper : IClientWrapper
     {
@@ -48,13 +48,14 @@ namespace Sellaza.Net.ClientWrapper
                     Log.Trace("Connected. Starting to listen to messages");
                     // The subscription is not stored, so it lives as long as the client stream
                     // itself.
+                    var done = new TaskCompletionSource<bool>();
                     wrapper.Handle(ct).Subscribe(ne =>
                     {
                         var result = observer.OnNextSafe(ne);
 
                         result.MatchSome(ex => Log.Warn(
                             "DataClientNetEvent handler threw an exception", ex));
-                    });
+                    }, ex => done.TrySetResult(true), () => done.TrySetResult(true));
                     // Compare-and-swap loop: a reconnect from the same remote endpoint replaces
                     // the old wrapper and closes it; a lost race retries instead of overwriting.
                     while (true)
@@ -75,13 +76,14 @@ namespace Sellaza.Net.ClientWrapper
                             break;
                         }
                     }
+
+                    await done.Task;
                 }
                 catch (Exception)
                 {
                 }
 
-                // Reached after the first accept as well as on failure, so this flag does not
-                // track whether the accepted client is still open.
+                // Reached once the accepted client's stream ends, or on failure.
                 _connected = false;
             });
         }
