@@ -154,9 +154,9 @@ namespace Sellaza.Net.ClientWrapper
                 return SendResult.MissingData;
             }
 
-            // If _client is null this check passes and the null-conditional write is skipped, yet
-            // Ok is returned; SendAsync returns NotConnected in that case.
-            if (_client != null && !_client.Connected)
+            // A null _client means the client was terminated; like SendAsync, NotConnected is
+            // returned in that case.
+            if (_client == null || !_client.Connected)
             {
                 return SendResult.NotConnected;
             }
