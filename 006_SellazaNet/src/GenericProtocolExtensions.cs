@@ -65,7 +65,7 @@ namespace Sellaza.Net
                         {
                             buffer.AddRange(new ArraySegment<byte>(bytes, from, bytes.Length - from));
                         }
-                    });
+                    }, observer.OnError, observer.OnCompleted);
                 });
         }
 
@@ -107,9 +107,11 @@ namespace Sellaza.Net
                         continue;
                     }
 
-                    // A return of zero sets the request to 0, so the parser is called again on the
-                    // same buffer at once.
+                    // A return of zero sets the request to 0, so the parser is called again once
+                    // more data arrives.
                     requestedByteCount = -count;
+                    if (count == 0)
+                        yield break;
                 }
             }
 
