@@ -14,7 +14,7 @@ namespace Sellaza.Net.Protocol.NetworkBroadcast
         protected override void DataReceived(object sender, string e)
         {
             // Both framing characters are required; otherwise the text is ignored.
-            if (!e.StartsWith("\u0002") || !e.EndsWith("\u0003"))
+            if (!e.StartsWith("\u0002", StringComparison.Ordinal) || !e.EndsWith("\u0003", StringComparison.Ordinal))
                 return;
 
             var parts = e.Substring(1, e.Length - 2).Split('\u001C');
