@@ -13,7 +13,7 @@ namespace Sellaza.Net
     {
         private const int Port = 1900;
         private static readonly IPAddress MulticastAddress = IPAddress.Parse("239.255.255.250");
-        private static readonly string SearchRequestMessage = "M-SEARCH * HTTP/1.1\nHOST: 239.255.255.250:1900\nST: urn:{0}:1\nMAN: \"ssdp:discover\"\nMX: 1\n";
+        private static readonly string SearchRequestMessage = "M-SEARCH * HTTP/1.1\r\nHOST: 239.255.255.250:1900\r\nST: urn:{0}:1\r\nMAN: \"ssdp:discover\"\r\nMX: 1\r\n\r\n";
         
         public static Func<CancellationToken, Task<IClientWrapper>> ListenUdp(this IPEndPoint local,
             IPEndPoint remote = null)
