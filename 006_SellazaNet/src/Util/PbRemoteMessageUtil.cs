@@ -232,7 +232,7 @@ namespace Sellaza.Net.Util
             if (deviceAddress != null)
             {
 
-                return "(PBRemoting,SetWidgetDesignerSettings," + selectedVersion + "," + mode + "," + autoStartDelay + "," + autoStartEnable + ")";
+                return "(PBRemoting," + deviceAddress + ",SetWidgetDesignerSettings," + selectedVersion + "," + mode + "," + autoStartDelay + "," + autoStartEnable + ")";
             }
 
             return string.Empty;
@@ -255,7 +255,7 @@ namespace Sellaza.Net.Util
             if (deviceAddress != null)
             {
 
-                return "(PBRemoting,SetWidgetDesignerVersion," + selectedVersion + ")";
+                return "(PBRemoting," + deviceAddress + ",SetWidgetDesignerVersion," + selectedVersion + ")";
             }
 
             return string.Empty;
@@ -278,7 +278,7 @@ namespace Sellaza.Net.Util
         {
             if (remoteAddress != null)
             {
-                return "(PBRemoting," + remoteAddress + ",PbInstallationCompleteFeedback," + localAddress + "," + retVal + "," + fileName + ",," + fileSize + ")";
+                return "(PBRemoting," + remoteAddress + ",PbInstallationCompleteFeedback," + localAddress + "," + retVal + "," + fileName + "," + fileSize + ")";
             }
 
             return string.Empty;
