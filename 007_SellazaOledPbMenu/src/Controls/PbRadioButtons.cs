@@ -23,7 +23,7 @@ public class PbRadioButtons : IControl, IControlable
     public PbRadioButtons(PbCheckBox[] checkBoxes)
     {
         _pbCheckBoxs = checkBoxes;
-        // -1 means nothing is selected. Press on an instance built this way invokes a null action.
+        // -1 means nothing is selected. Press on an instance built this way invokes no action.
         SelectedIndex = -1;
     }
 
@@ -64,7 +64,7 @@ public class PbRadioButtons : IControl, IControlable
             IsPressdFlag = true;
         }
         SelectedIndex = FocusIndex;
-        _action.Invoke(SelectedIndex);
+        _action?.Invoke(SelectedIndex);
         // FocusIndex is kept within range by the navigation methods, so this branch does not
         // trigger from them.
         if (FocusIndex >= _pbCheckBoxs.Length)
