@@ -58,11 +58,11 @@ public class PbSlider : IControl, IControlable
 
         if (_isSelected)
         {
-            graphics.FillRectangle(Brushes.White, xCoordinate + Value - _minValue, yCoordinate - height, height * 2, height * 3);
+            graphics.FillRectangle(Brushes.White, xCoordinate + (Value - _minValue) * width / _maxValue, yCoordinate - height, height * 2, height * 3);
         }
         else
         {
-            graphics.DrawRectangle(pen, xCoordinate + Value, yCoordinate - height, height * 2, height * 3);
+            graphics.DrawRectangle(pen, xCoordinate + Value * width / _maxValue, yCoordinate - height, height * 2, height * 3);
         }
     }
 
