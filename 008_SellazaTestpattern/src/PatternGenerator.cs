@@ -561,6 +561,7 @@ namespace Sellaza.Testpattern
             {
                 case PatternKind.Geometry:
                 case PatternKind.Grayscale:
+                case PatternKind.ColorGradients:
                 case PatternKind.Phase:
                     return DisplayIdRect;
                 default:
