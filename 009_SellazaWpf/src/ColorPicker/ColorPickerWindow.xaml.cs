@@ -136,17 +136,17 @@ public partial class ColorPickerWindow
 
         grid.CaptureMouse();
         var gt = grid.TransformToAncestor(this);
-        Point topLeft = gt.Transform(new Point(0, 0));
-        Point bottomRight = gt.Transform(new Point(grid.RenderSize.Width, grid.RenderSize.Height));
+        Point topLeft = PointToScreen(gt.Transform(new Point(0, 0)));
+        Point bottomRight = PointToScreen(gt.Transform(new Point(grid.RenderSize.Width, grid.RenderSize.Height)));
         Point windowPosition = GetWindowPosition(this);
-        // The fixed offsets shift client coordinates by a window frame and title bar size; a
-        // different window style changes them.
+        // The corners are converted to physical screen pixels, so frame size and display scaling
+        // are already included.
         var rect = new RECT
         {
-            Left = (int)(topLeft.X + windowPosition.X + 7),
-            Top = (int)(topLeft.Y + windowPosition.Y + 29),
-            Right = (int)(bottomRight.X + windowPosition.X + 8),
-            Bottom = (int)(bottomRight.Y + windowPosition.Y + 30)
+            Left = (int)topLeft.X,
+            Top = (int)topLeft.Y,
+            Right = (int)(bottomRight.X + 1),
+            Bottom = (int)(bottomRight.Y + 1)
         };
         ClipCursor(ref rect);
     }
