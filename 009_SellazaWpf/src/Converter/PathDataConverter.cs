@@ -38,7 +38,7 @@ public class PathDataConverter : IMultiValueConverter
         // nothing.
         if (deltaAngle == 0)
         {
-            return Geometry.Parse($"M0,0 L-{innerRadius},0 A{innerRadius},{innerRadius} 0 1 1 -{innerRadius},0.01 z");
+            return Geometry.Parse(FormattableString.Invariant($"M0,0 L-{innerRadius},0 A{innerRadius},{innerRadius} 0 1 1 -{innerRadius},0.01 z"));
         }
 
         // Large-arc flag: spans over 180 degrees, e.g. delta 270, need the long arc.
@@ -49,9 +49,9 @@ public class PathDataConverter : IMultiValueConverter
         var p1y = Math.Round(innerRadius * Math.Sin(startAngle * (Math.PI / 180)) * -1, 2);
         var p2x = Math.Round(innerRadius * Math.Cos(endAngle * (Math.PI / 180)), 2);
         var p2y = Math.Round(innerRadius * Math.Sin(endAngle * (Math.PI / 180)) * -1, 2);
-        var startPoint = $"{p1x},{p1y}";
-        var endPoint = $"{p2x},{p2y}";
-        return Geometry.Parse($"M0,0 L{endPoint} A{innerRadius},{innerRadius} 0 {rotateDirection} 1 {startPoint} z");
+        var startPoint = FormattableString.Invariant($"{p1x},{p1y}");
+        var endPoint = FormattableString.Invariant($"{p2x},{p2y}");
+        return Geometry.Parse(FormattableString.Invariant($"M0,0 L{endPoint} A{innerRadius},{innerRadius} 0 {rotateDirection} 1 {startPoint} z"));
     }
 
     public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
