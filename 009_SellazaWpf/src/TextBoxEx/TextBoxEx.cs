@@ -295,9 +295,9 @@ namespace Sellaza.Wpf.TextBoxEx
 		private static void InternalTextChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
 		{
 			var textBoxEx = obj as TextBoxEx;
-			// Every Text change sets IsError from the pattern alone; the empty-value rule is
-			// applied only in the key-up handler and in IsEmptyAllowedChanged.
-			if (textBoxEx != null) textBoxEx.SetValue(IsErrorPropertyKey, !textBoxEx._regexRule.IsMatch(textBoxEx.Text));
+			// Every Text change sets IsError from the pattern and the empty-value rule.
+			if (textBoxEx != null) textBoxEx.SetValue(IsErrorPropertyKey, !textBoxEx._regexRule.IsMatch(textBoxEx.Text)
+				|| (!textBoxEx.IsEmptyAllowed && string.IsNullOrEmpty(textBoxEx.Text)));
 		}
 
 		public override void OnApplyTemplate()
@@ -344,8 +344,8 @@ namespace Sellaza.Wpf.TextBoxEx
 			var obj = sender as System.Windows.Controls.TextBox;
 			if (obj == null) return;
 
-			// The required-value check applies only here, so IsError is recomputed from the inner
-			// box on every key release.
+			// IsError is recomputed from the inner box, with the required-value check, on every
+			// key release.
 			IsError = !_regexRule.IsMatch(obj.Text) || (!IsEmptyAllowed && string.IsNullOrEmpty(obj.Text));
 
 			// Without Enter or LiveUpdate, the new text stays in the inner box and Text is not
@@ -471,32 +471,29 @@ namespace Sellaza.Wpf.TextBoxEx
 			if (_popUpLayer == null)
 				UpdatePopUp();
 
-			var animation = new System.Windows.Media.Animation.DoubleAnimation()
+			var layer = _popUpLayer;
+			var adorners = layer?.GetAdorners(_adornerPlaceHolder);
+			if (adorners != null)
 			{
-				From = from,
-				To = to,
-				Duration = new Duration(TimeSpan.FromMilliseconds(200)),
-				AutoReverse = false
-			};
+				foreach (var adorner in adorners)
+				{
+					var animation = new System.Windows.Media.Animation.DoubleAnimation()
+					{
+						From = from,
+						To = to,
+						Duration = new Duration(TimeSpan.FromMilliseconds(200)),
+						AutoReverse = false
+					};
+					if (to == 0)
+						animation.Completed += (s, e) => layer.Remove(adorner);
+					adorner.BeginAnimation(OpacityProperty, animation);
+				}
+			}
 
-			var story = new System.Windows.Media.Animation.Storyboard();
-			story.Children.Add(animation);
-			System.Windows.Media.Animation.Storyboard.SetTarget(story, _popUpLayer);
-			System.Windows.Media.Animation.Storyboard.SetTargetProperty(animation, new PropertyPath(OpacityProperty));
-			story.Begin(_popUpLayer);
-
-			// Hiding removes the bubble and drops the layer reference, so the next show rebuilds
-			// it through UpdatePopUp.
+			// Hiding removes the bubble once it has faded and drops the layer reference, so the
+			// next show rebuilds it through UpdatePopUp.
 			if (to == 0)
 			{
-				var adorners = _popUpLayer?.GetAdorners(_adornerPlaceHolder);
-				if (adorners != null)
-				{
-					foreach (var adorner in adorners)
-					{
-						_popUpLayer.Remove(adorner);
-					}
-				}
 				_popUpLayer = null;
 			}
 		}
