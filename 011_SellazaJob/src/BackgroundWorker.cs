@@ -22,7 +22,7 @@ namespace Sellaza.Job
         private ConfiguredTaskAwaitable _activeAwaitable;
 
         /// <summary>
-        /// Set after the task is queued and cleared by its final continuation, so it can read true
+        /// Set before the task is queued and cleared by its final continuation, so it can read true
         /// briefly after the function has already ended.
         /// </summary>
         private bool _active;
@@ -36,9 +36,9 @@ namespace Sellaza.Job
             Func<CancellationToken, Task> func = null, TimeSpan timeout = default, CancellationToken ct = default
         )
         {
-            // The result of the wait is not checked, so the body runs whether or not the slot was
-            // taken within the timeout.
-            await _semaphore.WaitAsync(timeout, ct);
+            // The body runs whether or not the slot was taken within the timeout, as the nested
+            // calls in Restart need; only a slot that was taken is released.
+            var entered = await _semaphore.WaitAsync(timeout, ct);
             try
             {
                 var actualFunc = func ?? DefaultFunc;
@@ -49,6 +49,7 @@ namespace Sellaza.Job
                 // function runs it again.
                 DefaultFunc = actualFunc;
                 _cts = new CancellationTokenSource();
+                _active = true;
 
                 // The fault continuation runs only on failure and the next one runs after it
                 // either way, so Stopped follows both normal completion and errors.
@@ -64,18 +65,17 @@ namespace Sellaza.Job
                     })
                     .ConfigureAwait(false);
 
-                _active = true;
                 Started?.Invoke(this, EventArgs.Empty);
             }
             finally
             {
-                _semaphore.Release();
+                if (entered) _semaphore.Release();
             }
         }
 
         public async Task StopAsync(TimeSpan timeout = default, CancellationToken ct = default)
         {
-            await _semaphore.WaitAsync(timeout, ct);
+            var entered = await _semaphore.WaitAsync(timeout, ct);
             try
             {
                 if (!_active) return;
@@ -87,13 +87,13 @@ namespace Sellaza.Job
             }
             finally
             {
-                _semaphore.Release();
+                if (entered) _semaphore.Release();
             }
         }
 
         public async Task RestartAsync(TimeSpan timeout = default, CancellationToken ct = default)
         {
-            await _semaphore.WaitAsync(timeout, ct);
+            var entered = await _semaphore.WaitAsync(timeout, ct);
             try
             {
                 if (_active) await StopAsync();
@@ -101,13 +101,13 @@ namespace Sellaza.Job
             }
             finally
             {
-                _semaphore.Release();
+                if (entered) _semaphore.Release();
             }
         }
 
         public async Task RestartIfRunningAsync(TimeSpan timeout = default, CancellationToken ct = default)
         {
-            await _semaphore.WaitAsync(timeout, ct);
+            var entered = await _semaphore.WaitAsync(timeout, ct);
             try
             {
                 if (_active)
@@ -118,7 +118,7 @@ namespace Sellaza.Job
             }
             finally
             {
-                _semaphore.Release();
+                if (entered) _semaphore.Release();
             }
         }
 
