@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -20,14 +21,26 @@ namespace Sellaza.Job.Impl.WorkerState {
         {
             _cts.Cancel();
             // A fault in the old job is thrown here, and the state is then left unchanged.
-            await _task.ConfigureAwait(false);
+            try
+            {
+                await _task.ConfigureAwait(false);
+            }
+            catch (OperationCanceledException)
+            {
+            }
             return new ActiveTaskWorkerState(job);
         }
 
         public async Task<IWorkerState> Stop()
         {
             _cts.Cancel();
-            await _task.ConfigureAwait(false);
+            try
+            {
+                await _task.ConfigureAwait(false);
+            }
+            catch (OperationCanceledException)
+            {
+            }
             return new IdleTaskWorkerState();
         }
     }
