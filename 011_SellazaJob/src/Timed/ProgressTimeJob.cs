@@ -33,12 +33,13 @@ namespace Sellaza.Job.Timed
 
             // The first call always reports 0. Later calls report the elapsed share, capped at 1,
             // so 1500 ms into 2000 ms gives 0.75. A duration of zero would divide by zero here.
+            var wasRunBefore = _wasRun;
             await _func((_wasRun ? Math.Min((time - _startTime).TotalMilliseconds / _durationMs, 1) : 0), ct);
             _wasRun = true;
 
             // The last call can come after the end time and reports 1 there; after it the job
             // stops running and is no longer kept.
-            if (time > _endTime) _func = null;
+            if (time > _endTime && wasRunBefore) _func = null;
         }
 
         public bool KeepAlive(DateTime time) => _func != null;
