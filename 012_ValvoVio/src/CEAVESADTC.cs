@@ -317,15 +317,15 @@ namespace ValvoVio
                         // Samples are parsed with the en-US culture so '.' is always the decimal
                         // separator, whatever the user's locale. The key filter only lets '.'
                         // through, so a comma separator would never be typed.
-                        LastMeasurementValue_f = Convert.ToDecimal(this.Controls.Find("textBoxMeasure" + 7, true)[0].Text, new System.Globalization.CultureInfo("en-US"));
+                        decimal.TryParse(this.Controls.Find("textBoxMeasure" + 7, true)[0].Text, NumberStyles.Number, new System.Globalization.CultureInfo("en-US"), out LastMeasurementValue_f);
 		       		    break;
 
 				case 1: MeasurementCount_i = 16;
-                        LastMeasurementValue_f = Convert.ToDecimal(this.Controls.Find("textBoxMeasure" + 15, true)[0].Text, new System.Globalization.CultureInfo("en-US"));
+                        decimal.TryParse(this.Controls.Find("textBoxMeasure" + 15, true)[0].Text, NumberStyles.Number, new System.Globalization.CultureInfo("en-US"), out LastMeasurementValue_f);
 		       		    break;
 
 				case 2: MeasurementCount_i = 32;
-                        LastMeasurementValue_f = Convert.ToDecimal(this.Controls.Find("textBoxMeasure" + 31, true)[0].Text, new System.Globalization.CultureInfo("en-US"));
+                        decimal.TryParse(this.Controls.Find("textBoxMeasure" + 31, true)[0].Text, NumberStyles.Number, new System.Globalization.CultureInfo("en-US"), out LastMeasurementValue_f);
 		       		    break;
 
 				default: return;
@@ -346,8 +346,8 @@ namespace ValvoVio
             }
 
             // The last sample is the divisor for the scaling below, so it is rejected when its
-            // text is exactly "0".
-            if (this.Controls.Find("textBoxMeasure" + (MeasurementCount_i - 1), true)[0].Text == "0")
+            // value is zero.
+            if (LastMeasurementValue_f == 0)
             {
                 MessageBox.Show("Sample " + (MeasurementCount_i - 1) + " cannot be null.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -359,10 +359,15 @@ namespace ValvoVio
             // Sample 0 is rescaled so the last sample equals 1023, then rounded, and must fit in 6
             // bits (0..63). For example, with a last sample of 1.0, a first sample of 0.05 gives
             // 51.15, rounded to 51, which is accepted. A first sample of 0.07 gives 71.61, rounded
-            // to 72, which is rejected. A scaled value above 255 makes Convert.ToByte throw
-            // instead of showing the message.
-            Byte FirstValueByte_uc = Convert.ToByte(Math.Round(Convert.ToDecimal(this.Controls.Find("textBoxMeasure" + 0, true)[0].Text, new System.Globalization.CultureInfo("en-US")) * FactorRatio_f / LastMeasurementValue_f));
-            if (FirstValueByte_uc > 63)
+            // to 72, which is rejected.
+            decimal FirstValue_f;
+            if (!decimal.TryParse(this.Controls.Find("textBoxMeasure" + 0, true)[0].Text, NumberStyles.Number, new System.Globalization.CultureInfo("en-US"), out FirstValue_f))
+            {
+                MessageBox.Show("Sample 0 is not a valid number.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            FirstValue_f = Math.Round(FirstValue_f * FactorRatio_f / LastMeasurementValue_f);
+            if (FirstValue_f > 63)
             {
                 MessageBox.Show("Sample 0 must be smaller.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
