@@ -58,7 +58,8 @@ namespace PB_Menu
                     if (result == MessageBoxResult.OK)
                     {
                         // On OK, a minimal file with three settings replaces the corrupt one. The
-                        // app then starts a new copy by process name and shuts this one down.
+                        // app then frees the single-instance mutex, starts a new copy by its full
+                        // path and shuts this one down.
                         File.Delete(path);
                         var document = new System.Xml.XmlDocument();
                         if (!File.Exists(path))
@@ -80,7 +81,10 @@ namespace PB_Menu
 ");
                             document.Save(path);
                         }
-                        System.Diagnostics.Process.Start(System.Diagnostics.Process.GetCurrentProcess().ProcessName);
+                        string exePath = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+                        _mutex?.Dispose();
+                        _mutex = null;
+                        System.Diagnostics.Process.Start(exePath);
                         Application.Current.Shutdown();
                     }
                     else
@@ -102,8 +106,8 @@ namespace PB_Menu
         protected override void OnStartup(StartupEventArgs e)
         {
             bool isOnlyInstance;
-            // The named mutex is held in a static field for the life of the process. A second copy
-            // finds it taken and shuts down.
+            // The named mutex is held in a static field until the process ends or restarts itself.
+            // A second copy finds it taken and shuts down.
             _mutex = new Mutex(true, "PB_Menu", out isOnlyInstance);
             if (!isOnlyInstance)
             {
