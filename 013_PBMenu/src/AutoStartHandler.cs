@@ -24,15 +24,15 @@ namespace PB_Menu
         /// both here and in StartTimers.
         /// </summary>
         private readonly Timer _pbCheckTimer = new Timer(60000);
-        private readonly Timer _pbAutoStartTimer = new Timer();
-        private readonly Timer _wdAutoStartTimer = new Timer();
-        private readonly Timer _mystiqueAutoStartTimer = new Timer();
-        private readonly Timer _conductorAutoStartTimer = new Timer();
-        private readonly Timer _customApp1AutoStartTimer = new Timer();
-        private readonly Timer _customApp2AutoStartTimer = new Timer();
-        private readonly Timer _customApp3AutoStartTimer = new Timer();
-        private readonly Timer _customApp4AutoStartTimer = new Timer();
-        private readonly Timer _customApp5AutoStartTimer = new Timer();
+        private readonly Timer _pbAutoStartTimer = new Timer { AutoReset = false };
+        private readonly Timer _wdAutoStartTimer = new Timer { AutoReset = false };
+        private readonly Timer _mystiqueAutoStartTimer = new Timer { AutoReset = false };
+        private readonly Timer _conductorAutoStartTimer = new Timer { AutoReset = false };
+        private readonly Timer _customApp1AutoStartTimer = new Timer { AutoReset = false };
+        private readonly Timer _customApp2AutoStartTimer = new Timer { AutoReset = false };
+        private readonly Timer _customApp3AutoStartTimer = new Timer { AutoReset = false };
+        private readonly Timer _customApp4AutoStartTimer = new Timer { AutoReset = false };
+        private readonly Timer _customApp5AutoStartTimer = new Timer { AutoReset = false };
         private readonly PbMenuConfigProvider _menuConfig;
         private readonly RunApplicationService _service;
         /// <summary>
@@ -102,8 +102,7 @@ namespace PB_Menu
 
         private void OnCustomApp1AutoStartTimerElapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            // Disabling first turns each auto-start timer into a one-shot: without it the app
-            // would be launched again every interval.
+            // Each auto-start timer is a one-shot, so even a 1 ms delay launches the app once.
             _customApp1AutoStartTimer.Enabled = false;
             _service.RunCustomApplication(_menuConfig.CustomApp1Path);
         }
