@@ -167,10 +167,10 @@ namespace PB_Menu.SystemOptimization
                 tasks.Select(task => task.Script).ToList().ForEach(script.Concat);
 
                 SetAndUpdateTasksStatus(tasks, TaskStatus.InProgress);
-                await Task.Run(() =>
-                {
+                TaskStatus status = await Task.Run(() => ExecuteAllTasksNonAdmin(script, toProcessIds));
 
-                    TaskStatus status = ExecuteAllTasksNonAdmin(script, toProcessIds);
+                await Observable.Start(() =>
+                {
                     // Any log line containing "error" in any case marks all tasks
                     // CompletedWithErrors, overriding the process status, including a Stopped
                     // status.
@@ -185,7 +185,7 @@ namespace PB_Menu.SystemOptimization
                         SetNotBusy();
                         onStopped?.Invoke();
                     }
-                });
+                }, RxApp.MainThreadScheduler);
             }
             else {
                 SetAndUpdateTasksStatus(tasks, TaskStatus.InProgress);
