@@ -56,10 +56,11 @@ namespace PB_Menu.ViewModels {
                 .Do(dirPath => {
                     conductorUtil.ReadConductorInfoFromPath(dirPath);
                     var empty = new PB_Menu.Util.Models.ConductorInfo("None", "", "");
-                    // Substring match, so a folder such as "C:\App" also matches installs under
-                    // "C:\App2".
+                    // Matches installs under the chosen folder only, ignoring case, so a folder such
+                    // as "C:\App" does not match installs under "C:\App2".
+                    var dirPrefix = dirPath.Replace('/', '\\').TrimEnd('\\') + "\\";
                     var conductorInfo =
-                        _conductorUtil.ConductorInstallationInfo.Values.Where(w => w.ExePath.Contains(InstallDirectoryPath));
+                        _conductorUtil.ConductorInstallationInfo.Values.Where(w => w.ExePath.Replace('/', '\\').StartsWith(dirPrefix, StringComparison.OrdinalIgnoreCase));
 
                     _conductorUtil.SaveConductorSettings(
                         conductorInfo.FirstOrDefault(item => !string.IsNullOrEmpty(item.ExePath)) ?? empty,

@@ -235,9 +235,11 @@ public class PandorasBoxConfigurationViewModel : ReactiveObject, IConfigurationI
         // Assigning the same value again raises no change, because RaiseAndSetIfChanged compares
         // values first.
         this.InstallDirectoryPath = selectedPath;
-        // Picks the first entry whose exe path contains the folder. The result is null if none
-        // matches, and the save pipeline ignores null.
-        this.SelectedPbVersion = this.InstalledPbVersions.FirstOrDefault(x => x.ExePath.Contains(selectedPath));
+        // Picks the first entry under the folder, ignoring case, so "C:\App" does not pick an
+        // install under "C:\App2". The result is null if none matches, and the save pipeline
+        // ignores null.
+        var dirPrefix = selectedPath.Replace('/', '\\').TrimEnd('\\') + "\\";
+        this.SelectedPbVersion = this.InstalledPbVersions.FirstOrDefault(x => x.ExePath.Replace('/', '\\').StartsWith(dirPrefix, StringComparison.OrdinalIgnoreCase));
     }
 
     public void Dispose()
