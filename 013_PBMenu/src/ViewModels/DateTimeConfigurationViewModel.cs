@@ -25,10 +25,11 @@ namespace PB_Menu.ViewModels
 
         private void Apply()
         {
+            // The chosen day is limited to the days of that month and year, e.g. 29 February 2023
+            // becomes 28 February 2023, before anything is applied.
+            var day = Math.Min(SelectedDay, DateTime.DaysInMonth(SelectedYear, SelectedMonth));
+            var dt = new DateTime(SelectedYear, SelectedMonth, day, SelectedHour, SelectedMinute,SelectedSecond);
             _util.ApplyTimeZone(SelectedTimeZone);
-            // The DateTime constructor throws if the chosen day does not exist in that month and
-            // year, e.g. 29 February 2023.
-            var dt = new DateTime(SelectedYear, SelectedMonth, SelectedDay, SelectedHour, SelectedMinute,SelectedSecond);
             _util.ApplyTime(dt);
         }
 
