@@ -113,9 +113,21 @@ namespace PB_Menu.ViewModels
 
         public ReadOnlyObservableCollection<OutputPort> GpuPorts { get; set; }
 
-        public ReadOnlyObservableCollection<GpuPortUnitViewModel> Gpu1Ports { get; set; }
+        private ReadOnlyObservableCollection<GpuPortUnitViewModel> _gpu1Ports;
 
-        public ReadOnlyObservableCollection<GpuPortUnitViewModel> Gpu2Ports { get; set; }
+        public ReadOnlyObservableCollection<GpuPortUnitViewModel> Gpu1Ports
+        {
+            get => _gpu1Ports;
+            set => this.RaiseAndSetIfChanged(ref _gpu1Ports, value);
+        }
+
+        private ReadOnlyObservableCollection<GpuPortUnitViewModel> _gpu2Ports;
+
+        public ReadOnlyObservableCollection<GpuPortUnitViewModel> Gpu2Ports
+        {
+            get => _gpu2Ports;
+            set => this.RaiseAndSetIfChanged(ref _gpu2Ports, value);
+        }
 
         public void Dispose()
         {
