@@ -129,10 +129,11 @@ namespace PB_Menu.ViewModels
         }
 
         /// <summary>
-        /// The subscription in _disposable is not released here.
+        /// The subscription in _disposable is released here.
         /// </summary>
         public void Dispose()
         {
+            _disposable.Dispose();
         }
     }
 }

@@ -160,11 +160,13 @@ namespace PB_Menu.ViewModels
         }
 
         /// <summary>
-        /// Only the composite container is disposed; nothing is added to it in this class, and the
-        /// child view models are not disposed here.
+        /// Disposes the composite container and the single- or dual-GPU view model built in the
+        /// constructor.
         /// </summary>
         public void Dispose()
         {
+            SingleGpuViewModel?.Dispose();
+            DualGpuViewModel?.Dispose();
             _disposable.Dispose();
         }
     }
