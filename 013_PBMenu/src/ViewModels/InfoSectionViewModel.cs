@@ -346,10 +346,10 @@ namespace PB_Menu.ViewModels
                     if (statusProvider.IsMosaic())
                     {
                         Output1 = "Mosaic mode with";
-                        // First throws when no change in this batch has config data with a
+                        // Stays null when no change in this batch has config data with a
                         // positive width and height.
                         var a = changes
-                            .First(c => c.Current.Value.CurrentConfigData != null && c.Current.Value.CurrentConfigData.Width > 0 && c.Current.Value.CurrentConfigData.Height > 0).Current.Value.CurrentConfigData?.ToString();
+                            .Where(c => c.Current.Value.CurrentConfigData != null && c.Current.Value.CurrentConfigData.Width > 0 && c.Current.Value.CurrentConfigData.Height > 0).Select(c => c.Current.Value.CurrentConfigData?.ToString()).FirstOrDefault();
                         // Removes "(current)" and everything after it. In mosaic mode the four
                         // lines read together as one sentence around the resolution.
                         Output2 = !string.IsNullOrEmpty(a) && a.Contains("(current)") ? a.Remove(a.IndexOf("(current)", StringComparison.CurrentCultureIgnoreCase)) : a;
