@@ -598,9 +598,9 @@ namespace PB_Menu.ViewModels
             }
 
             IEnumerable<string> targetDirectories;
-            // This extension test is case-sensitive, so a path ending in ".EXE" falls into the
-            // directory branch. Directory.GetDirectories would then be called on a file.
-            if (!path.EndsWith(".exe"))
+            // This extension test ignores case, so a path ending in ".EXE" is also treated as an
+            // executable and only its parent directory is searched.
+            if (!path.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
             {
                 targetDirectories =
                     Directory.GetDirectories(path).Concat(new[] { path }).Where(f => f.Contains(appName));
@@ -623,7 +623,7 @@ namespace PB_Menu.ViewModels
                 // The filename check is applied to the full path, so appName can match through the
                 // directory part. For example, any .exe inside a "Mystique" folder counts.
                 var filePath = Directory.GetFiles(directory)
-                    .Where(file => file.Contains(appName) && file.EndsWith(".exe"));
+                    .Where(file => file.Contains(appName) && file.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));
                 if (filePath.Any())
                 {
                     return true;
