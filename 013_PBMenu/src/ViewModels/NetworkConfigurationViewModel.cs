@@ -147,8 +147,12 @@ namespace PB_Menu.ViewModels
 
         private void Apply()
         {
-            // Throws if no adapter is selected; the strings are passed exactly as the user typed
-            // them.
+            // Does nothing if no adapter is selected; the strings are passed exactly as the user
+            // typed them.
+            if (SelectedAdapter == null)
+            {
+                return;
+            }
             _networkConfig.ApplyNetworkConfig(SelectedAdapter.AdapterName, IpAddress, SubnetMask, Gateway, IsDhcp);
             _updateUi = true;
         }
