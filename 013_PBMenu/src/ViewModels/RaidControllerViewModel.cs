@@ -29,7 +29,7 @@ public class RaidControllerViewModel : ReactiveObject, IConfigurationItemViewMod
         {
             try
             {
-                System.Diagnostics.Process.Start("http://localhost:8443/maxview/manager/login.xhtml");
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://localhost:8443/maxview/manager/login.xhtml") { UseShellExecute = true });
             }
             catch (Exception e)
             {
