@@ -21,6 +21,10 @@ namespace PB_Menu.Views
                            this.OneWayBind (ViewModel, vm => vm.DisplayConfigurations, vw => vw.EdidList.ItemsSource)
                              .DisposeWith(d);
 
+                           // A failed save is observed here, so ReactiveUI's default handler does
+                           // not rethrow it on the dispatcher.
+                           ViewModel.SaveEdidCommand.ThrownExceptions.Subscribe(_ => { }).DisposeWith(d);
+
                            // This handler is added on every activation, so a reactivated window
                            // gets another subscription to Click.
                            SaveButton.Click += async (s, e) =>
@@ -28,8 +32,14 @@ namespace PB_Menu.Views
                                                  // Close only after the save command finishes; a
                                                  // fault in the command reaches the awaiting handler
                                                  // and the window stays open.
-                                                 await ViewModel.SaveEdidCommand.Execute();
-                                                 Close();
+                                                 try
+                                                 {
+                                                   await ViewModel.SaveEdidCommand.Execute();
+                                                   Close();
+                                                 }
+                                                 catch (Exception)
+                                                 {
+                                                 }
                                                };
                          });
     }
