@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
@@ -62,7 +63,7 @@ namespace PB_Menu.Views
 				this.BindCommand(ViewModel, vm => vm.AddCustomAppCommand, v => v.AddCustomAppButton).DisposeWith(d);
 				// The grayed button has no command. It opens the product page instead of starting
 				// the tool.
-				GrayedMystiqueButton.Click += (sender, args) =>
+				Observable.FromEventPattern(GrayedMystiqueButton, nameof(GrayedMystiqueButton.Click)).Subscribe(_ =>
 				{
 					const string fileName = "https://www.vendor.example/products/warping-blending/mystique/";
 					// UseShellExecute hands the URL to the shell, which opens it in the default
@@ -73,10 +74,10 @@ namespace PB_Menu.Views
 						FileName = fileName,
 						UseShellExecute = true
 					});
-				};
+				}).DisposeWith(d);
 				// This mirrors the grayed warping button above, for the projector-management
 				// tool's product page.
-				GrayedConductorButton.Click += (sender, args) =>
+				Observable.FromEventPattern(GrayedConductorButton, nameof(GrayedConductorButton.Click)).Subscribe(_ =>
 				{
 					const string fileName = "https://www.vendor.example/products/projector-management/conductor/";
 					Process.Start(new ProcessStartInfo()
@@ -84,7 +85,7 @@ namespace PB_Menu.Views
 						FileName = fileName,
 						UseShellExecute = true
 					});
-				};
+				}).DisposeWith(d);
 
 				// Collapsed removes an unused slot from the layout, so the remaining custom-app
 				// buttons close up in order.
