@@ -27,7 +27,7 @@ namespace PB_Menu.Views
                 this.Bind(ViewModel, vm => vm.Port, vw => vw.PortInput.Text).DisposeWith(d);
                 this.Bind(ViewModel, vm => vm.Password, vw => vw.PasswordInput.Password).DisposeWith(d);
 
-                // Subscriptions made here are not added to d.
+                // The four apply subscriptions below are added to d.
                 PortInput.Events().KeyUp
                     .Subscribe(args =>
                     {
@@ -41,7 +41,7 @@ namespace PB_Menu.Views
                         // The PasswordBox itself goes into the tuple instead of its text; the
                         // command receives it as an object alongside the parsed port.
                         ViewModel.ApplyCommand.Execute(new ValueTuple<int, object>(port, PasswordInput)).Subscribe();
-                    });
+                    }).DisposeWith(d);
 
                 // Leaving the field applies too, so Enter followed by a focus change applies the
                 // same values twice.
@@ -52,7 +52,7 @@ namespace PB_Menu.Views
                             return;
 
                         ViewModel.ApplyCommand.Execute(new ValueTuple<int, object>(port, PasswordInput)).Subscribe();
-                    });
+                    }).DisposeWith(d);
 
                 // Enter in the password field also applies, using the port text as it stands.
                 PasswordInput.Events().KeyUp
@@ -64,7 +64,7 @@ namespace PB_Menu.Views
                             return;
 
                         ViewModel.ApplyCommand.Execute(new ValueTuple<int, object>(port, PasswordInput)).Subscribe();
-                    });
+                    }).DisposeWith(d);
 
                 PasswordInput.Events().LostFocus
                     .Subscribe(_ =>
@@ -73,7 +73,7 @@ namespace PB_Menu.Views
                             return;
 
                         ViewModel.ApplyCommand.Execute(new ValueTuple<int, object>(port, PasswordInput)).Subscribe();
-                    });
+                    }).DisposeWith(d);
 
                 // Filters typed characters only: any run of non-digits is rejected, so "8a" is
                 // blocked at the 'a'. Pasted text does not pass through here, hence the TryParse
