@@ -358,7 +358,7 @@ namespace PB_ServerManagement
             }
 
             if (e.Data.GetData(typeof(PbSystemDeviceViewModel)) as PbSystemDeviceViewModel is not null ||
-                e.Data.GetData(typeof(PbSystemDeviceViewModel)) as GenericTcpDeviceViewModel is not null)
+                e.Data.GetData(typeof(GenericTcpDeviceViewModel)) as GenericTcpDeviceViewModel is not null)
             {
                 if (dropTabItem.Content is not IPageViewModel targetPageItem)
                 {
@@ -457,7 +457,7 @@ namespace PB_ServerManagement
             if (sender is Button btn)
             {
                 if (e.Data.GetData(typeof(PbSystemDeviceViewModel)) as PbSystemDeviceViewModel is not null ||
-                    e.Data.GetData(typeof(PbSystemDeviceViewModel)) as GenericTcpDeviceViewModel is not null)
+                    e.Data.GetData(typeof(GenericTcpDeviceViewModel)) as GenericTcpDeviceViewModel is not null)
                 {
                     // Dropping devices on the add-tab button asks the view model to create a new
                     // page for them.
