@@ -130,8 +130,8 @@ namespace PB_ServerManagement.Utils
             {
                 _adapters.Edit(updater =>
                 {
-                    // An existing entry keeps its stored object. Only a refresh is signalled, so
-                    // its other values are not replaced.
+                    // An existing entry keeps its stored object, which the preferred adapter and
+                    // the pick list hold; the newly read values are copied into it.
                     var existing = updater.Lookup(info.AdapterName);
                     if (!existing.HasValue)
                     {
@@ -139,7 +139,16 @@ namespace PB_ServerManagement.Utils
                     }
                     else 
                     {
-                        existing.Value.AdapterName = info.AdapterName;
+                        var stored = existing.Value;
+                        stored.IpAddress = info.IpAddress;
+                        stored.SubnetMask = info.SubnetMask;
+                        stored.GatewayAddress = info.GatewayAddress;
+                        stored.DNS = info.DNS;
+                        stored.IsDHCP = info.IsDHCP;
+                        stored.DNSHostName = info.DNSHostName;
+                        stored.MacAddress = info.MacAddress;
+                        stored.IsConnected = info.IsConnected;
+                        stored.Speed = info.Speed;
                         updater.Refresh(info.AdapterName);
                     }
                 });
