@@ -92,6 +92,10 @@ namespace PB_ServerManagement.Utils
                     // rest are its arguments. Otherwise every field is passed along with the id.
                     if (IPAddress.TryParse(id, out var ep))
                     {
+                        if (msg.Groups[2].Captures.Count == 0)
+                        {
+                            return null;
+                        }
                         message = new PbRemotingMessage(ep, msg.Groups[2].Captures[0].Value,
                         msg.Groups[2].Captures.OfType<Capture>().Skip(1).Select(c => c.Value).ToArray());
                     }

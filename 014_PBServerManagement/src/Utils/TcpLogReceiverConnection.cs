@@ -94,6 +94,10 @@ namespace PB_ServerManagement.Utils
                     // arguments. Otherwise the first field is the command itself.
                     if (IPAddress.TryParse(match.Groups[1].Value, out var broadcastClient))
                     {
+                        if (match.Groups[2].Captures.Count == 0)
+                        {
+                            return;
+                        }
                         command = match.Groups[2].Captures[0].Value;
 
                         packet = new PbRemotingMessage(
