@@ -35,6 +35,7 @@ namespace PB_ServerManagement.Utils
         private bool _writeStarted;
         private long _fileSize;
         private readonly BlockingCollection<byte[]> _queue = new BlockingCollection<byte[]>();
+        private Task _writeTask;
 
 
         public IPAddress ClientAddress => _clientAddress;
@@ -152,6 +153,7 @@ namespace PB_ServerManagement.Utils
                                 WriteQueue(Source.Token, _fileSize, fileName);
                             });
                             task.Start();
+                            _writeTask = task;
                             _writeStarted = true;
                             break;
                         case "PbSendLogComplete":
@@ -160,6 +162,8 @@ namespace PB_ServerManagement.Utils
                             {
                                 var pathToZipFile = Path.Combine(_logPath, _clientAddress.ToString()) + ".zip";
                                 var strFolder = Path.Combine(_logPath, _clientAddress.ToString());
+                                // Wait until the writer has drained the queue and closed the zip.
+                                _writeTask?.Wait(Source.Token);
                                 ExtractArchive(pathToZipFile, strFolder);
 
                                 // If extraction throws, the Done report, the zip deletion and the
