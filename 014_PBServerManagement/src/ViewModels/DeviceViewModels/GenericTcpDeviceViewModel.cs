@@ -187,7 +187,7 @@ namespace PB_ServerManagement.ViewModels.DeviceViewModels
                         {
                             // VNC uses port 5900. A local address is refused, so the viewer is
                             // never pointed at the machine it runs on.
-                            if (_networkUtil.IsLocalIpAddress(Address))
+                            if (_networkUtil != null && _networkUtil.IsLocalIpAddress(Address))
                             {
                                 CustomMessageBox.Show("Connecting VNC client and VNC host on same device is not allowed.", "VNC Error", MessageBoxButton.OK,
                                     MessageBoxImage.Hand);
@@ -375,6 +375,9 @@ namespace PB_ServerManagement.ViewModels.DeviceViewModels
         /// </summary>
         public void Dispose()
         {
+            _tcpStatusCheckTimer.Enabled = false;
+            _tcpStatusCheckTimer.Elapsed -= OnTcpStatusCheckTimer;
+            _tcpStatusCheckTimer.Dispose();
             _disposable.Dispose();
         }
     }
