@@ -222,19 +222,19 @@ public class PbSystemDeviceViewModel : ReactiveObject, IDeviceViewModel
                 case DeviceTypes.TouchDesignerNew:
                     // The ping is done only when the device is not already marked online. An
                     // online device skips the network check.
-                    if (!IsOnline && !_networkUtil.IsPingOk(Address))
+                    if (!IsOnline && _networkUtil != null && !_networkUtil.IsPingOk(Address))
                     {
                         CustomMessageBox.Show("IP Address is not accessible", "IP Browsing Error",
                             MessageBoxButton.OK, MessageBoxImage.Hand);
                         return;
                     }
 
-                    Process.Start($"http://{Address}");
+                    Process.Start(new ProcessStartInfo($"http://{Address}") { UseShellExecute = true });
                     break;
                 default:
                     // A VNC session to this machine's own address is refused before any connection
                     // is tried.
-                    if (_networkUtil.IsLocalIpAddress(Address))
+                    if (_networkUtil != null && _networkUtil.IsLocalIpAddress(Address))
                     {
                         CustomMessageBox.Show(
                             "Connecting VNC client and VNC host on same device is not allowed.",
