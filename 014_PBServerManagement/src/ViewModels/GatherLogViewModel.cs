@@ -542,7 +542,9 @@ namespace PB_ServerManagement.ViewModels
                                  deviceVm.StatusValue == ActionStatus.Failed ||
                                  deviceVm.StatusValue == ActionStatus.Canceled;
 
-                if (string.IsNullOrEmpty(deviceVm.PbVersion))
+                var selectedApp = SelectedPbApplication.GetEnumValueFromDescription<PbApplications>();
+                if ((selectedApp == PbApplications.PandorasBox && string.IsNullOrEmpty(deviceVm.PbVersion)) ||
+                    (selectedApp == PbApplications.WidgetDesigner && string.IsNullOrEmpty(deviceVm.WdVersion)))
                 {
                     deviceVm.IsEnabled = false;
 
@@ -931,7 +933,13 @@ namespace PB_ServerManagement.ViewModels
                 .Subscribe(
                     server =>
                     {
-                        var app = SelectedPbApplication.GetEnumValueFromDescription<PbApplications>();
+                        // The run's application is taken from the prefix of its own log folder.
+                        var folderName = Path.GetFileName(logPath) ?? string.Empty;
+                        var app = folderName.StartsWith("WD_Logfiles")
+                            ? PbApplications.WidgetDesigner
+                            : folderName.StartsWith("PbMenu_Logfiles")
+                                ? PbApplications.PbMenu
+                                : PbApplications.PandorasBox;
                         switch (app)
                         {
                             case PbApplications.PandorasBox:
@@ -1000,6 +1008,12 @@ namespace PB_ServerManagement.ViewModels
                     if (_connectionDictionary.TryAdd(connection.ClientAddress, connection))
                     {
                         connection.Connect();
+                    }
+                    else if (!connection.Source.IsCancellationRequested)
+                    {
+                        // The address is still registered by an earlier connection, so this one
+                        // goes back into the queue to wait its turn.
+                        _connectionQueue.Add(connection, ct);
                     }
                 }
                 catch (Exception e)
