@@ -261,7 +261,7 @@ namespace PB_ServerManagement.ViewModels
         public string CustomSeparatorChar
         {
             get => _customSeparatorChar;
-            private set => this.RaiseAndSetIfChanged(ref _customSeparatorChar, value);
+            set => this.RaiseAndSetIfChanged(ref _customSeparatorChar, value);
         }
 
         public bool IncludeHeaders
