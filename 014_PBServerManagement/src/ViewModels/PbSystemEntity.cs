@@ -71,12 +71,12 @@ namespace PB_ServerManagement.ViewModels
             Timer.Elapsed += (s, e) => { cancelCallback?.Invoke(Address); };
 
 
-            var versions = device.MenuVersion.Split('.');
+            var versions = (device.MenuVersion ?? string.Empty).Split('.');
 
             // Both the major and minor parts must parse, or IsEnabled stays true and StatusValue
-            // keeps its default. A version with no dot makes versions[1] throw
-            // IndexOutOfRangeException, and a null MenuVersion throws before that.
-            if (Int32.TryParse(versions[0], out int major) && Int32.TryParse(versions[1], out int minor))
+            // keeps its default. A version with no dot, or a null MenuVersion, is treated the
+            // same way.
+            if (versions.Length > 1 && Int32.TryParse(versions[0], out int major) && Int32.TryParse(versions[1], out int minor))
             {
                 // The cut-off is 7.3. For example, "7.3" and "8.0" are supported, while "7.2" and
                 // "6.9" become NotSupported. Any third part such as ".1" is ignored.
