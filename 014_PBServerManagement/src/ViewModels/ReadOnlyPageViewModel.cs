@@ -234,10 +234,6 @@ namespace PB_ServerManagement.ViewModels
 							}
 						}
 					});
-
-					// Runs after the whole batch, so the layout is computed once per change set
-					// rather than per device.
-					CheckPositions();
 				})
 
 				.DisposeWith(_disposable);
@@ -246,7 +242,9 @@ namespace PB_ServerManagement.ViewModels
 				.ObserveOnDispatcher()
 				.Sort(DeviceViewModelComparer.Ascending(d => d.Address.ToString()), SortOptimisations.None, 100)
 				.Bind(out var deviceVms, 25)
-				.Subscribe()
+				// Runs after the bound list holds the whole batch, so the layout is computed once
+				// per change set rather than per device.
+				.Subscribe(_ => CheckPositions())
 				.DisposeWith(_disposable);
 
 			DeviceViewModels = deviceVms;
