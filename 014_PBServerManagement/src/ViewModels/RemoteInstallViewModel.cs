@@ -311,6 +311,8 @@ namespace PB_ServerManagement.ViewModels
         {
             Log.Debug("Cancel All Requested");
             _source.Cancel();
+            _source = new CancellationTokenSource();
+            _remoteActionBag.Clear();
 
             while (_connectionBag.TryTake(out var connection))
             {
@@ -568,6 +570,25 @@ namespace PB_ServerManagement.ViewModels
             }
         }
 
+        private bool RemoveConnection(SendInstallerTcpConnection target)
+        {
+            lock (_connectionBag)
+            {
+                var found = false;
+                var kept = new List<SendInstallerTcpConnection>();
+                while (_connectionBag.TryTake(out var item))
+                {
+                    if (ReferenceEquals(item, target)) found = true;
+                    else kept.Add(item);
+                }
+                foreach (var item in kept)
+                {
+                    _connectionBag.Add(item);
+                }
+                return found;
+            }
+        }
+
         private void CreateTcpServer(IPEndPoint localEp, List<PbSystemEntity> devices, PbApplications pbApp,
             bool deleteInstaller, bool setVersion, string vncPassword)
         {
@@ -592,7 +613,7 @@ namespace PB_ServerManagement.ViewModels
             connection.NoClientEvent += (c, _) =>
             {
                 if (!(c is SendInstallerTcpConnection sic)) return;
-                if (!_connectionBag.TryTake(out sic)) return;
+                if (!RemoveConnection(sic)) return;
                 if (_connectionBag.Count == 0)
                 {
                     _sendQueueTokenSource.Cancel();
