@@ -416,7 +416,12 @@ namespace PB_ServerManagement.ViewModels {
                 CreateTcpServer(localEp, selectedSystems.ToList(), selectedApp);
             });
             task.Start();
-            await task;
+            try {
+                await task;
+            } catch (Exception e) {
+                Log.Error($"CreateTcpServer : {e.Message}");
+            }
+
             return !task.IsFaulted;
         }
 
