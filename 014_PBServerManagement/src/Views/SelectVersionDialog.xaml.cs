@@ -124,13 +124,10 @@ namespace PB_ServerManagement.Views
         this.BindCommand(ViewModel, vm => vm.OkCommand, vw => vw.OkButton)
           .DisposeWith(d);
 
-        // The window closes only after the awaited OkCommand finishes, so the view model is still
+        // The window closes only after OkCommand finishes, so the view model is still
         // attached while the command runs.
-        OkButton.Click += async (s, e) =>
-        {
-          await ViewModel.OkCommand.Execute();
-          Close();
-        };
+        ViewModel.OkCommand.Subscribe(_ => Close())
+          .DisposeWith(d);
 
         CancelButton.Click += (s, e) => Close();
 
