@@ -28,14 +28,14 @@ namespace PB_ServerManagement.Views
                 this.BindCommand(ViewModel, vm => vm.DisconnectCommand, v => v.DisconnectButton).DisposeWith(d);
                 this.BindCommand(ViewModel, vm => vm.ExitFullScreenCommand, v => v.ExitFullScreenButton).DisposeWith(d);
 
-                // Connecting is triggered only by the Return key; this subscription is not
-                // disposed with the activation, so each activation adds another handler.
+                // Connecting is triggered only by the Return key; this subscription is
+                // disposed with the activation, so each activation has a single handler.
                 Choice.Events().KeyUp.Subscribe(args =>
                 {
                     if (args.Key != Key.Return) return;
                     // Execute() is cold, so the Subscribe call is what actually runs the command.
                     ViewModel.ConnectCommand.Execute().Subscribe();
-                });
+                }).DisposeWith(d);
             });
         }
     }
