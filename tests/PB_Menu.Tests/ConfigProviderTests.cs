@@ -48,5 +48,24 @@ namespace PB_Menu.Tests
             // Only the path change is announced, so the auto-start handler and the menu see it.
             Assert.Equal(new[] { "CustomApp1Path" }, changed);
         }
+
+        [Fact]
+        public void ConductorFolderSavesTheInstallInsideItNotOneInASimilarlyNamedFolder()
+        {
+            var config = TestSettings.NewProvider();
+            var other = TestSettings.Program(Path.Combine("App2", "Conductor 1", ConductorUtil.ExeName));
+            var root = Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(other)));
+            var mine = Path.Combine(root, "App", "Conductor 1", ConductorUtil.ExeName);
+            Directory.CreateDirectory(Path.GetDirectoryName(mine));
+            File.WriteAllText(mine, string.Empty);
+            var util = new ConductorUtil(config);
+            util.ReadConductorInfoFromPath(Path.Combine(root, "App2"));
+            config.ConductorInstallDirectoryPath = Path.Combine(root, "App");
+
+            using (new PB_Menu.ViewModels.ConductorConfigurationViewModel(config, util))
+            {
+                Assert.Equal(mine, config.ConductorPath);
+            }
+        }
     }
 }

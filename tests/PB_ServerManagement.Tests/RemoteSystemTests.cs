@@ -103,6 +103,44 @@ namespace PB_ServerManagement.Tests
         }
 
         [Fact]
+        public void WidgetDesignerVersionAndSettingsNameTheChosenDevice()
+        {
+            var version = RemoteConnection.Parse(_messages.GetSetWdVersionMessage(Local, "1.2"));
+            var settings = RemoteConnection.Parse(_messages.GetSetWdSettingsMessage(Local, "1.2", 1, 5, true));
+
+            Assert.Equal((Local, "SetWidgetDesignerVersion"), (version.IPAddress, version.Command));
+            Assert.Equal((Local, "SetWidgetDesignerSettings"), (settings.IPAddress, settings.Command));
+            Assert.Equal(new[] { "1.2", "1", "5", "True" }, settings.Arguments);
+        }
+
+        [Fact]
+        public void AnAddressOnlyMessageDoesNotEndTheInstallFeedback()
+        {
+            var feedback = new BlockingCollection<PbRemotingMessage>();
+            var ports = new BlockingCollection<int>();
+            using (var connection = new SendInstallerTcpConnection(new IPEndPoint(Local, 0), "", 0, new CancellationTokenSource()))
+            {
+                connection.TcpServerObservable.Subscribe(server => ports.Add(server.LocalEndPoint.Port));
+                connection.PbRemoteMessageObservable.Subscribe(feedback.Add);
+                connection.Connect();
+                using (var client = new TcpClient())
+                {
+                    client.Connect(Local, Take(ports));
+                    void Send(string text)
+                    {
+                        var bytes = System.Text.Encoding.ASCII.GetBytes(text);
+                        client.GetStream().Write(bytes, 0, bytes.Length);
+                    }
+
+                    Send("(PbRemoting,127.0.0.1)");
+                    Assert.Null(Take(feedback));
+                    Send("(PbRemoting,127.0.0.1,PbInstallationCompleteFeedback,127.0.0.1,0)");
+                    Assert.Equal("PbInstallationCompleteFeedback", Take(feedback).Command);
+                }
+            }
+        }
+
+        [Fact]
         public void AfterAnInstallAndAnUninstallTheReportedVersionsFollow()
         {
             Install();

@@ -33,6 +33,40 @@ namespace Sellaza.Foundation.Tests
         }
 
         [Fact]
+        public async Task WorkerStopsAJobThatThrowsOnCancel()
+        {
+            var started = new ManualResetEventSlim();
+            var worker = Worker.Create(ct =>
+            {
+                started.Set();
+                ct.WaitHandle.WaitOne();
+                ct.ThrowIfCancellationRequested();
+            });
+
+            await worker.Start();
+            Assert.True(started.Wait(Timeout));
+
+            await worker.Stop();
+            Assert.False(worker.IsStarted);
+        }
+
+        [Fact]
+        public async Task ProgressJobFirstPolledAfterItsEndStillReachesOne()
+        {
+            var reported = new System.Collections.Generic.List<double>();
+            var start = new DateTime(2020, 1, 1, 12, 0, 0);
+            var now = start.AddSeconds(10);
+            var job = new ProgressTimeJob(start, 1000, (p, ct) => { reported.Add(p); return Task.FromResult(0); });
+
+            await job.Run(now, CancellationToken.None);
+            Assert.True(job.KeepAlive(now));
+            await job.Run(now, CancellationToken.None);
+
+            Assert.Equal(new[] { 0d, 1d }, reported);
+            Assert.False(job.KeepAlive(now));
+        }
+
+        [Fact]
         public async Task TimeWorkerRunsOneTimeOnceAndThrottlesRepeats()
         {
             var timeWorker = new TimeWorker();

@@ -97,6 +97,34 @@ namespace Sellaza.Interop.PandorasAutomation.Tests
         }
 
         [Fact]
+        public void ProjectTreeRefreshesAgainAfterAScanThrew()
+        {
+            Connected();
+            EventHandler throwing = (s, e) => throw new InvalidOperationException();
+            AutomationHelper.ProjectTreeUpdated += throwing;
+            try
+            {
+                Assert.Throws<InvalidOperationException>(() => AutomationHelper.PBA_GetProjectTree(TimeSpan.FromSeconds(4), Local));
+            }
+            finally
+            {
+                AutomationHelper.ProjectTreeUpdated -= throwing;
+            }
+            var updates = 0;
+            EventHandler counted = (s, e) => updates++;
+            AutomationHelper.ProjectTreeUpdated += counted;
+            try
+            {
+                AutomationHelper.PBA_GetProjectTree(TimeSpan.FromSeconds(4), Local);
+                Assert.Equal(1, updates);
+            }
+            finally
+            {
+                AutomationHelper.ProjectTreeUpdated -= counted;
+            }
+        }
+
+        [Fact]
         public void MeshCommandHoldsIdLineNamesAndMatrixInOrder()
         {
             var matrix = new[] { new[] { 1.0, 0, 0, 9 }, new[] { 0, 1.5, 0, 9 }, new[] { 0, 0, -2.0, 9 }, new double[4] };

@@ -154,4 +154,19 @@ public class CeaTests
             Assert.Null(Panel<CEAExtension>(form));
         });
     }
+
+    [Fact]
+    public void VesaDtcWriteWithAZeroLastSampleShowsTheErrorAndKeepsTheTable()
+    {
+        WithForm(form =>
+        {
+            byte[] table = CeaTable(Hex("a70a1018203040a0"));
+            form.Open(table);
+            CEAVESADTC dtc = Panel<CEAVESADTC>(form);
+            dtc.Controls.Find("textBoxMeasure7", true)[0].Text = "0.0";
+            OnDialog<Form>(box => box.Close());
+            Invoke(dtc, "buttonWrite_Click", dtc, EventArgs.Empty);
+            Assert.Equal(table, form.Table());
+        });
+    }
 }
