@@ -35,10 +35,10 @@ namespace Sellaza.Core
 
         private byte[] ReadBlock(int length)
         {
-            var newByte = new byte[length];
-            System.Array.Copy(_readBytes, _position, newByte, 0, length);
+            var block = new byte[length];
+            System.Array.Copy(_readBytes, _position, block, 0, length);
             _position += length;
-            return newByte;
+            return block;
         }
 
         public bool ReadBool()

@@ -23,7 +23,7 @@ namespace Sellaza.Net
         }
 
         private readonly Core.BackgroundWorker _worker = new Core.BackgroundWorker();
-        private readonly SemaphoreSlim _sendaphore = new SemaphoreSlim(1);
+        private readonly SemaphoreSlim _sendSemaphore = new SemaphoreSlim(1);
 
         private const double _initialWait = 5;
         private static int _waitCounter = 0;
@@ -186,7 +186,7 @@ namespace Sellaza.Net
         public SendResult Send(byte[] bytes, IPEndPoint target = null)
         {
             // Sends are serialized so only one write reaches the client at a time.
-            _sendaphore.Wait();
+            _sendSemaphore.Wait();
             try
             {
                 // Returns NotConnected while no wrapper is live, including while the loop waits
@@ -199,14 +199,14 @@ namespace Sellaza.Net
             }
             finally
             {
-                _sendaphore.Release();
+                _sendSemaphore.Release();
             }
         }
 
         public async Task<SendResult> SendAsync(byte[] bytes, IPEndPoint target = null,
             CancellationToken ct = default(CancellationToken))
         {
-            await _sendaphore.WaitAsync(ct);
+            await _sendSemaphore.WaitAsync(ct);
             try
             {
                 if (!(_client is IClientWrapper client))
@@ -221,7 +221,7 @@ namespace Sellaza.Net
             }
             finally
             {
-                _sendaphore.Release();
+                _sendSemaphore.Release();
             }
         }
     }

@@ -56,10 +56,10 @@ namespace Sellaza.Net.ClientWrapper
                 {
                     try
                     {
-                        var observable = await _client.ReceiveAsync();
+                        var received = await _client.ReceiveAsync();
 
-                        Log.Trace($"Received from from {observable.RemoteEndPoint}");
-                        var ne = new DataClientNetEvent(this, observable.RemoteEndPoint, observable.Buffer);
+                        Log.Trace($"Received from from {received.RemoteEndPoint}");
+                        var ne = new DataClientNetEvent(this, received.RemoteEndPoint, received.Buffer);
 
                         // Called directly rather than through OnNextSafe, so a throwing handler
                         // lands in the catch below and ends receiving.

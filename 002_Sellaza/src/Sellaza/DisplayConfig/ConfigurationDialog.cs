@@ -118,7 +118,7 @@ namespace Sellaza.DisplayConfig
           if (da != null)
           {
             // RefreshRate1K is in thousandths of a hertz, e.g. 59940 becomes 59.94.
-            displayResolutions = da.Select(g => new DisplayResolution(g.Width, g.Height, (double)g.RefreshRate1K / 1000.0)).ToArray();
+            displayResolutions = da.Select(g => new DisplayResolution(g.Width, g.Height, g.RefreshRate1K / 1000.0)).ToArray();
             return displayResolutions;
           }
         }
@@ -155,18 +155,18 @@ namespace Sellaza.DisplayConfig
         if (m.Success)
         {
           var dispRes = new DisplayResolution();
-          string width = m.Groups[1].Value.ToString();
-          if (int.TryParse(width, out var tmpI1))
+          string width = m.Groups[1].Value;
+          if (int.TryParse(width, out var parsedWidth))
           {
-            dispRes.Width = tmpI1;
-            string height = m.Groups[2].Value.ToString();
-            if (int.TryParse(height, out var tmpI2))
+            dispRes.Width = parsedWidth;
+            string height = m.Groups[2].Value;
+            if (int.TryParse(height, out var parsedHeight))
             {
-              dispRes.Height = tmpI2;
-              string refreshrate = m.Groups[3].Value.ToString();
-              if (int.TryParse(refreshrate, out var tmpI3))
+              dispRes.Height = parsedHeight;
+              string refreshrate = m.Groups[3].Value;
+              if (int.TryParse(refreshrate, out var parsedRefreshRate))
               {
-                dispRes.RefreshRate = checked((int)Math.Round((double)tmpI3));
+                dispRes.RefreshRate = parsedRefreshRate;
                 ret = dispRes;
                 return ret;
               }

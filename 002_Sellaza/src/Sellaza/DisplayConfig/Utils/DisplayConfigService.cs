@@ -291,7 +291,7 @@ public class DisplayConfigService
                     {
                         int width = int.Parse(match.Groups[1].ToString());
                         int height = int.Parse(match.Groups[2].ToString());
-                        int scale = int.Parse(match.Groups[3].ToString());
+                        int refreshRate = int.Parse(match.Groups[3].ToString());
 
                         var customName = "";
                         // Groups.Count counts every group the pattern defines, so this holds for
@@ -302,7 +302,7 @@ public class DisplayConfigService
                             customName = match.Groups[4].ToString();
                         }
 
-                        var config = new Models.DisplayConfiguration(width, height, scale, false, customName);
+                        var config = new Models.DisplayConfiguration(width, height, refreshRate, false, customName);
                         config.EdidString = edid.ToHex();
                         yield return config;
                     }
