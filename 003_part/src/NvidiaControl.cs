@@ -139,7 +139,7 @@ public partial class Edid : System.IEquatable<Edid> {
     /// These are the same offsets as the DETAILED_TIMING constants, and all four lie in the
     /// base 128-byte block.
     /// </summary>
-    private static int[] EDID_DATA_OFFSET_TIMING_GROUPS = new int[] { 54, 72, 90, 108 };
+    private static int[] EDID_DATA_OFFSET_TIMING_GROUPS = new int[] { EDID_DATA_OFFSET_DETAILED_TIMING1, EDID_DATA_OFFSET_DETAILED_TIMING2, EDID_DATA_OFFSET_DETAILED_TIMING3, EDID_DATA_OFFSET_DETAILED_TIMING4 };
 
     public static int EDID_SIZE_BLOCK = 128;
 
@@ -150,7 +150,7 @@ public partial class Edid : System.IEquatable<Edid> {
     /// </summary>
     public static int EDID_SIZE_TOTAL = 512;
 
-    private byte[] m_data = new byte[512];
+    private byte[] m_data = new byte[EDID_SIZE_TOTAL];
 
     private Edid() {
     }
@@ -162,7 +162,7 @@ public partial class Edid : System.IEquatable<Edid> {
         if (hexData == null || hexData.Length < 256) {
             return null;
         }
-        byte[] data = new byte[512];
+        byte[] data = new byte[EDID_SIZE_TOTAL];
         int byteIndex = 0;
         for (int charIndex = 0; charIndex < hexData.Length && charIndex < 1024; charIndex += 2) {
             data[byteIndex] = Convert.ToByte(hexData.Substring(charIndex, 2), 16);
@@ -185,7 +185,7 @@ public partial class Edid : System.IEquatable<Edid> {
     }
 
     public byte[] ToBinary() {
-        byte[] data = new byte[512];
+        byte[] data = new byte[EDID_SIZE_TOTAL];
         // A copy is returned, so callers cannot change this instance's bytes.
         m_data.CopyTo(data, 0);
         return data;
@@ -194,7 +194,7 @@ public partial class Edid : System.IEquatable<Edid> {
     public string ToHex() {
         StringBuilder builder = new StringBuilder();
         // Only the 128-byte base block is written, although m_data holds 512 bytes.
-        for (int i = 0; i < 128; i++) {
+        for (int i = 0; i < EDID_SIZE_BLOCK; i++) {
             builder.AppendFormat("{0:X2}", m_data[i]);
         }
         return builder.ToString();
@@ -251,7 +251,7 @@ public partial class Display : System.IComparable<Display>, System.IEquatable<Di
     private byte[] _infoBytes;
 
     public void FixEdid() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             Edid edid = GetEdid();
             if (edid == null) {
                 return;
@@ -262,7 +262,7 @@ public partial class Display : System.IComparable<Display>, System.IEquatable<Di
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public bool IsFixedEdid() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             Edid edid = GetEdid();
             Edid directEdid = GetEdidDirect();
             if (edid == null || directEdid == null) {
@@ -280,13 +280,13 @@ public partial class Display : System.IComparable<Display>, System.IEquatable<Di
     /// <summary>
     /// Orders by ascending location; a null argument throws.
     /// </summary>
-    public virtual int CompareTo(Display first) {
-        int firstLocation = first.GetLocation();
+    public virtual int CompareTo(Display other) {
+        int otherLocation = other.GetLocation();
         int location = GetLocation();
-        if (firstLocation > location) {
+        if (otherLocation > location) {
             return -1;
         }
-        return firstLocation < location ? 1 : 0;
+        return otherLocation < location ? 1 : 0;
     }
 
     public int Id {
@@ -381,13 +381,13 @@ public partial class Gpu : System.IComparable<Gpu>, System.IEquatable<Gpu> {
         return other.GetBusId() == GetBusId();
     }
 
-    public virtual int CompareTo(Gpu first) {
-        int firstBusId = first.GetBusId();
+    public virtual int CompareTo(Gpu other) {
+        int otherBusId = other.GetBusId();
         int busId = GetBusId();
-        if (firstBusId > busId) {
+        if (otherBusId > busId) {
             return -1;
         }
-        return firstBusId < busId ? 1 : 0;
+        return otherBusId < busId ? 1 : 0;
     }
 
     public override string ToString() {
@@ -515,7 +515,7 @@ public partial class Driver {
     }
 
     public static GpuInfo[] GetGpuInfo() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             Gpu[] gpus = GetPhysicalGpus();
             List<GpuInfo> infos = new List<GpuInfo>(gpus.Length);
             foreach (Gpu gpu in gpus) {
@@ -534,14 +534,14 @@ public partial class Driver {
     }
 
     public static void Reset() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             ApplyDefaultConfig();
         }
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static bool ClearMosaic() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             // Passing 0 disables the current Mosaic topology. Any status other than NVAPI_OK gives
             // false.
             return NativeMethods.NvAPI_Mosaic_EnableCurrentTopo(0u) == _NvAPI_Status.NVAPI_OK;
@@ -549,7 +549,7 @@ public partial class Driver {
     }
 
     public static Display[] GetAllDisplays() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             List<Display> allDisplays = new List<Display>();
             foreach (Gpu gpu in GetPhysicalGpus()) {
                 Dictionary<int, Display> displaysByLocation = new Dictionary<int, Display>();
@@ -575,7 +575,7 @@ public partial class Driver {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static bool OpenNvidiaControlPanel() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             string programFilesPath = "C:\\Program Files\\NVidia Corporation\\Control Panel Client\\nvcplui.exe";
             string programFilesX86Path = "C:\\Program Files (x86)\\NVidia Corporation\\Control Panel Client\\nvcplui.exe";
             string windowsAppsPath = "C:\\Program Files\\WindowsApps\\NVIDIACorp.NVIDIAControlPanel_8.1.967.0_x64__56jybvy8sckqj\\nvcplui.exe";
@@ -599,7 +599,7 @@ public partial class Driver {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static bool OpenSystemControlPanel() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             // Major version 5 is the Windows XP/Server 2003 family, which opens desk.cpl through
             // rundll32.
             bool isWindowsXp = Environment.OSVersion.Version.Major == 5;

@@ -38,7 +38,7 @@ public partial class Edid {
     /// The base block plus the extension blocks its byte 126 announces.
     /// </summary>
     internal int Length {
-        get { return EDID_SIZE_BLOCK * (1 + Math.Min((int)m_data[126], EDID_EXTENSIONS_MAX)); }
+        get { return EDID_SIZE_BLOCK * (1 + Math.Min(m_data[126], EDID_EXTENSIONS_MAX)); }
     }
 
     public EdidDetailedTiming GetDetailedTiming(int detailedTimingIndex) {
@@ -122,7 +122,7 @@ public partial class Display {
     }
 
     private unsafe Edid ReadEdid(int flag) {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             byte[] data = new byte[Edid.EDID_SIZE_TOTAL];
             NV_EDID nvEdid = new NV_EDID();
             nvEdid.version = NV_EDID.VER;
@@ -162,7 +162,7 @@ public partial class Display {
     }
 
     private unsafe bool WriteEdid(byte[] data, int size) {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             NV_EDID nvEdid = new NV_EDID();
             nvEdid.version = NV_EDID.VER;
             nvEdid.sizeofEDID = (uint)size;
@@ -194,7 +194,7 @@ public partial class Gpu {
     }
 
     public unsafe int GetBusId() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             uint busId;
             NativeMethods.NvAPI_GPU_GetBusId(_handle, out busId);
             return (int)busId;
@@ -202,7 +202,7 @@ public partial class Gpu {
     }
 
     public unsafe string GetName() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             byte* name = stackalloc byte[64];
             if (NativeMethods.NvAPI_GPU_GetFullName(_handle, name) != _NvAPI_Status.NVAPI_OK) {
                 return "";
@@ -216,7 +216,7 @@ public partial class Gpu {
     /// output id.
     /// </summary>
     public unsafe Display[] GetDisplays() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             uint count = 0;
             if (NativeMethods.NvAPI_GPU_GetAllDisplayIds(_handle, null, ref count) != _NvAPI_Status.NVAPI_OK) {
                 return new Display[0];
@@ -251,7 +251,7 @@ public partial class Driver {
     private const int NVAPI_MAX_PHYSICAL_GPUS = 64;
 
     public static unsafe Gpu[] GetPhysicalGpus() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             NvPhysicalGpuHandle__** handles = stackalloc NvPhysicalGpuHandle__*[NVAPI_MAX_PHYSICAL_GPUS];
             uint count;
             if (NativeMethods.NvAPI_EnumPhysicalGPUs(handles, out count) != _NvAPI_Status.NVAPI_OK) {
@@ -266,7 +266,7 @@ public partial class Driver {
     }
 
     public static unsafe int GetDriverVersion() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             uint version;
             byte* branch = stackalloc byte[64];
             NativeMethods.NvAPI_SYS_GetDriverAndBranchVersion(out version, branch);
@@ -279,7 +279,7 @@ public partial class Driver {
     /// display a group of its own. Null when the driver cannot tell.
     /// </summary>
     public static DisplayGroup[] GetArrangement() {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             uint count = 0;
             if (NativeMethods.NvAPI_Mosaic_EnumDisplayGrids(null, ref count) != _NvAPI_Status.NVAPI_OK) {
                 return null;
@@ -322,7 +322,7 @@ public partial class Driver {
     /// The modes the display offers, as far as the driver knows them from its EDID.
     /// </summary>
     public static ScreenConfig[] GetDisplayModes(Display display) {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             NV_MOSAIC_GRID_TOPO grid = SingleGrid(display.DisplayId, 0, 0, 0);
             uint count = 0;
             if (NativeMethods.NvAPI_Mosaic_EnumDisplayModes(ref grid, null, ref count) != _NvAPI_Status.NVAPI_OK) {
@@ -349,7 +349,7 @@ public partial class Driver {
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static bool SetMosaic(Display[] displays, int width, int height, int refreshRate1k) {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             NV_MOSAIC_GRID_TOPO grid = SingleGrid(0, width, height, refreshRate1k);
             grid.columns = (uint)displays.Length;
             grid.displayCount = (uint)displays.Length;
@@ -366,7 +366,7 @@ public partial class Driver {
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static bool ApplyDisplayConfigs(ScreenConfig[] configs) {
-        using (new Locky()) {
+        using (new NvapiLock()) {
             Display[] displays = GetAllDisplays();
             foreach (ScreenConfig config in configs) {
                 if (config.Edid != null) {

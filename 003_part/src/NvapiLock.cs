@@ -2,29 +2,29 @@ using System;
 using System.Runtime.InteropServices;
 using System.Threading;
 
-internal class Locky : IDisposable
+internal class NvapiLock : IDisposable
 {
-	static Locky()
+	static NvapiLock()
 	{
-		Locky._lock = new object();
+		NvapiLock._lock = new object();
 	}
 
-	public Locky()
+	public NvapiLock()
 	{
 		// Blocks until free; Dispose must run on this thread, else Monitor.Exit throws.
-		Monitor.Enter(Locky._lock);
+		Monitor.Enter(NvapiLock._lock);
 	}
 
 	private void ReleaseLock()
 	{
-		Monitor.Exit(Locky._lock);
+		Monitor.Exit(NvapiLock._lock);
 	}
 
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
-			Monitor.Exit(Locky._lock);
+			Monitor.Exit(NvapiLock._lock);
 		}
 	}
 
