@@ -59,7 +59,7 @@ namespace Sellaza.Testpattern
         private readonly int m_Height;
         private readonly int m_Width;
         private readonly Rectangle EightBitLabelRect;
-        private readonly Rectangle SixteenBitLabelRect;
+        private readonly Rectangle TenBitLabelRect;
 
         /// <summary>
         /// drawPhase picks entries by (column + 6 × row) modulo the length.
@@ -168,11 +168,11 @@ namespace Sellaza.Testpattern
             m_Width = width;
             m_Height = height;
             var minDimension = Math.Min(m_Width, m_Height);
-            var minDimSixth = minDimension / 4;
+            var minDimQuarter = minDimension / 4;
             var minDimHalf = minDimension / 2;
             var minDimThird = minDimension / 3;
-            var minDimThirdD = minDimension / 3 * 2;
-            var minDimHalfMin = minDimHalf + minDimSixth;
+            var minDimTwoThirds = minDimension / 3 * 2;
+            var minDimThreeQuarters = minDimHalf + minDimQuarter;
             var widthFourth = width / 4;
             var widthHalf = width / 2;
             // One less in width and height because DrawRectangle draws width + 1 pixels, so the
@@ -181,8 +181,8 @@ namespace Sellaza.Testpattern
             textRect = new Rectangle(width / 4, height / 8 * 6, width / 2, height / 8);
             // Integer division runs first: m_Height/12*11 and m_Height/48*2 give 990 and 44 for
             // 1080 lines.
-            EightBitLabelRect = new Rectangle(5, m_Height/12 * 11, minDimSixth / 3, m_Height/48 * 2);
-            SixteenBitLabelRect = new Rectangle(5, m_Height/12 * 11, minDimSixth / 3, m_Height/48 * 2);
+            EightBitLabelRect = new Rectangle(5, m_Height/12 * 11, minDimQuarter / 3, m_Height/48 * 2);
+            TenBitLabelRect = new Rectangle(5, m_Height/12 * 11, minDimQuarter / 3, m_Height/48 * 2);
             // The top and bottom text bands are each m_Height/48*6 high. For 1080 lines that is
             // 132, with the top band at y 22 and the bottom band at y 902.
             sixthTopRect = new Rectangle(m_Width / 2 - minDimHalf / 2, m_Height / 48,
@@ -205,11 +205,11 @@ namespace Sellaza.Testpattern
                 minDimThird,
                 m_Height / 48 * 6);
 
-            symbolTopRect = new Rectangle(m_Width / 2 - minDimHalf / 2, minDimSixth / 2,
-                minDimHalf, minDimSixth);
+            symbolTopRect = new Rectangle(m_Width / 2 - minDimHalf / 2, minDimQuarter / 2,
+                minDimHalf, minDimQuarter);
 
-            symbolTopSixRect = new Rectangle(m_Width / 2 - minDimSixth/2, m_Height/8,
-                minDimSixth-1, minDimSixth-1);
+            symbolTopSixRect = new Rectangle(m_Width / 2 - minDimQuarter/2, m_Height/8,
+                minDimQuarter-1, minDimQuarter-1);
             symbolCenterSixRect = new Rectangle(m_Width / 2 - minDimThird/2, m_Height/3 -minDimThird/4,
                 minDimThird-1, minDimThird-1);
             symbolTopTwoSixRect = new Rectangle(m_Width / 2 - minDimThird / 2, m_Height / 6,
@@ -223,15 +223,15 @@ namespace Sellaza.Testpattern
                 minDimension - 1,
                 minDimension - 1);
             center75Rect = new Rectangle(
-                m_Width / 2 - minDimHalfMin / 2,
-                m_Height / 2 - minDimHalfMin / 2,
-                minDimHalfMin - 1,
-                minDimHalfMin - 1);
+                m_Width / 2 - minDimThreeQuarters / 2,
+                m_Height / 2 - minDimThreeQuarters / 2,
+                minDimThreeQuarters - 1,
+                minDimThreeQuarters - 1);
             center66Rect = new Rectangle(
-                m_Width / 2 - minDimThirdD / 2,
-                m_Height / 2 - minDimThirdD / 2,
-                minDimThirdD - 1,
-                minDimThirdD - 1);
+                m_Width / 2 - minDimTwoThirds / 2,
+                m_Height / 2 - minDimTwoThirds / 2,
+                minDimTwoThirds - 1,
+                minDimTwoThirds - 1);
             center50Rect = new Rectangle(
                 m_Width / 2 - minDimHalf / 2,
                 m_Height / 2 - minDimHalf / 2,
@@ -243,10 +243,10 @@ namespace Sellaza.Testpattern
                 minDimThird - 1,
                 minDimThird - 1);
             center25Rect = new Rectangle(
-                m_Width / 2 - minDimSixth / 2,
-                m_Height / 2 - minDimSixth / 2,
-                minDimSixth - 1,
-                minDimSixth - 1);
+                m_Width / 2 - minDimQuarter / 2,
+                m_Height / 2 - minDimQuarter / 2,
+                minDimQuarter - 1,
+                minDimQuarter - 1);
             // Corner squares use a quarter of the width for both sides, so the circles stay round.
             // At 1920 × 1080 they are 480 pixels, and the bottom ones start at y 600.
             cornerTLRect = new Rectangle(
@@ -347,7 +347,7 @@ namespace Sellaza.Testpattern
                     // The file is loaded twice. This copy only receives the labels drawn with
                     // GDI+. The second, cached copy keeps the file's pixels and gets just the
                     // label rectangles copied over from this one.
-                    var originalPatternImage = Load16BitsPng(generatedImageFileName, screen.ScreenBounds.Width,
+                    var originalPatternImage = Load16BitsBmp(generatedImageFileName, screen.ScreenBounds.Width,
                         screen.ScreenBounds.Height);
                     var originalPatternImageGraphics = Graphics.FromImage(originalPatternImage);
                     DrawAuxInfo(kind, pg, originalPatternImageGraphics, auxInfo);
@@ -356,22 +356,22 @@ namespace Sellaza.Testpattern
                     // into the composite right after its labels are merged, before the next screen
                     // of that size merges its own labels into it, so this order must stay. The
                     // cached bitmaps are disposed in GenerateForScreens after the final scaling.
-                    var canBeCached = $"{PatternKindToFileName(kind)}_{screen.ScreenBounds.Width}_{screen.ScreenBounds.Height}";
-                    Bitmap origPatternAsStagingFourPart;
-                    if (!sixteenBitsGeneratedPatterns.ContainsKey(canBeCached))
+                    var cacheKey = $"{PatternKindToFileName(kind)}_{screen.ScreenBounds.Width}_{screen.ScreenBounds.Height}";
+                    Bitmap cachedPatternImage;
+                    if (!sixteenBitsGeneratedPatterns.ContainsKey(cacheKey))
                     {
-                        origPatternAsStagingFourPart = Load16BitsPng(generatedImageFileName, originalPatternImage.Width,
+                        cachedPatternImage = Load16BitsBmp(generatedImageFileName, originalPatternImage.Width,
                             originalPatternImage.Height);
-                        sixteenBitsGeneratedPatterns.Add(canBeCached, origPatternAsStagingFourPart);
+                        sixteenBitsGeneratedPatterns.Add(cacheKey, cachedPatternImage);
                     }
                     else
                     {
-                        origPatternAsStagingFourPart = sixteenBitsGeneratedPatterns[canBeCached];
+                        cachedPatternImage = sixteenBitsGeneratedPatterns[cacheKey];
                     }
 
                     MergeAuxInfoWithRaisedBitness(auxInfo, pg, originalPatternImageGraphics, originalPatternImage,
-                        origPatternAsStagingFourPart);
-                    patternPartImage = origPatternAsStagingFourPart;
+                        cachedPatternImage);
+                    patternPartImage = cachedPatternImage;
                     DrawImage(patternImage, patternPartImage,
                         new Point(screen.ScreenBounds.X - left, screen.ScreenBounds.Y - top));
                 }
@@ -516,7 +516,7 @@ namespace Sellaza.Testpattern
         /// ignored. Rows are packed with no padding and stored bottom row first. A file shorter
         /// than that fails the size check in Reshape1DTo2D, which throws ArgumentException.
         /// </summary>
-        private static Bitmap Load16BitsPng(string filename, int width, int height)
+        private static Bitmap Load16BitsBmp(string filename, int width, int height)
         {
             var bytes = File.ReadAllBytes(filename);
             bytes = bytes.Skip(bytes.Length - width * height * 8).ToArray();
@@ -973,14 +973,14 @@ namespace Sellaza.Testpattern
             // height at top and bottom. At 1080 lines that is 32 pixels, so the header area starts
             // at y 54 and is 68 high.
             var topOffset = 0.03;
-            var textWidth = (int)GetStringSize(headerText, g).Width;
-            var textWidth2 = (int)GetStringSize(footerText, g).Width;
+            var headerTextWidth = (int)GetStringSize(headerText, g).Width;
+            var footerTextWidth = (int)GetStringSize(footerText, g).Width;
             var excludes = new List<Rectangle>
                 {
-                    new Rectangle((m_Width - textWidth) / 2, (sixthTopRect.Y + (int)(m_Height * topOffset)), textWidth, sixthTopRect.Height - (2*(int)(m_Height * topOffset))),
+                    new Rectangle((m_Width - headerTextWidth) / 2, (sixthTopRect.Y + (int)(m_Height * topOffset)), headerTextWidth, sixthTopRect.Height - (2*(int)(m_Height * topOffset))),
                     logoAspectRect(symbolCenterSixRect, LogoResources.infinity_white_shadow.Size),
-                    new Rectangle((m_Width - textWidth2) / 2, (sixthBottomRect.Y + (int)(m_Height * topOffset)), textWidth2, sixthBottomRect.Height - (2*(int)(m_Height * topOffset))),
-                    EightBitLabelRect, SixteenBitLabelRect
+                    new Rectangle((m_Width - footerTextWidth) / 2, (sixthBottomRect.Y + (int)(m_Height * topOffset)), footerTextWidth, sixthBottomRect.Height - (2*(int)(m_Height * topOffset))),
+                    EightBitLabelRect, TenBitLabelRect
                 };
             // The upper half of the bottom sixth keeps the first-pass values after the GDI+
             // drawing. At 1080 lines this is y 900 to 990, ending where the "8bit" label sits.
@@ -1003,7 +1003,7 @@ namespace Sellaza.Testpattern
             // "8bit" is aligned to end at that line, over the kept strip; "10bit" starts at it,
             // over the rewritten area.
             DrawHeaderTextShadow(g, EightBitLabelRect, "8bit", Brushes.White, Brushes.Black, SmallFont, _bottomLeftStringFormat);
-            DrawHeaderTextShadow(g, SixteenBitLabelRect, "10bit", Brushes.White, Brushes.Black, SmallFont, _topLeftStringFormat);
+            DrawHeaderTextShadow(g, TenBitLabelRect, "10bit", Brushes.White, Brushes.Black, SmallFont, _topLeftStringFormat);
         }
 
         public Bitmap GeneratePhase(string[] auxInfo = null)
@@ -1130,7 +1130,7 @@ namespace Sellaza.Testpattern
                 var color = ((7 - i) * 8);
                 g.FillRectangle(
                     new SolidBrush(Color.FromArgb(255, color, color, color)),
-                    new Rectangle(width * i + w, (int)topY, boxWidth, boxHeight));
+                    new Rectangle(width * i + w, topY, boxWidth, boxHeight));
             }
 
             // White strip from H/2, H/6 high, holding boxes at 199 … 255. Together the two strips
@@ -1142,7 +1142,7 @@ namespace Sellaza.Testpattern
                 var color = 255 - ((7 - i) * 8);
                 g.FillRectangle(
                     new SolidBrush(Color.FromArgb(255, color, color, color)),
-                    new Rectangle(width * i + w, (int)bottomY, boxWidth, boxHeight));
+                    new Rectangle(width * i + w, bottomY, boxWidth, boxHeight));
             }
         }
 
@@ -1360,9 +1360,9 @@ namespace Sellaza.Testpattern
             int w = m_Width / 8;
             int sh = m_Height / 3 * 2;
             int l = 0;
-            foreach (var g1 in grayScaleColors)
+            foreach (var gray in grayScaleColors)
             {
-                g.FillRectangle(new SolidBrush(Color.FromArgb(255, g1, g1, g1)),
+                g.FillRectangle(new SolidBrush(Color.FromArgb(255, gray, gray, gray)),
                     new Rectangle(l * w, h, w, sh));
                 l++;
             }
@@ -1431,7 +1431,7 @@ namespace Sellaza.Testpattern
 
         private void drawGrid(Graphics g, Pen c, int boxSize)
         {
-            foreach (var griRect in getGridRects(boxSize, true)) g.DrawRectangle(c, griRect.Rect);
+            foreach (var gridRect in getGridRects(boxSize, true)) g.DrawRectangle(c, gridRect.Rect);
         }
 
         /// <summary>

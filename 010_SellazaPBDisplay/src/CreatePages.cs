@@ -68,8 +68,8 @@ namespace Sellaza.PBDisplay
 
         public PatternPage CreatePatternPage(ISystemConfigProvider provider, int screenMode, PageManager pageManager)
         {
-            string mainMenu = "PATTERN";
-            PatternPage patternPage = new PatternPage(provider, screenMode, mainMenu, ToPage(pageManager, PageListEnum.MainMenuPage.ToString()));
+            string title = "PATTERN";
+            PatternPage patternPage = new PatternPage(provider, screenMode, title, ToPage(pageManager, PageListEnum.MainMenuPage.ToString()));
             return patternPage;
         }
 

@@ -32,9 +32,9 @@ public class PbList : IControl, IControlable
         // {"---","A","B"}. An empty items array throws at items[0] below.
         _texts = new string[items.Length + 1];
         _texts[0] = "---";
-        for (var num = 1; num < _texts.Length; num++)
+        for (var i = 1; i < _texts.Length; i++)
         {
-            _texts[num] = items[num - 1];
+            _texts[i] = items[i - 1];
         }
         _pressHandler = pressHandler;
         IsPressdFlag = false;
@@ -67,36 +67,36 @@ public class PbList : IControl, IControlable
             text = text.Remove(25) + "...";
         }
         Point[] points = new Point[3];
-        int num;
+        int arrowBoxWidth;
         // The arrow box takes width/5 on narrow controls and is capped at 10 px. For width 40 it
         // is 8 px; from width 50 up it is 10 px.
         if (width / 5 < 10)
         {
-            num = width / 5;
+            arrowBoxWidth = width / 5;
             points[0] = new Point(xCoordinate + width - width / 5 + width / 10 - width / 20, yCoordinate + width / 20);
             points[1] = new Point(xCoordinate + width - width / 5 + width / 10 + width / 20, yCoordinate + width / 20);
             points[2] = new Point(xCoordinate + width - width / 5 + width / 10, yCoordinate + width / 10);
         }
         else
         {
-            num = 10;
+            arrowBoxWidth = 10;
             points[0] = new Point(xCoordinate + width - 2, yCoordinate + 2);
             points[1] = new Point(xCoordinate + width - 7, yCoordinate + 2);
             points[2] = new Point(xCoordinate + width - 5, yCoordinate + 5);
         }
-        graphics.DrawRectangle(pen, xCoordinate + width - num, yCoordinate, num, height);
+        graphics.DrawRectangle(pen, xCoordinate + width - arrowBoxWidth, yCoordinate, arrowBoxWidth, height);
         graphics.DrawPolygon(pen, points);
 
         if (IsFocused)
         {
             // When focused the field is filled with the pen colour and the text is then drawn in
             // black, giving inverted video.
-            graphics.FillRectangle(pen.Brush, xCoordinate, yCoordinate, width - num, height + 1);
+            graphics.FillRectangle(pen.Brush, xCoordinate, yCoordinate, width - arrowBoxWidth, height + 1);
             pen = new Pen(Brushes.Black);
         }
         else
         {
-            graphics.DrawRectangle(pen, xCoordinate, yCoordinate, width - num, height);
+            graphics.DrawRectangle(pen, xCoordinate, yCoordinate, width - arrowBoxWidth, height);
         }
         if (stringFormat.Alignment == StringAlignment.Center)
         {
@@ -109,7 +109,7 @@ public class PbList : IControl, IControlable
         // While in edit mode an inner frame marks the control as pressed.
         if (IsPressdFlag)
         {
-            graphics.DrawRectangle(pen, xCoordinate + 1, yCoordinate + 1, width - num - 2, height - 2);
+            graphics.DrawRectangle(pen, xCoordinate + 1, yCoordinate + 1, width - arrowBoxWidth - 2, height - 2);
         }
     }
 

@@ -36,12 +36,12 @@ public class PbSlider : IControl, IControlable
         Value = fixedRange / 2;
 
         // Throws if the range truncates to below 100, because the loop writes indices up to 99.
-        var b = new float[fixedRange];
+        var steps = new float[fixedRange];
 
-        b[0] = _minValue;
+        steps[0] = _minValue;
         for (int i = 1; i < 100; i++)
         {
-            b[i] = b[i - 1] + _minValue;
+            steps[i] = steps[i - 1] + _minValue;
         }
     }
 

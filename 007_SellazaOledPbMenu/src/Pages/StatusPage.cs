@@ -71,8 +71,8 @@ namespace Sellaza.OledPbMenu.Pages
             // frame.
             GetStatusFieldValues();
 
-            int labelXValue1 = 0;
-            int labelXValue2;
+            int leftColumnX = 0;
+            int labelY;
             var g = Graphics.FromImage(buffer);
             try
             {
@@ -84,15 +84,15 @@ namespace Sellaza.OledPbMenu.Pages
                     {
                         // Right-column rows restart at the top. For i = 5 with count 10, the row
                         // is (5-5)*LabelHeight+SmallPadding.
-                        labelXValue2 =(i-MenuCount.StatusMenuCount/2)*_spec.LabelHeight+_spec.SmallPadding;
+                        labelY =(i-MenuCount.StatusMenuCount/2)*_spec.LabelHeight+_spec.SmallPadding;
                         // The right column starts just left of the screen middle, at half the
                         // width minus Padding minus one pixel.
-                        _pbLabel[i].Draw(g, pen, font, stringformat,_spec.ScreenWidth/2-_spec.Padding-1, labelXValue2,
+                        _pbLabel[i].Draw(g, pen, font, stringformat,_spec.ScreenWidth/2-_spec.Padding-1, labelY,
                             _spec.StatusPageLabelWidth, _spec.LabelHeight);
                     } else
                     {
-                        labelXValue2 =i*_spec.LabelHeight+_spec.SmallPadding;
-                        _pbLabel[i].Draw(g, pen, font, stringformat,labelXValue1, labelXValue2,
+                        labelY =i*_spec.LabelHeight+_spec.SmallPadding;
+                        _pbLabel[i].Draw(g, pen, font, stringformat,leftColumnX, labelY,
                             _spec.StatusPageLabelWidth, _spec.LabelHeight);
                     }
                     

@@ -26,17 +26,17 @@ public partial class ColorPickerWindow
     /// </summary>
     private void InitializeColorPickerGrid()
     {
-        var f1 = new double[256];
-        var f2 = new double[256];
-        var f3 = new double[256];
-        var geminy = new byte[128];
+        var redWeight = new double[256];
+        var greenWeight = new double[256];
+        var blueWeight = new double[256];
+        var endYColor = new byte[128];
         var startYColor = new byte[128];
         // Row y limits each channel to the range [y, 255-y]; row 127 collapses to near-grey
         // 127-128.
         for (byte y = 0; y < 128; y++)
         {
             ColorPickerGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(2) });
-            geminy[y] = (byte)(255 - y);
+            endYColor[y] = (byte)(255 - y);
             startYColor[y] = y;
         }
 
@@ -44,36 +44,36 @@ public partial class ColorPickerWindow
         {
             ColorPickerGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1) });
             // In each band one channel sits at 255 and one ramps by 6 per column; e.g. x=20 gives
-            // f2=120.
+            // greenWeight=120.
             if (x < 42)
             {
-                f1[x] = 255;
-                f2[x] = x * 6;
+                redWeight[x] = 255;
+                greenWeight[x] = x * 6;
             }
             else if (x < 85)
             {
-                f1[x] = 512 - (x * 6) - 1;
-                f2[x] = 255;
+                redWeight[x] = 512 - (x * 6) - 1;
+                greenWeight[x] = 255;
             }
             else if (x < 128)
             {
-                f2[x] = 255;
-                f3[x] = (x * 6) - 512;
+                greenWeight[x] = 255;
+                blueWeight[x] = (x * 6) - 512;
             }
             else if (x < 170)
             {
-                f2[x] = 1024 - (x * 6) - 1;
-                f3[x] = 255;
+                greenWeight[x] = 1024 - (x * 6) - 1;
+                blueWeight[x] = 255;
             }
             else if (x < 213)
             {
-                f3[x] = 255;
-                f1[x] = (x * 6) - 1024;
+                blueWeight[x] = 255;
+                redWeight[x] = (x * 6) - 1024;
             }
             else
             {
-                f3[x] = 1536 - (x * 6) - 1;
-                f1[x] = 255;
+                blueWeight[x] = 1536 - (x * 6) - 1;
+                redWeight[x] = 255;
             }
 
             // Each channel's 0..255 weight is scaled into the row's range and clamped, so ramp
@@ -82,12 +82,12 @@ public partial class ColorPickerWindow
             {
                 var color = new Color
                 {
-                    R = (byte)Math.Min(Math.Max((f1[x] / 255 * (geminy[y] - startYColor[y])) + startYColor[y],
-                        startYColor[y]), geminy[y]),
-                    G = (byte)Math.Min(Math.Max((f2[x] / 255 * (geminy[y] - startYColor[y])) + startYColor[y],
-                        startYColor[y]), geminy[y]),
-                    B = (byte)Math.Min(Math.Max((f3[x] / 255 * (geminy[y] - startYColor[y])) + startYColor[y],
-                        startYColor[y]), geminy[y]),
+                    R = (byte)Math.Min(Math.Max((redWeight[x] / 255 * (endYColor[y] - startYColor[y])) + startYColor[y],
+                        startYColor[y]), endYColor[y]),
+                    G = (byte)Math.Min(Math.Max((greenWeight[x] / 255 * (endYColor[y] - startYColor[y])) + startYColor[y],
+                        startYColor[y]), endYColor[y]),
+                    B = (byte)Math.Min(Math.Max((blueWeight[x] / 255 * (endYColor[y] - startYColor[y])) + startYColor[y],
+                        startYColor[y]), endYColor[y]),
                     A = 255
                 };
 
@@ -138,7 +138,6 @@ public partial class ColorPickerWindow
         var gt = grid.TransformToAncestor(this);
         Point topLeft = PointToScreen(gt.Transform(new Point(0, 0)));
         Point bottomRight = PointToScreen(gt.Transform(new Point(grid.RenderSize.Width, grid.RenderSize.Height)));
-        Point windowPosition = GetWindowPosition(this);
         // The corners are converted to physical screen pixels, so frame size and display scaling
         // are already included.
         var rect = new RECT

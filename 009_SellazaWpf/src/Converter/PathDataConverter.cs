@@ -15,8 +15,8 @@ public class PathDataConverter : IMultiValueConverter
     {
         if (values.Length < 5
             || values[0] is not double startAngleDeg
-            || values[1] is not int intensitiesSum
-            || values[2] is not int selectedOption
+            || values[1] is not int startDegrees
+            || values[2] is not int endDegrees
             || values[3] is not double innerRadius
             || values[4] is not int addon)
         {
@@ -26,8 +26,8 @@ public class PathDataConverter : IMultiValueConverter
 
         // Both angles share the offset (addon - startAngleDeg); % keeps the sign, so negatives are
         // normalised only in the delta.
-        double startAngle = (intensitiesSum - startAngleDeg + addon) % 360;
-        double endAngle = (selectedOption - startAngleDeg + addon) % 360;
+        double startAngle = (startDegrees - startAngleDeg + addon) % 360;
+        double endAngle = (endDegrees - startAngleDeg + addon) % 360;
         var deltaAngle = (endAngle - startAngle) % 360;
         while (deltaAngle < 0)
         {
@@ -42,7 +42,7 @@ public class PathDataConverter : IMultiValueConverter
         }
 
         // Large-arc flag: spans over 180 degrees, e.g. delta 270, need the long arc.
-        var rotateDirection = deltaAngle > 180 || deltaAngle == 0 ? "1" : "0";
+        var largeArcFlag = deltaAngle > 180 || deltaAngle == 0 ? "1" : "0";
 
         // Rounded to two places to keep the path string short.
         var p1x = Math.Round(innerRadius * Math.Cos(startAngle * (Math.PI / 180)), 2);
@@ -51,7 +51,7 @@ public class PathDataConverter : IMultiValueConverter
         var p2y = Math.Round(innerRadius * Math.Sin(endAngle * (Math.PI / 180)) * -1, 2);
         var startPoint = FormattableString.Invariant($"{p1x},{p1y}");
         var endPoint = FormattableString.Invariant($"{p2x},{p2y}");
-        return Geometry.Parse(FormattableString.Invariant($"M0,0 L{endPoint} A{innerRadius},{innerRadius} 0 {rotateDirection} 1 {startPoint} z"));
+        return Geometry.Parse(FormattableString.Invariant($"M0,0 L{endPoint} A{innerRadius},{innerRadius} 0 {largeArcFlag} 1 {startPoint} z"));
     }
 
     public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

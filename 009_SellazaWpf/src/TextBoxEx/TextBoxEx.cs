@@ -280,8 +280,7 @@ namespace Sellaza.Wpf.TextBoxEx
 
 		static TextBoxEx()
 		{
-			var style = typeof(TextBoxEx);
-			DefaultStyleKeyProperty.OverrideMetadata(style, new FrameworkPropertyMetadata(typeof(TextBoxEx)));
+			DefaultStyleKeyProperty.OverrideMetadata(typeof(TextBoxEx), new FrameworkPropertyMetadata(typeof(TextBoxEx)));
 
 			var metadata = TextProperty.GetMetadata(typeof(TextBox));
 			// Text reuses the base coercion but binds two-way by default and pushes to the source

@@ -83,9 +83,9 @@ namespace Sellaza.OledPbMenu.Pages.PageManagers
             // always have four octets to work with.
             _currentsessionInfo.IpAddress = ip == null ? IPAddress.Parse("2.0.0.1") : ip;
             var pageLabel = "NETWORK SETUP";
-            var field1 = "IP : ";
-            var field2 = "SM : ";
-            return new NetworkSetupPage(_screenMode, pageLabel, field1, field2, isDhcp, _currentsessionInfo.IpAddress.ToString(), subnet.ToString(),
+            var ipField = "IP : ";
+            var subnetField = "SM : ";
+            return new NetworkSetupPage(_screenMode, pageLabel, ipField, subnetField, isDhcp, _currentsessionInfo.IpAddress.ToString(), subnet.ToString(),
                 NetworkSetupBackPressed, SetStaticIp, SetIp, SubnetSelected,
                 SaveNetworkInfo);
         }
