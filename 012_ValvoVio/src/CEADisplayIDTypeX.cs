@@ -267,7 +267,7 @@ namespace ValvoVio
             this.rbCVT13ReducedTiming.TabIndex = 8;
             this.rbCVT13ReducedTiming.Text = "v1.3 reduced-blanking";
             this.rbCVT13ReducedTiming.UseVisualStyleBackColor = true;
-            this.rbCVT13ReducedTiming.CheckedChanged += new EventHandler(this.CTVTimingFormula_CheckedChangedEvent);
+            this.rbCVT13ReducedTiming.CheckedChanged += new EventHandler(this.CVTTimingFormula_CheckedChangedEvent);
             this.rbCVT12ReducedTiming.AutoSize = true;
             this.rbCVT12ReducedTiming.Location = new System.Drawing.Point(8, 0x44);
             this.rbCVT12ReducedTiming.Name = "rbCVT12ReducedTiming";
@@ -275,7 +275,7 @@ namespace ValvoVio
             this.rbCVT12ReducedTiming.TabIndex = 7;
             this.rbCVT12ReducedTiming.Text = "v1.2 reduced-blanking";
             this.rbCVT12ReducedTiming.UseVisualStyleBackColor = true;
-            this.rbCVT12ReducedTiming.CheckedChanged += new EventHandler(this.CTVTimingFormula_CheckedChangedEvent);
+            this.rbCVT12ReducedTiming.CheckedChanged += new EventHandler(this.CVTTimingFormula_CheckedChangedEvent);
             this.rbCVT11ReducedTiming.AutoSize = true;
             this.rbCVT11ReducedTiming.Location = new System.Drawing.Point(8, 0x2d);
             this.rbCVT11ReducedTiming.Name = "rbCVT11ReducedTiming";
@@ -283,7 +283,7 @@ namespace ValvoVio
             this.rbCVT11ReducedTiming.TabIndex = 6;
             this.rbCVT11ReducedTiming.Text = "v1.1 reduced-blanking";
             this.rbCVT11ReducedTiming.UseVisualStyleBackColor = true;
-            this.rbCVT11ReducedTiming.CheckedChanged += new EventHandler(this.CTVTimingFormula_CheckedChangedEvent);
+            this.rbCVT11ReducedTiming.CheckedChanged += new EventHandler(this.CVTTimingFormula_CheckedChangedEvent);
             this.rbCVT12StandardTiming.AutoSize = true;
             this.rbCVT12StandardTiming.Checked = true;
             this.rbCVT12StandardTiming.Location = new System.Drawing.Point(8, 0x16);
@@ -293,7 +293,7 @@ namespace ValvoVio
             this.rbCVT12StandardTiming.TabStop = true;
             this.rbCVT12StandardTiming.Text = "v1.2 standard timing";
             this.rbCVT12StandardTiming.UseVisualStyleBackColor = true;
-            this.rbCVT12StandardTiming.CheckedChanged += new EventHandler(this.CTVTimingFormula_CheckedChangedEvent);
+            this.rbCVT12StandardTiming.CheckedChanged += new EventHandler(this.CVTTimingFormula_CheckedChangedEvent);
             this.gbCVTAlgorithm.Controls.Add(this.rbCVT1);
             this.gbCVTAlgorithm.Controls.Add(this.rbCVT0);
             this.gbCVTAlgorithm.Location = new System.Drawing.Point(0xc4, 0xa5);
@@ -489,7 +489,7 @@ namespace ValvoVio
         /// CheckedChanged fires on both the button being cleared and the one being set. Each
         /// formula change therefore runs this handler twice; the second pass sees the final state.
         /// </summary>
-        private void CTVTimingFormula_CheckedChangedEvent(object sender, EventArgs e)
+        private void CVTTimingFormula_CheckedChangedEvent(object sender, EventArgs e)
         {
             this.ControlCVTAlgorithValues();
             this.RefreshEDIDStructure(sender, e);
@@ -535,16 +535,15 @@ namespace ValvoVio
         /// </summary>
         private byte Check3DStereoSelection()
         {
-            bool flag = true;
-            if (this.rb3DStereoMono.Checked == flag)
+            if (this.rb3DStereoMono.Checked)
             {
                 return 0;
             }
-            if (this.rb3DStereoStereo.Checked == flag)
+            if (this.rb3DStereoStereo.Checked)
             {
                 return 1;
             }
-            if (this.rb3DStereoMonoOrStereo.Checked == flag)
+            if (this.rb3DStereoMonoOrStereo.Checked)
             {
                 return 2;
             }

@@ -383,14 +383,11 @@ namespace ValvoVio
 			numericUpDown1.Enabled = false;
 			numericUpDown2.Enabled = false;
 			numericUpDown3.Enabled = false;
-			decimal value = num;
 			// Resetting the values raises ValueChanged, which rewrites the real-value boxes to 0
 			// and refreshes the structure.
-			numericUpDown1.Value = value;
-			decimal value2 = num;
-			numericUpDown2.Value = value2;
-			decimal value3 = num;
-			numericUpDown3.Value = value3;
+			numericUpDown1.Value = num;
+			numericUpDown2.Value = num;
+			numericUpDown3.Value = num;
 		}
 
 		private void checkBoxCoordinate_CheckedChanged(object sender, EventArgs e)

@@ -116,17 +116,17 @@ namespace ValvoVio
             this.mBlockIdx_i = BlockIdx_i;
             this.mEvenDisabled_b = false;
             this.mCEAExtension_O = CEAExtension_O;
-            bool flag = false;
+            bool Initialized_b = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                Initialized_b = true;
             }
             finally
             {
                 // If InitializeComponent throws, the partly built control is disposed here so its
                 // handles are released before the exception leaves the constructor.
-                if (!flag)
+                if (!Initialized_b)
                 {
                     base.Dispose(true);
                 }

@@ -151,26 +151,26 @@ namespace ValvoVio
         {
             if (listBoxVFPDB.SelectedIndex >= 0 && listBoxVFPDB.SelectedIndex < mVFPList_O.Count)
             {
-                Int32 tmpVarIdx;
+                Int32 index_i;
 
-                tmpVarIdx = listBoxVFPDB.SelectedIndex;
+                index_i = listBoxVFPDB.SelectedIndex;
                 // The first entry cannot move up, so nothing changes and no refresh happens.
-                if ( tmpVarIdx > 0 )
+                if ( index_i > 0 )
                 {
-                    Byte tmpVarInt;
-                    String tmpVarStr;
+                    Byte SVR_UB;
+                    String Name_s;
 
                     // The entry is read through a Byte cast, so only values from 0 to 255 keep
                     // their value when moved.
-                    tmpVarInt = (Byte)mVFPList_O[tmpVarIdx];
-                    mVFPList_O.RemoveAt(tmpVarIdx);
-                    mVFPList_O.Insert((tmpVarIdx - 1), (Int32)tmpVarInt);
-                    tmpVarStr = (String)listBoxVFPDB.Items[tmpVarIdx];
-                    listBoxVFPDB.Items.RemoveAt(tmpVarIdx);
-                    listBoxVFPDB.Items.Insert((tmpVarIdx - 1), (String)tmpVarStr);
+                    SVR_UB = (Byte)mVFPList_O[index_i];
+                    mVFPList_O.RemoveAt(index_i);
+                    mVFPList_O.Insert((index_i - 1), SVR_UB);
+                    Name_s = (String)listBoxVFPDB.Items[index_i];
+                    listBoxVFPDB.Items.RemoveAt(index_i);
+                    listBoxVFPDB.Items.Insert((index_i - 1), Name_s);
                     // Selection follows the moved entry so repeated clicks keep moving the same
                     // entry.
-                    listBoxVFPDB.SelectedIndex = (tmpVarIdx - 1);
+                    listBoxVFPDB.SelectedIndex = (index_i - 1);
                     if (listBoxVFPDB.Items.Count > 0) {
                         buttonUp.Enabled = true;
                         buttonDown.Enabled = true;
@@ -190,22 +190,22 @@ namespace ValvoVio
         {
             if (listBoxVFPDB.SelectedIndex >= 0 && listBoxVFPDB.SelectedIndex < mVFPList_O.Count)
             {
-                Int32 tmpVarIdx;
+                Int32 index_i;
 
-                tmpVarIdx = listBoxVFPDB.SelectedIndex;
+                index_i = listBoxVFPDB.SelectedIndex;
                 // The last entry cannot move down; for a list of 3 only indexes 0 and 1 can move.
-                if ( tmpVarIdx < ( mVFPList_O.Count - 1 ) )
+                if ( index_i < ( mVFPList_O.Count - 1 ) )
                 {
-                    Byte tmpVarInt;
-                    String tmpVarStr;
+                    Byte SVR_UB;
+                    String Name_s;
 
-                    tmpVarInt = (Byte)mVFPList_O[tmpVarIdx];
-                    mVFPList_O.RemoveAt(tmpVarIdx);
-                    mVFPList_O.Insert((tmpVarIdx + 1), (Int32)tmpVarInt);
-                    tmpVarStr = (String)listBoxVFPDB.Items[tmpVarIdx];
-                    listBoxVFPDB.Items.RemoveAt(tmpVarIdx);
-                    listBoxVFPDB.Items.Insert((tmpVarIdx + 1), (String)tmpVarStr);
-                    listBoxVFPDB.SelectedIndex = (tmpVarIdx + 1);
+                    SVR_UB = (Byte)mVFPList_O[index_i];
+                    mVFPList_O.RemoveAt(index_i);
+                    mVFPList_O.Insert((index_i + 1), SVR_UB);
+                    Name_s = (String)listBoxVFPDB.Items[index_i];
+                    listBoxVFPDB.Items.RemoveAt(index_i);
+                    listBoxVFPDB.Items.Insert((index_i + 1), Name_s);
+                    listBoxVFPDB.SelectedIndex = (index_i + 1);
                     if (listBoxVFPDB.Items.Count > 0) {
                         buttonUp.Enabled = true;
                         buttonDown.Enabled = true;

@@ -1027,14 +1027,14 @@ namespace ValvoVio
 				// Convert.ToByte throws on empty text, non-digits, or values above 255, and the
 				// catch below resets the box to "1". Clearing the box with backspace therefore
 				// raises the error too.
-				byte temp_b = Convert.ToByte(this.textBox420VideoIDCode1.Text);
+				byte vic_B = Convert.ToByte(this.textBox420VideoIDCode1.Text);
 
-				if((temp_b >= 1) && (temp_b <= 255))
+				if((vic_B >= 1) && (vic_B <= 255))
 				{
 					// The byte cast wraps the sum, so this test rejects exactly 129 to 192. For
 					// example, 130 + 127 = 257 wraps to 1 and is rejected, 128 + 127 = 255 passes,
 					// and 193 + 127 = 320 wraps to 64 and passes.
-					if ((((byte) (temp_b + 127)) <= 63))
+					if ((((byte) (vic_B + 127)) <= 63))
 					{
 						MessageBox.Show("Invalid VIC", "Error",
 										MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1047,9 +1047,9 @@ namespace ValvoVio
 						// The list holds codes 1 to 107 at indices 0 to 106, and index 107 is
 						// "Other". Any accepted code of 108 or more selects "Other" and keeps the
 						// typed number.
-						if(temp_b < 108)
+						if(vic_B < 108)
 						{
-							comboBox420VideoIDLabel1.SelectedIndex = temp_b - 1;
+							comboBox420VideoIDLabel1.SelectedIndex = vic_B - 1;
 						}
 						else
 						{
@@ -1079,11 +1079,11 @@ namespace ValvoVio
 			{
 				// Same checks as descriptor 1: wrap test rejects 129 to 192, parse failures reset
 				// to "1", and codes of 108 or more map to "Other".
-				byte temp_b = Convert.ToByte(this.textBox420VideoIDCode2.Text);
+				byte vic_B = Convert.ToByte(this.textBox420VideoIDCode2.Text);
 
-				if((temp_b >= 1) && (temp_b <= 255))
+				if((vic_B >= 1) && (vic_B <= 255))
 				{
-					if ((((byte) (temp_b + 127)) <= 63))
+					if ((((byte) (vic_B + 127)) <= 63))
 					{
 						MessageBox.Show("Invalid VIC", "Error",
 										MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1091,9 +1091,9 @@ namespace ValvoVio
 					}
 					else
 					{
-						if(temp_b < 108)
+						if(vic_B < 108)
 						{
-							comboBox420VideoIDLabel2.SelectedIndex = temp_b - 1;
+							comboBox420VideoIDLabel2.SelectedIndex = vic_B - 1;
 						}
 						else
 						{
@@ -1123,11 +1123,11 @@ namespace ValvoVio
 			{
 				// Same checks as descriptor 1: wrap test rejects 129 to 192, parse failures reset
 				// to "1", and codes of 108 or more map to "Other".
-				byte temp_b = Convert.ToByte(this.textBox420VideoIDCode3.Text);
+				byte vic_B = Convert.ToByte(this.textBox420VideoIDCode3.Text);
 
-				if((temp_b >= 1) && (temp_b <= 255))
+				if((vic_B >= 1) && (vic_B <= 255))
 				{
-					if ((((byte) (temp_b + 127)) <= 63))
+					if ((((byte) (vic_B + 127)) <= 63))
 					{
 						MessageBox.Show("Invalid VIC", "Error",
 										MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1135,9 +1135,9 @@ namespace ValvoVio
 					}
 					else
 					{
-						if(temp_b < 108)
+						if(vic_B < 108)
 						{
-							comboBox420VideoIDLabel3.SelectedIndex = temp_b - 1;
+							comboBox420VideoIDLabel3.SelectedIndex = vic_B - 1;
 						}
 						else
 						{
@@ -1178,11 +1178,11 @@ namespace ValvoVio
 			{
 				// Same checks as descriptor 1: wrap test rejects 129 to 192, parse failures reset
 				// to "1", and codes of 108 or more map to "Other".
-				byte temp_b = Convert.ToByte(this.textBox420VideoIDCode4.Text);
+				byte vic_B = Convert.ToByte(this.textBox420VideoIDCode4.Text);
 
-				if((temp_b >= 1) && (temp_b <= 255))
+				if((vic_B >= 1) && (vic_B <= 255))
 				{
-					if ((((byte) (temp_b + 127)) <= 63))
+					if ((((byte) (vic_B + 127)) <= 63))
 					{
 						MessageBox.Show("Invalid VIC", "Error",
 										MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1190,9 +1190,9 @@ namespace ValvoVio
 					}
 					else
 					{
-						if(temp_b < 108)
+						if(vic_B < 108)
 						{
-							comboBox420VideoIDLabel4.SelectedIndex = temp_b - 1;
+							comboBox420VideoIDLabel4.SelectedIndex = vic_B - 1;
 						}
 						else
 						{

@@ -31,7 +31,7 @@ namespace ValvoVio
 
 		private unsafe void ReadEDIDFromJalrorel(object sender, EventArgs e)
 		{
-			byte* buffer = (byte*)Module1.@new(VideoMasterDll.MaxEEDIDSize);
+			byte* buffer = (byte*)NativeMethods.@new(VideoMasterDll.MaxEEDIDSize);
 			try
 			{
 				LoadToJalrorel reader = new LoadToJalrorel(buffer, true);
@@ -47,7 +47,7 @@ namespace ValvoVio
 			}
 			finally
 			{
-				Module1.delete(buffer);
+				NativeMethods.delete(buffer);
 			}
 		}
 

@@ -59,7 +59,7 @@ namespace ValvoVio
 		private unsafe void ResizeTable(uint Offset_UL, int Removed_i)
 		{
 			uint newSize_UL = (uint)(mTableSize_UL - Removed_i);
-			byte* newTable = (byte*)Module1.@new(newSize_UL);
+			byte* newTable = (byte*)NativeMethods.@new(newSize_UL);
 			for (uint i = 0; i < newSize_UL; i++)
 			{
 				if (i < Offset_UL)
@@ -71,7 +71,7 @@ namespace ValvoVio
 					newTable[i] = mpTable[i + Removed_i];
 				}
 			}
-			Module1.delete(mpTable);
+			NativeMethods.delete(mpTable);
 			mpTable = newTable;
 			mTableSize_UL = newSize_UL;
 			mpTable[126] = (byte)(mTableSize_UL / 128 - 1);

@@ -14,20 +14,20 @@ namespace ValvoVio
 			InitializeComponent();
 
 			// One native buffer per part of the base block; DeleteUnmanagedComponent frees them.
-			mpEDIDStruct_X = (_EDIDSTRUCTURE*)Module1.@new((uint)sizeof(_EDIDSTRUCTURE));
-			mpIdManuName_c = (sbyte*)Module1.@new(4);
-			mpIdProductCode_c = (sbyte*)Module1.@new(5);
-			mpSerialNumber = (uint*)Module1.@new(sizeof(uint));
-			mpManuTime_X = (_MANUFACTURETIME*)Module1.@new((uint)sizeof(_MANUFACTURETIME));
-			mpVideoInput_X = (_VIDEOINPUTDEF*)Module1.@new((uint)sizeof(_VIDEOINPUTDEF));
-			mpGamma_f = (float*)Module1.@new(sizeof(float));
-			mpScreenSize_X = (_SCREENSIZE*)Module1.@new((uint)sizeof(_SCREENSIZE));
-			mpFeatureSupport_X = (_FEATURESUPPORT*)Module1.@new((uint)sizeof(_FEATURESUPPORT));
-			mpChromaPoint_X = (_CHROMAPOINT*)Module1.@new((uint)sizeof(_CHROMAPOINT));
-			mpEstablTimings_X = (_ESTABLISHEDTIMINGS*)Module1.@new((uint)sizeof(_ESTABLISHEDTIMINGS));
-			mpStandardTimings_X = (_STANDARDTIMING*)Module1.@new((uint)(8 * sizeof(_STANDARDTIMING)));
-			mpDetailedTiming_X = (_DETAILEDTIMING*)Module1.@new((uint)sizeof(_DETAILEDTIMING));
-			mpDisplayDescriptor_X = (_DISPLAYDESCRIPTOR*)Module1.@new((uint)sizeof(_DISPLAYDESCRIPTOR));
+			mpEDIDStruct_X = (_EDIDSTRUCTURE*)NativeMethods.@new((uint)sizeof(_EDIDSTRUCTURE));
+			mpIdManuName_c = (sbyte*)NativeMethods.@new(4);
+			mpIdProductCode_c = (sbyte*)NativeMethods.@new(5);
+			mpSerialNumber = (uint*)NativeMethods.@new(sizeof(uint));
+			mpManuTime_X = (_MANUFACTURETIME*)NativeMethods.@new((uint)sizeof(_MANUFACTURETIME));
+			mpVideoInput_X = (_VIDEOINPUTDEF*)NativeMethods.@new((uint)sizeof(_VIDEOINPUTDEF));
+			mpGamma_f = (float*)NativeMethods.@new(sizeof(float));
+			mpScreenSize_X = (_SCREENSIZE*)NativeMethods.@new((uint)sizeof(_SCREENSIZE));
+			mpFeatureSupport_X = (_FEATURESUPPORT*)NativeMethods.@new((uint)sizeof(_FEATURESUPPORT));
+			mpChromaPoint_X = (_CHROMAPOINT*)NativeMethods.@new((uint)sizeof(_CHROMAPOINT));
+			mpEstablTimings_X = (_ESTABLISHEDTIMINGS*)NativeMethods.@new((uint)sizeof(_ESTABLISHEDTIMINGS));
+			mpStandardTimings_X = (_STANDARDTIMING*)NativeMethods.@new((uint)(8 * sizeof(_STANDARDTIMING)));
+			mpDetailedTiming_X = (_DETAILEDTIMING*)NativeMethods.@new((uint)sizeof(_DETAILEDTIMING));
+			mpDisplayDescriptor_X = (_DISPLAYDESCRIPTOR*)NativeMethods.@new((uint)sizeof(_DISPLAYDESCRIPTOR));
 
 			VideoMaster = new VideoMasterDll();
 			InitVideoMaster();
@@ -51,10 +51,10 @@ namespace ValvoVio
 				MessageBox.Show("An E-EDID table is made of 128-byte blocks", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
-			Module1.delete(mpTable);
+			NativeMethods.delete(mpTable);
 			mTableSize_UL = (uint)Table_UB.Length;
 			mSavedTableSize_UL = mTableSize_UL;
-			mpTable = (byte*)Module1.@new(mTableSize_UL);
+			mpTable = (byte*)NativeMethods.@new(mTableSize_UL);
 			Marshal.Copy(Table_UB, 0, (IntPtr)mpTable, Table_UB.Length);
 
 			mCEAExtentionsNb_UB = 0;

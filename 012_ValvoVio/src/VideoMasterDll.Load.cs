@@ -47,7 +47,7 @@ internal partial class VideoMasterDll
 
     private unsafe T Bind<T>(string Name_s) where T : class
     {
-        void* proc = Module1.GetProcAddress(HInstance_H, Name_s);
+        void* proc = NativeMethods.GetProcAddress(HInstance_H, Name_s);
         return proc == null ? null : (T)(object)Marshal.GetDelegateForFunctionPointer((IntPtr)proc, typeof(T));
     }
 
@@ -59,7 +59,7 @@ internal partial class VideoMasterDll
     {
         try
         {
-            HInstance_H = Module1.LoadLibraryW(LibraryName);
+            HInstance_H = NativeMethods.LoadLibraryW(LibraryName);
         }
         catch (DllNotFoundException)
         {

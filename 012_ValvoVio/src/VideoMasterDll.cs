@@ -41,7 +41,7 @@ internal partial class VideoMasterDll : IDisposable
 
     private unsafe void ReleaseLibrary()
     {
-        Module1.FreeLibrary(this.HInstance_H);
+        NativeMethods.FreeLibrary(this.HInstance_H);
         // Clearing the handle stops the freed module handle from being used again.
         this.HInstance_H = null;
     }
@@ -226,7 +226,7 @@ internal partial class VideoMasterDll : IDisposable
 
     private unsafe void ReleaseLibraryOnFinalize()
     {
-        Module1.FreeLibrary(this.HInstance_H);
+        NativeMethods.FreeLibrary(this.HInstance_H);
         this.HInstance_H = null;
     }
 
@@ -234,7 +234,7 @@ internal partial class VideoMasterDll : IDisposable
     {
         if (disposing)
         {
-            Module1.FreeLibrary(this.HInstance_H);
+            NativeMethods.FreeLibrary(this.HInstance_H);
             this.HInstance_H = null;
             return;
         }

@@ -272,7 +272,7 @@ namespace ValvoVio
 			// filled fields.
 			if (mLoading == false)
 			{
-				*(float*)mpGamma_f = Convert.ToSingle(textBoxGamma.Text, new CultureInfo("en-US")); //NO LOCALIZATION
+				*mpGamma_f = Convert.ToSingle(textBoxGamma.Text, new CultureInfo("en-US")); //NO LOCALIZATION
 
 				// A nonzero return means the native routine rejected the value. The hex view is
 				// refreshed only when the table was actually changed.
@@ -549,8 +549,6 @@ namespace ValvoVio
 
 		private void textBoxAspectRatio_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			bool isChecked = true;
-
 			try
 			{
 				Double aspect = Convert.ToDouble(textBoxAspectRatio.Text, new CultureInfo("en-US")); //NO LOCALIZATION
@@ -558,7 +556,7 @@ namespace ValvoVio
 				// Orientation decides the accepted range: landscape allows 1.00 to 3.54, and
 				// portrait allows 0.28 to 0.99. The reset value is the lower bound of whichever
 				// range applies.
-				if (radioButtonLandscape.Checked == isChecked)
+				if (radioButtonLandscape.Checked)
 				{
 					if (aspect > 3.54 || aspect < 1.0)
 					{

@@ -471,7 +471,6 @@ namespace ValvoVio
 
         private void HexaViewer_MouseLeave(object sender, EventArgs e)
         {
-            TextBox txt = (TextBox)sender;
             // Clearing the label on leave keeps a stale conversion from staying on screen after
             // the pointer moves off the box.
             toolStripStatusLabelConversion.Text = "";

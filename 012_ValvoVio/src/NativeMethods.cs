@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 /// Module-level functions: the native heap behind the form's buffers and the kernel32 calls that
 /// load and free the board's SDK library.
 /// </summary>
-internal static unsafe class Module1
+internal static unsafe class NativeMethods
 {
     /// <summary>
     /// Zeroed native memory of the given size, freed by delete.

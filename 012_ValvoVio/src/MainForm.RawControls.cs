@@ -36,25 +36,24 @@ namespace ValvoVio
 			// or cut short.
 			this.panelModifiedRaw.Controls.Clear();
 			mRawAccordingHeader_UL = 0;
-			int num1 = 25;
+			int headerLeft_i = 25;
 			// Sixteen column headers 00..0F at x = 25, 49, ... 385; the next step, 409, ends the
 			// loop. The spacing of 24 matches the byte boxes below.
-			while (num1 < 409)
+			while (headerLeft_i < 409)
 			{
 				Label label = new Label();
 				label.SuspendLayout();
 				label.AutoSize = true;
 				label.ForeColor = SystemColors.ButtonShadow;
-				label.Location = new System.Drawing.Point(num1, 0);
+				label.Location = new System.Drawing.Point(headerLeft_i, 0);
 				label.Size = new System.Drawing.Size(19, 13);
 				label.TabIndex = 5;
-				int num2 = (int)mRawAccordingHeader_UL;
-				label.Text = num2.ToString("X2").ToUpper();
+				label.Text = mRawAccordingHeader_UL.ToString("X2").ToUpper();
 				this.panelModifiedRaw.Controls.Add(label);
 				label.ResumeLayout(false);
 				label.PerformLayout();
 				mRawAccordingHeader_UL = mRawAccordingHeader_UL + 1;
-				num1 = num1 + 24;
+				headerLeft_i = headerLeft_i + 24;
 			}
 			Label label1 = new Label();
 			label1.SuspendLayout();
@@ -67,30 +66,29 @@ namespace ValvoVio
 			this.panelModifiedRaw.Controls.Add(label1);
 			label1.ResumeLayout(false);
 			label1.PerformLayout();
-			int num3 = 0;
+			int byteIdx_i = 0;
 			if (0 < this.mTableSize_UL)
 			{
 				do
 				{
-					// num4 is the column (0..15) and num3 / 16 is the row. For example, byte 35
-					// (0x23) sits in column 3, row 2, at Left 95 and Top 54.
-					int num4 = num3 % 16;
+					// column_i is the column (0..15) and byteIdx_i / 16 is the row. For example,
+					// byte 35 (0x23) sits in column 3, row 2, at Left 95 and Top 54.
+					int column_i = byteIdx_i % 16;
 					// A row label is added only at the first byte of each row, so a table whose
 					// size is not a multiple of 16 still gets one label for its last partial row.
-					if (num4 == 0)
+					if (column_i == 0)
 					{
 						Label label2 = new Label();
 						label2.SuspendLayout();
 						label2.AutoSize = true;
 						label2.ForeColor = SystemColors.ButtonShadow;
-						int num5 = num3 / 16;
+						int row_i = byteIdx_i / 16;
 						// Row labels sit 19 px apart, one row below the header. They are offset 3
 						// px lower than their boxes so the text lines up with the box text.
-						label2.Location = new System.Drawing.Point(0, (num5 + 1) * 19);
+						label2.Location = new System.Drawing.Point(0, (row_i + 1) * 19);
 						label2.Size = new System.Drawing.Size(19, 13);
 						label2.TabIndex = 5;
-						int num6 = num5;
-						label2.Text = num6.ToString("X2").ToUpper();
+						label2.Text = row_i.ToString("X2").ToUpper();
 						this.panelModifiedRaw.Controls.Add(label2);
 						label2.ResumeLayout(false);
 						label2.PerformLayout();
@@ -100,22 +98,22 @@ namespace ValvoVio
 					// The name holds only the byte index, and GenerateOriginalRawControls uses the
 					// same names. Any lookup by name must search the right panel, not the whole
 					// form.
-					textBox.Name = string.Concat("textBoxRaw", Convert.ToString(num3));
+					textBox.Name = string.Concat("textBoxRaw", Convert.ToString(byteIdx_i));
 					textBox.BackColor = SystemColors.Control;
 					textBox.ReadOnly = true;
 					textBox.Size = new System.Drawing.Size(25, 20);
 					textBox.TextAlign = HorizontalAlignment.Center;
-					textBox.Left = num4 * 24 + 23;
-					textBox.Top = num3 / 16 * 19 + 16;
+					textBox.Left = column_i * 24 + 23;
+					textBox.Top = byteIdx_i / 16 * 19 + 16;
 					textBox.Text = "00";
 					textBox.TabStop = false;
 					textBox.MouseEnter += new EventHandler(this.HexaViewer_MouseEnter);
 					textBox.MouseLeave += new EventHandler(this.HexaViewer_MouseLeave);
 					// Bytes 0..7 all share the "Header" tooltip in the else branch. Every other
 					// byte falls through to the range tests below.
-					if (num3 >= 8)
+					if (byteIdx_i >= 8)
 					{
-						switch (num3)
+						switch (byteIdx_i)
 						{
 							case 8:
 							case 9:
@@ -133,152 +131,152 @@ namespace ValvoVio
 							}
 							default:
 							{
-								// The unsigned cast turns a lower num3 into a huge value. One
+								// The unsigned cast turns a lower byteIdx_i into a huge value. One
 								// comparison then tests 12..15, the four serial number bytes.
-								if ((uint)(num3 - 12) <= 3)
+								if ((uint)(byteIdx_i - 12) <= 3)
 								{
 									toolTip = "ID Serial Number";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 16)
+								else if (byteIdx_i == 16)
 								{
 									toolTip = "Week of Manufacture";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 17)
+								else if (byteIdx_i == 17)
 								{
 									toolTip = "Year of Manufacture";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 18)
+								else if (byteIdx_i == 18)
 								{
 									toolTip = "EDID Version Number";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 19)
+								else if (byteIdx_i == 19)
 								{
 									toolTip = "EDID Revision Number";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 20)
+								else if (byteIdx_i == 20)
 								{
 									toolTip = "Video Input Definition";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 21)
+								else if (byteIdx_i == 21)
 								{
 									toolTip = "H. Screen Size";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 22)
+								else if (byteIdx_i == 22)
 								{
 									toolTip = "V. Screen Size";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 23)
+								else if (byteIdx_i == 23)
 								{
 									toolTip = "Gamma";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 24)
+								else if (byteIdx_i == 24)
 								{
 									toolTip = "Feature Support";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 25) <= 9)
+								else if ((uint)(byteIdx_i - 25) <= 9)
 								{
 									toolTip = "Color Characteristics";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 35)
+								else if (byteIdx_i == 35)
 								{
 									toolTip = "Established Timings I";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 36)
+								else if (byteIdx_i == 36)
 								{
 									toolTip = "Established Timings II";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 37)
+								else if (byteIdx_i == 37)
 								{
 									toolTip = "Mfg Reserved Timings";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 38) <= 15)
+								else if ((uint)(byteIdx_i - 38) <= 15)
 								{
 									toolTip = "Standard Timings";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 54) <= 17)
+								else if ((uint)(byteIdx_i - 54) <= 17)
 								{
 									toolTip = "Preferred Timing Mode";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 72) <= 17)
+								else if ((uint)(byteIdx_i - 72) <= 17)
 								{
 									toolTip = "Descriptor Block 2";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 90) <= 17)
+								else if ((uint)(byteIdx_i - 90) <= 17)
 								{
 									toolTip = "Descriptor Block 3";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 108) <= 17)
+								else if ((uint)(byteIdx_i - 108) <= 17)
 								{
 									toolTip = "Descriptor Block 4";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 126)
+								else if (byteIdx_i == 126)
 								{
 									toolTip = "Extension Count";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 127)
+								else if (byteIdx_i == 127)
 								{
 									toolTip = "Checksum";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 > 127)
+								else if (byteIdx_i > 127)
 								{
-									int num7 = num3 % 128;
-									if (num7 == 0)
+									int extOffset_i = byteIdx_i % 128;
+									if (extOffset_i == 0)
 									{
 										toolTip = "Extension Tag";
 										this.toolTipHexa.SetToolTip(textBox, toolTip);
 										break;
 									}
-									else if (num7 == 1)
+									else if (extOffset_i == 1)
 									{
 										toolTip = "Extension Version";
 										this.toolTipHexa.SetToolTip(textBox, toolTip);
 										break;
 									}
-									else if (num7 <= 1 || num7 >= 127)
+									else if (extOffset_i <= 1 || extOffset_i >= 127)
 									{
-										if (num7 == 127)
+										if (extOffset_i == 127)
 										{
 											toolTip = "Extension Checksum";
 											this.toolTipHexa.SetToolTip(textBox, toolTip);
@@ -311,9 +309,9 @@ namespace ValvoVio
 					this.panelModifiedRaw.Controls.Add(textBox);
 					textBox.ResumeLayout(false);
 					textBox.PerformLayout();
-					num3 = num3 + 1;
+					byteIdx_i = byteIdx_i + 1;
 				}
-				while (num3 < this.mTableSize_UL);
+				while (byteIdx_i < this.mTableSize_UL);
 			}
 		}
 
@@ -353,23 +351,22 @@ namespace ValvoVio
 			}
 			this.panelOriginalRaw.Controls.Clear();
 			mRawAccordingHeader_UL = 0;
-			int num1 = 25;
-			while (num1 < 409)
+			int headerLeft_i = 25;
+			while (headerLeft_i < 409)
 			{
 				Label label = new Label();
 				label.SuspendLayout();
 				label.AutoSize = true;
 				label.ForeColor = SystemColors.ButtonShadow;
-				label.Location = new System.Drawing.Point(num1, 0);
+				label.Location = new System.Drawing.Point(headerLeft_i, 0);
 				label.Size = new System.Drawing.Size(19, 13);
 				label.TabIndex = 5;
-				int num2 = (int)mRawAccordingHeader_UL;
-				label.Text = num2.ToString("X2").ToUpper();
+				label.Text = mRawAccordingHeader_UL.ToString("X2").ToUpper();
 				this.panelOriginalRaw.Controls.Add(label);
 				label.ResumeLayout(false);
 				label.PerformLayout();
 				mRawAccordingHeader_UL = mRawAccordingHeader_UL + 1;
-				num1 = num1 + 24;
+				headerLeft_i = headerLeft_i + 24;
 			}
 			Label label1 = new Label();
 			label1.SuspendLayout();
@@ -382,44 +379,43 @@ namespace ValvoVio
 			this.panelOriginalRaw.Controls.Add(label1);
 			label1.ResumeLayout(false);
 			label1.PerformLayout();
-			int num3 = 0;
+			int byteIdx_i = 0;
 			if (0 < this.mSavedTableSize_UL)
 			{
 				do
 				{
-					int num4 = num3 % 16;
-					if (num4 == 0)
+					int column_i = byteIdx_i % 16;
+					if (column_i == 0)
 					{
 						Label label2 = new Label();
 						label2.SuspendLayout();
 						label2.AutoSize = true;
 						label2.ForeColor = SystemColors.ButtonShadow;
-						int num5 = num3 / 16;
-						label2.Location = new System.Drawing.Point(0, (num5 + 1) * 19);
+						int row_i = byteIdx_i / 16;
+						label2.Location = new System.Drawing.Point(0, (row_i + 1) * 19);
 						label2.Size = new System.Drawing.Size(19, 13);
 						label2.TabIndex = 5;
-						int num6 = num5;
-						label2.Text = num6.ToString("X2").ToUpper();
+						label2.Text = row_i.ToString("X2").ToUpper();
 						this.panelOriginalRaw.Controls.Add(label2);
 						label2.ResumeLayout(false);
 						label2.PerformLayout();
 					}
 					TextBox textBox = new TextBox();
 					textBox.SuspendLayout();
-					textBox.Name = string.Concat("textBoxRaw", Convert.ToString(num3));
+					textBox.Name = string.Concat("textBoxRaw", Convert.ToString(byteIdx_i));
 					textBox.BackColor = SystemColors.Control;
 					textBox.ReadOnly = true;
 					textBox.Size = new System.Drawing.Size(25, 20);
 					textBox.TextAlign = HorizontalAlignment.Center;
-					textBox.Left = num4 * 24 + 23;
-					textBox.Top = num3 / 16 * 19 + 16;
+					textBox.Left = column_i * 24 + 23;
+					textBox.Top = byteIdx_i / 16 * 19 + 16;
 					textBox.Text = "00";
 					textBox.TabStop = false;
 					textBox.MouseEnter += new EventHandler(this.HexaViewer_MouseEnter);
 					textBox.MouseLeave += new EventHandler(this.HexaViewer_MouseLeave);
-					if (num3 >= 8)
+					if (byteIdx_i >= 8)
 					{
-						switch (num3)
+						switch (byteIdx_i)
 						{
 							case 8:
 							case 9:
@@ -437,152 +433,152 @@ namespace ValvoVio
 							}
 							default:
 							{
-								if ((uint)(num3 - 12) <= 3)
+								if ((uint)(byteIdx_i - 12) <= 3)
 								{
 									toolTip = "ID Serial Number";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 16)
+								else if (byteIdx_i == 16)
 								{
 									toolTip = "Week of Manufacture";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 17)
+								else if (byteIdx_i == 17)
 								{
 									toolTip = "Year of Manufacture";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 18)
+								else if (byteIdx_i == 18)
 								{
 									toolTip = "EDID Version Number";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 19)
+								else if (byteIdx_i == 19)
 								{
 									toolTip = "EDID Revision Number";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 20)
+								else if (byteIdx_i == 20)
 								{
 									toolTip = "Video Input Definition";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 21)
+								else if (byteIdx_i == 21)
 								{
 									toolTip = "H. Screen Size";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 22)
+								else if (byteIdx_i == 22)
 								{
 									toolTip = "V. Screen Size";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 23)
+								else if (byteIdx_i == 23)
 								{
 									toolTip = "Gamma";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 24)
+								else if (byteIdx_i == 24)
 								{
 									toolTip = "Feature Support";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 25) <= 9)
+								else if ((uint)(byteIdx_i - 25) <= 9)
 								{
 									toolTip = "Color Characteristics";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 35)
+								else if (byteIdx_i == 35)
 								{
 									toolTip = "Established Timings I";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 36)
+								else if (byteIdx_i == 36)
 								{
 									toolTip = "Established Timings II";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 37)
+								else if (byteIdx_i == 37)
 								{
 									toolTip = "Mfg Reserved Timings";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 38) <= 15)
+								else if ((uint)(byteIdx_i - 38) <= 15)
 								{
 									toolTip = "Standard Timings";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 54) <= 17)
+								else if ((uint)(byteIdx_i - 54) <= 17)
 								{
 									toolTip = "Preferred Timing Mode";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 72) <= 17)
+								else if ((uint)(byteIdx_i - 72) <= 17)
 								{
 									toolTip = "Descriptor Block 2";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 90) <= 17)
+								else if ((uint)(byteIdx_i - 90) <= 17)
 								{
 									toolTip = "Descriptor Block 3";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if ((uint)(num3 - 108) <= 17)
+								else if ((uint)(byteIdx_i - 108) <= 17)
 								{
 									toolTip = "Descriptor Block 4";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 126)
+								else if (byteIdx_i == 126)
 								{
 									toolTip = "Extension Count";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 == 127)
+								else if (byteIdx_i == 127)
 								{
 									toolTip = "Checksum";
 									this.toolTipHexa.SetToolTip(textBox, toolTip);
 									break;
 								}
-								else if (num3 > 127)
+								else if (byteIdx_i > 127)
 								{
 									// The label is taken per 128-byte extension block. Offsets 0,
 									// 1 and 127 get their own names; offsets 2..126 are data.
-									int num7 = num3 % 128;
-									if (num7 == 0)
+									int extOffset_i = byteIdx_i % 128;
+									if (extOffset_i == 0)
 									{
 										toolTip = "CEA Extension Tag";
 										this.toolTipHexa.SetToolTip(textBox, toolTip);
 										break;
 									}
-									else if (num7 == 1)
+									else if (extOffset_i == 1)
 									{
 										toolTip = "CEA Version";
 										this.toolTipHexa.SetToolTip(textBox, toolTip);
 										break;
 									}
-									else if (num7 <= 1 || num7 >= 127)
+									else if (extOffset_i <= 1 || extOffset_i >= 127)
 									{
-										if (num7 == 127)
+										if (extOffset_i == 127)
 										{
 											toolTip = "Extension Checksum";
 											this.toolTipHexa.SetToolTip(textBox, toolTip);
@@ -615,9 +611,9 @@ namespace ValvoVio
 					this.panelOriginalRaw.Controls.Add(textBox);
 					textBox.ResumeLayout(false);
 					textBox.PerformLayout();
-					num3 = num3 + 1;
+					byteIdx_i = byteIdx_i + 1;
 				}
-				while (num3 < this.mSavedTableSize_UL);
+				while (byteIdx_i < this.mSavedTableSize_UL);
 			}
 		}
 
@@ -821,26 +817,25 @@ namespace ValvoVio
 		private void radioButtonDetTiming_CheckedChanged(object sender, EventArgs e)
 		{
 			// Falls back to block 1 when no block button is checked.
-			int mIndex_i;
+			int block_i;
 			if (this.radioButtonBlock1.Checked == true)
 			{
-				mIndex_i = 1;
+				block_i = 1;
 			}
 			else if (this.radioButtonBlock2.Checked == true)
 			{
-				mIndex_i = 2;
+				block_i = 2;
 			}
 			else if (this.radioButtonBlock3.Checked != true)
 			{
-				int num = (this.radioButtonBlock4.Checked != true ? 1 : 4);
-				mIndex_i = num;
+				block_i = (this.radioButtonBlock4.Checked != true ? 1 : 4);
 			}
 			else
 			{
-				mIndex_i = 3;
+				block_i = 3;
 			}
-			this.groupBoxBlockDisplayDescr.Text = string.Concat(string.Concat("Block ", mIndex_i), " -  Display Descriptor");
-			this.groupBoxBlockDetailedTiming.Text = string.Concat(string.Concat("Block ", mIndex_i), " -  Preferred Timing mode");
+			this.groupBoxBlockDisplayDescr.Text = string.Concat(string.Concat("Block ", block_i), " -  Display Descriptor");
+			this.groupBoxBlockDetailedTiming.Text = string.Concat(string.Concat("Block ", block_i), " -  Preferred Timing mode");
 			// Only one of the two group boxes is visible at a time. The display panel is enabled
 			// only when a descriptor, not a timing, is chosen.
 			if (this.radioButtonDetTiming.Checked != true)

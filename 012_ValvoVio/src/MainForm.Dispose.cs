@@ -16,41 +16,41 @@ namespace ValvoVio
 			// are guarded by a null check.
 			if ( mpTable != null )
 			{
-				Module1.delete(mpTable);
+				NativeMethods.delete(mpTable);
 				mpTable = null;
 			}
 
-			Module1.delete(mpEDIDStruct_X);
+			NativeMethods.delete(mpEDIDStruct_X);
 			mpEDIDStruct_X = null;
-			Module1.delete(mpIdManuName_c);
+			NativeMethods.delete(mpIdManuName_c);
 			mpIdManuName_c = null;
-			Module1.delete(mpIdProductCode_c);
+			NativeMethods.delete(mpIdProductCode_c);
 			mpIdProductCode_c = null;
-			Module1.delete(mpSerialNumber);
+			NativeMethods.delete(mpSerialNumber);
 			mpSerialNumber = null;
-			Module1.delete(mpManuTime_X);
+			NativeMethods.delete(mpManuTime_X);
 			mpManuTime_X = null;
-			Module1.delete(mpVideoInput_X);
+			NativeMethods.delete(mpVideoInput_X);
 			mpVideoInput_X = null;
-			Module1.delete(mpGamma_f);
+			NativeMethods.delete(mpGamma_f);
 			mpGamma_f = null;
-			Module1.delete(mpScreenSize_X);
+			NativeMethods.delete(mpScreenSize_X);
 			mpScreenSize_X = null;
-			Module1.delete(mpFeatureSupport_X);
+			NativeMethods.delete(mpFeatureSupport_X);
 			mpFeatureSupport_X = null;
-			Module1.delete(mpChromaPoint_X);
+			NativeMethods.delete(mpChromaPoint_X);
 			mpChromaPoint_X = null;
-			Module1.delete(mpEstablTimings_X);
+			NativeMethods.delete(mpEstablTimings_X);
 			mpEstablTimings_X = null;
-			Module1.delete(mpStandardTimings_X);
+			NativeMethods.delete(mpStandardTimings_X);
 			mpStandardTimings_X = null;
-			Module1.delete(mpDetailedTiming_X);
+			NativeMethods.delete(mpDetailedTiming_X);
 			mpDetailedTiming_X = null;
-			Module1.delete(mpDisplayDescriptor_X);
+			NativeMethods.delete(mpDisplayDescriptor_X);
 			mpDisplayDescriptor_X = null;
 			if ( mpCEAExtensionTable_X != null )
 			{
-				Module1.delete(mpCEAExtensionTable_X);
+				NativeMethods.delete(mpCEAExtensionTable_X);
 				mpCEAExtensionTable_X = null;
 			}
 		}
