@@ -93,7 +93,7 @@ namespace PB_Menu
 
                                                                    // Mouse capture plus the handlers below let the
                                                                    // first click or Escape end the test-pattern mode
-                                                                   // through DisablePanoloc.
+                                                                   // through EndTestPatternCapture.
                                                                    CaptureMouse();
 
                                                                    // Removing before adding keeps a single subscription
@@ -164,7 +164,7 @@ namespace PB_Menu
     private void OnMouseDown(object           sender,
                              MouseButtonEventArgs e)
     {
-      DisablePanoloc();
+      EndTestPatternCapture();
     }
 
     private void OnKeyDown(object           sender,
@@ -172,7 +172,7 @@ namespace PB_Menu
     {
       if (e.Key == Key.Escape)
       {
-        DisablePanoloc();
+        EndTestPatternCapture();
       }
     }
 
@@ -180,7 +180,7 @@ namespace PB_Menu
     /// Raises the window once, gives the mouse back and unsubscribes both handlers, so it runs only
     /// once per activation.
     /// </summary>
-    private void DisablePanoloc()
+    private void EndTestPatternCapture()
     {
       Topmost = true;
 

@@ -141,14 +141,14 @@ namespace PB_Menu
 
         public static void StoreToPath(int width, int height, PatternKind kind, string path, bool overwrite = false)
         {
-            var isTwoFifty = _sixteenBitsPatterns.Contains(kind);
+            var isSixteenBitPattern = _sixteenBitsPatterns.Contains(kind);
             var pngFilePath = Path.Combine(path, PatternGenerator.PatternKindToFileName(kind) + ".png");
             var bmpFilePath = Path.Combine(path, PatternGenerator.PatternKindToFileName(kind) + ".bmp");
             // Without overwrite, the kind is skipped only if its PNG exists and, for Black and
             // White, its BMP as well.
             if (!overwrite && File.Exists(pngFilePath))
             {
-                if (!isTwoFifty || File.Exists(bmpFilePath))
+                if (!isSixteenBitPattern || File.Exists(bmpFilePath))
                 {
                     return;
                 }
@@ -157,7 +157,7 @@ namespace PB_Menu
             // When Generate returns null, nothing is written and nothing is logged.
             if (bitmap == null) return;
             bitmap.Save(pngFilePath, System.Drawing.Imaging.ImageFormat.Png);
-            if (isTwoFifty)
+            if (isSixteenBitPattern)
                 bitmap.Save(bmpFilePath, System.Drawing.Imaging.ImageFormat.Bmp);
 
             bitmap.Dispose();

@@ -69,8 +69,8 @@ namespace PB_Menu.ViewModels {
                 } else {
                     // A window that was shown and closed has no presentation source and cannot be
                     // shown again, so a fresh dialog is built in that case.
-                    var ownerWindow = System.Windows.PresentationSource.FromVisual(_logInInfoInputView);
-                    if(ownerWindow == null) {
+                    var presentationSource = System.Windows.PresentationSource.FromVisual(_logInInfoInputView);
+                    if(presentationSource == null) {
                         _logInInfoInputView = new LogInInfoInputView() {
                             ViewModel = new LogInInfoInputViewModel(),
                             WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen

@@ -14,7 +14,6 @@ using PB_Menu.Util.ConfigProviders;
 using PB_Menu.Util.Models;
 using PB_Menu.Views;
 using ReactiveUI;
-using ConductorInfo = System.Collections.Generic.SortedDictionary<string, string>;
 
 namespace PB_Menu.ViewModels {
     /// <summary>

@@ -60,8 +60,6 @@ namespace PB_Menu.ViewModels
             _statusProvider = statusProvider;
             _testPatternService = testPatternService;
             _reinitializePbAuto = reinitializePbAuto;
-            // Captured into a local for the selection pipeline below.
-            var setSettingsIndex1 = setSettingsIndex;
             _wdUtil = wdUtil;
             _mystiqueUtil = mystiqueUtil;
             _conductorUtil = conductorUtil;
@@ -91,14 +89,14 @@ namespace PB_Menu.ViewModels
                     if (matchedConfigItemType == null)
                     {
                         // An unmatched page stores index 0 as the remembered settings index.
-                        setSettingsIndex1(default);
+                        setSettingsIndex(default);
                         return default;
                     }
 
                     // ConfigurationItem does not override Equals, so this matches by reference,
                     // which works because item comes from this same list.
                     int index = ConfigurationItems.FindIndex(x => x.Equals(item));
-                    setSettingsIndex1(index);
+                    setSettingsIndex(index);
 
                     return CreateConfigurationItemViewModel(matchedConfigItemType.Name);
                 })

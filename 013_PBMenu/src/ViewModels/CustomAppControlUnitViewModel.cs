@@ -85,7 +85,7 @@ namespace PB_Menu.ViewModels
         /// The save callbacks default to null, and then nothing is saved: neither the whole row
         /// (saveCustomApp) nor the single fields.
         /// </summary>
-        public CustomAppControlUnitViewModel(int index, CustomAppInfo customAppVm
+        public CustomAppControlUnitViewModel(int index, CustomAppInfo customAppInfo
             ,Action<CustomAppControlUnitViewModel> saveCustomApp = null
             , Action<int, string> saveCustomAppName = null
             , Action<int, string> saveCustomAppIconPath = null
@@ -96,11 +96,11 @@ namespace PB_Menu.ViewModels
 
             Index = index;
 
-            AppName = customAppVm.Name;
-            AppPath = customAppVm.Path;
-            AutoStart = customAppVm.AutoStart;
-            Delay = customAppVm.Delay;
-            IconPath = customAppVm.IconPath;
+            AppName = customAppInfo.Name;
+            AppPath = customAppInfo.Path;
+            AutoStart = customAppInfo.AutoStart;
+            Delay = customAppInfo.Delay;
+            IconPath = customAppInfo.IconPath;
 
 
             // WhenAnyValue emits the current value on subscription, so each save below also runs
@@ -235,9 +235,9 @@ namespace PB_Menu.ViewModels
                 }
                 // Picking a program stores its full path and uses the file name without extension
                 // as the default AppName.
-                var p = new FileInfo(path);
-                AppPath = p.FullName;
-                AppName = Path.GetFileNameWithoutExtension(p.FullName);
+                var fileInfo = new FileInfo(path);
+                AppPath = fileInfo.FullName;
+                AppName = Path.GetFileNameWithoutExtension(fileInfo.FullName);
             });
 
 

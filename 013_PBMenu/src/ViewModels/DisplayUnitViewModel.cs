@@ -20,7 +20,7 @@ namespace PB_Menu.ViewModels
         public DisplayUnitViewModel(IDisplayData displayInfo, bool connectionIndicatorVisible = true)
         {
             // Choices are the descriptions of every SetResolutionOptions value, in enum order;
-            // IsForceResolution is compared against these strings.
+            // SelectedResolutionOption is compared against these strings.
             List<string> outputResolutionChoices = new List<string>();
             var resolution = Enum.GetValues(typeof(SetResolutionOptions));
             foreach (var res in resolution)
@@ -44,7 +44,7 @@ namespace PB_Menu.ViewModels
             ConnectionStatus = IsInUse ? "Connected" : "Not Connected";
             // Initial choice is Force when EDID is present and Set otherwise; the subscription
             // below immediately pushes this into FixEdid and the mode list.
-            IsForceResolution = displayInfo is {EdidPresent: true}
+            SelectedResolutionOption = displayInfo is {EdidPresent: true}
                 ? SetResolutionOptions.ForceResolution.GetDescriptionFromEnumValue()
                 : SetResolutionOptions.SetResolution.GetDescriptionFromEnumValue();
 
@@ -61,7 +61,7 @@ namespace PB_Menu.ViewModels
                 .Subscribe()
                 .DisposeWith(_disposable);
 
-            this.WhenAnyValue(p => p.IsForceResolution)
+            this.WhenAnyValue(p => p.SelectedResolutionOption)
                 .Do(v =>
                 {
                     if (displayInfo == null)
@@ -89,7 +89,7 @@ namespace PB_Menu.ViewModels
                 .DisposeWith(_disposable);
         }
         
-        private string _isForceResolution;
+        private string _selectedResolutionOption;
         private DisplayConfigData _selectedConfiguration;
         private string _name;
         private bool _isInUse;
@@ -131,10 +131,10 @@ namespace PB_Menu.ViewModels
             set => this.RaiseAndSetIfChanged(ref _connectionIndicatorVisible, value);
         }
         
-        public string IsForceResolution
+        public string SelectedResolutionOption
         {
-            get => _isForceResolution;
-            set => this.RaiseAndSetIfChanged(ref _isForceResolution, value);
+            get => _selectedResolutionOption;
+            set => this.RaiseAndSetIfChanged(ref _selectedResolutionOption, value);
         }
 
 

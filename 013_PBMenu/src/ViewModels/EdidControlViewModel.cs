@@ -92,8 +92,8 @@ namespace PB_Menu.ViewModels
 
                 // A closed WPF window has no presentation source and cannot be shown again, so a
                 // new window is created.
-                var isWindowOpen = PresentationSource.FromVisual(_addEdidWindow);
-                if (isWindowOpen == null)
+                var presentationSource = PresentationSource.FromVisual(_addEdidWindow);
+                if (presentationSource == null)
                 {
                     _addEdidWindow = new AddCustomEdidView()
                     {

@@ -38,10 +38,9 @@ namespace PB_Menu.ViewModels
         public FirewallConfigurationViewModel(IFirewallConfigProvider config)
         {
             Choices = Enum.GetValues(typeof(OnOffChoice));
-            // Assumes OnOffChoice.On is 0 and Off is 1, so true maps to 0.
-            IsPrivateEnabled = (OnOffChoice)(config.FirewallPrivateOn ? 0 : 1);
-            IsDomainEnabled = (OnOffChoice)(config.FirewallDomainOn ? 0 : 1);
-            IsPublicEnabled = (OnOffChoice)(config.FirewallPublicOn ? 0 : 1);
+            IsPrivateEnabled = config.FirewallPrivateOn ? OnOffChoice.On : OnOffChoice.Off;
+            IsDomainEnabled = config.FirewallDomainOn ? OnOffChoice.On : OnOffChoice.Off;
+            IsPublicEnabled = config.FirewallPublicOn ? OnOffChoice.On : OnOffChoice.Off;
             // WhenAnyValue emits the current value on subscription; the inequality check keeps
             // that first emission from writing back the value that was just read.
             this.WhenAnyValue(p => p.IsPrivateEnabled)

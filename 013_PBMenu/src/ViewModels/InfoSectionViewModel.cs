@@ -68,7 +68,6 @@ namespace PB_Menu.ViewModels
         {
             // A null or blank path falls back to a fixed default folder.
             ContentPath = string.IsNullOrWhiteSpace(contentPath) ? "c:\\Zenrolio\\content" : contentPath;
-            var p = statusProvider;
             // Any exception during setup is logged at Error level and skips every step after it.
             // For example, a failure while wiring the drives means the output handler and the
             // clock are never set up.
@@ -76,41 +75,41 @@ namespace PB_Menu.ViewModels
             {
                 #region Network
 
-                Adapter1Name = p.PreferredAdapter1?.AdapterName;
-                Adapter1IpAddress = p.PreferredAdapter1?.IpAddress?.ToString();
+                Adapter1Name = statusProvider.PreferredAdapter1?.AdapterName;
+                Adapter1IpAddress = statusProvider.PreferredAdapter1?.IpAddress?.ToString();
 
-                Adapter2Name = p.PreferredAdapter2?.AdapterName;
-                Adapter2IpAddress = p.PreferredAdapter2?.IpAddress?.ToString();
+                Adapter2Name = statusProvider.PreferredAdapter2?.AdapterName;
+                Adapter2IpAddress = statusProvider.PreferredAdapter2?.IpAddress?.ToString();
 
-                Adapter3Name = p.PreferredAdapter3?.AdapterName;
-                Adapter3IpAddress = p.PreferredAdapter3?.IpAddress?.ToString();
+                Adapter3Name = statusProvider.PreferredAdapter3?.AdapterName;
+                Adapter3IpAddress = statusProvider.PreferredAdapter3?.IpAddress?.ToString();
 
-                Adapter4Name = p.PreferredAdapter4?.AdapterName;
-                Adapter4IpAddress = p.PreferredAdapter4?.IpAddress?.ToString();
+                Adapter4Name = statusProvider.PreferredAdapter4?.AdapterName;
+                Adapter4IpAddress = statusProvider.PreferredAdapter4?.IpAddress?.ToString();
 
                 // Adapter names are compared case-sensitively. Each adapter's name and address are
                 // refreshed together when that adapter changes.
-                p.PropertyChanged += (s, e) =>
+                statusProvider.PropertyChanged += (s, e) =>
                 {
                     if (e.PropertyName.Equals(nameof(SystemStatusProvider.PreferredAdapter1)))
                     {
-                        Adapter1Name = p.PreferredAdapter1?.AdapterName;
-                        Adapter1IpAddress = p.PreferredAdapter1?.IpAddress?.ToString();
+                        Adapter1Name = statusProvider.PreferredAdapter1?.AdapterName;
+                        Adapter1IpAddress = statusProvider.PreferredAdapter1?.IpAddress?.ToString();
                     }
                     if (e.PropertyName.Equals(nameof(SystemStatusProvider.PreferredAdapter2)))
                     {
-                        Adapter2Name = p.PreferredAdapter2?.AdapterName;
-                        Adapter2IpAddress = p.PreferredAdapter2?.IpAddress?.ToString();
+                        Adapter2Name = statusProvider.PreferredAdapter2?.AdapterName;
+                        Adapter2IpAddress = statusProvider.PreferredAdapter2?.IpAddress?.ToString();
                     }
                     if (e.PropertyName.Equals(nameof(SystemStatusProvider.PreferredAdapter3)))
                     {
-                        Adapter3Name = p.PreferredAdapter3?.AdapterName;
-                        Adapter3IpAddress = p.PreferredAdapter3?.IpAddress?.ToString();
+                        Adapter3Name = statusProvider.PreferredAdapter3?.AdapterName;
+                        Adapter3IpAddress = statusProvider.PreferredAdapter3?.IpAddress?.ToString();
                     }
                     if (e.PropertyName.Equals(nameof(SystemStatusProvider.PreferredAdapter4)))
                     {
-                        Adapter4Name = p.PreferredAdapter4?.AdapterName;
-                        Adapter4IpAddress = p.PreferredAdapter4?.IpAddress?.ToString();
+                        Adapter4Name = statusProvider.PreferredAdapter4?.AdapterName;
+                        Adapter4IpAddress = statusProvider.PreferredAdapter4?.IpAddress?.ToString();
                     }
                 };
 
@@ -348,11 +347,11 @@ namespace PB_Menu.ViewModels
                         Output1 = "Mosaic mode with";
                         // Stays null when no change in this batch has config data with a
                         // positive width and height.
-                        var a = changes
+                        var mosaicResolution = changes
                             .Where(c => c.Current.Value.CurrentConfigData != null && c.Current.Value.CurrentConfigData.Width > 0 && c.Current.Value.CurrentConfigData.Height > 0).Select(c => c.Current.Value.CurrentConfigData?.ToString()).FirstOrDefault();
                         // Removes "(current)" and everything after it. In mosaic mode the four
                         // lines read together as one sentence around the resolution.
-                        Output2 = !string.IsNullOrEmpty(a) && a.Contains("(current)") ? a.Remove(a.IndexOf("(current)", StringComparison.CurrentCultureIgnoreCase)) : a;
+                        Output2 = !string.IsNullOrEmpty(mosaicResolution) && mosaicResolution.Contains("(current)") ? mosaicResolution.Remove(mosaicResolution.IndexOf("(current)", StringComparison.CurrentCultureIgnoreCase)) : mosaicResolution;
                         Output3 = "per display.";
                         Output4 = string.Empty;
                     }

@@ -85,7 +85,7 @@ namespace PB_Menu.ViewModels
             TestPatternService testPatternService,
             Action<int, int> setWindowPosition,
             Action showSettingsCallback,
-            Action showTaskManagerCallback,
+            Action showUtilityCallback,
             ConductorUtil conductorUtil,
             MystiqueUtil mystiqueUtil,
             string contentPath
@@ -101,11 +101,11 @@ namespace PB_Menu.ViewModels
             statusProvider.UpdateSystemStatus();
             InfoSectionViewModel = new InfoSectionViewModel(statusProvider, menuConfig, contentPath);
             // Both readers use the default install directory, not the per-app paths. They run
-            // before InitialInstalledApp, which checks the per-app paths and uses the default
+            // before UpdateInstalledApps, which checks the per-app paths and uses the default
             // directory only as a fallback.
             conductorUtil.ReadConductorInfoFromPath(_menuConfig.DefaultInstallDirectoryPath);
             mystiqueUtil.ReadMystiqueInfoFromPath(_menuConfig.DefaultInstallDirectoryPath);
-            InitialInstalledApp();
+            UpdateInstalledApps();
             // Any config property whose name contains "Path" triggers a fresh install check. This
             // covers MystiquePath, ConductorPath and DefaultInstallDirectoryPath, and also
             // unrelated path properties. The handler is never detached, so the config keeps this
@@ -114,7 +114,7 @@ namespace PB_Menu.ViewModels
             {
                 if (e.PropertyName != null && e.PropertyName.Contains("Path"))
                 {
-                    InitialInstalledApp();
+                    UpdateInstalledApps();
                 }
             };
             // The stored value is set before the subscription below. WhenAnyValue then replays it
@@ -139,7 +139,7 @@ namespace PB_Menu.ViewModels
                     // Only this launcher accepts a null or empty result as silent success. The
                     // Widget Designer, Mystique and Conductor handlers call Equals on their result
                     // directly.
-                    if (!string.IsNullOrEmpty(pbmessage) && !pbmessage.Equals("Success"))
+                    if (!string.IsNullOrEmpty(pbmessage) && !pbmessage.Equals(RunApplicationService.Success))
                     {
                         MessageBox.Show(pbmessage);
                     }
@@ -158,7 +158,7 @@ namespace PB_Menu.ViewModels
 
 
                     var wdmessage = runApplicationService.RunWidgetDesigner();
-                    if (!wdmessage.Equals("Success"))
+                    if (!wdmessage.Equals(RunApplicationService.Success))
                     {
                         MessageBox.Show(wdmessage);
                     }
@@ -186,7 +186,7 @@ namespace PB_Menu.ViewModels
                     }
 
                     var mystiqueMessage = runApplicationService.RunMystique();
-                    if (!mystiqueMessage.Equals("Success"))
+                    if (!mystiqueMessage.Equals(RunApplicationService.Success))
                     {
                         MessageBox.Show(mystiqueMessage);
                     }
@@ -204,7 +204,7 @@ namespace PB_Menu.ViewModels
                     }
 
                     var conductorMessage = runApplicationService.RunConductor();
-                    if (!conductorMessage.Equals("Success"))
+                    if (!conductorMessage.Equals(RunApplicationService.Success))
                     {
                         MessageBox.Show(conductorMessage);
                     }
@@ -229,7 +229,7 @@ namespace PB_Menu.ViewModels
                 }
             );
 
-            TaskManagerCommand = ReactiveCommand.Create(showTaskManagerCallback);
+            TaskManagerCommand = ReactiveCommand.Create(showUtilityCallback);
 
             SettingsCommand = ReactiveCommand.Create(showSettingsCallback);
 
@@ -572,7 +572,7 @@ namespace PB_Menu.ViewModels
         /// Runs once at construction and again whenever a path-related config property changes. The
         /// result drives the Mystique and Conductor buttons.
         /// </summary>
-        private void InitialInstalledApp()
+        private void UpdateInstalledApps()
         {
             MystiqueInstalled = IsInstalledZenrolioApp(_menuConfig.MystiquePath, "Mystique");
             ConductorInstalled = IsInstalledZenrolioApp(_menuConfig.ConductorPath, "Conductor");
@@ -609,8 +609,7 @@ namespace PB_Menu.ViewModels
             {
                 // A parent of null, which happens for a drive root, leaves a null entry in the
                 // list. Directory.GetFiles below does not accept that entry.
-                IEnumerable<string> directories = new string[] { (Directory.GetParent(path)?.FullName) };
-                targetDirectories = directories;
+                targetDirectories = new string[] { (Directory.GetParent(path)?.FullName) };
             }
 
             if (!targetDirectories.Any())
@@ -622,9 +621,9 @@ namespace PB_Menu.ViewModels
             {
                 // The filename check is applied to the full path, so appName can match through the
                 // directory part. For example, any .exe inside a "Mystique" folder counts.
-                var filePath = Directory.GetFiles(directory)
+                var exeFiles = Directory.GetFiles(directory)
                     .Where(file => file.Contains(appName) && file.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));
-                if (filePath.Any())
+                if (exeFiles.Any())
                 {
                     return true;
                 }

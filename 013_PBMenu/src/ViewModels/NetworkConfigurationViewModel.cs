@@ -99,10 +99,10 @@ namespace PB_Menu.ViewModels
 
                                 break;
                             case ChangeReason.Remove:
-                                var connection = Adapters.FirstOrDefault(x => x.AdapterName.Equals(change.Current.AdapterName));
-                                if (connection != null)
+                                var adapter = Adapters.FirstOrDefault(x => x.AdapterName.Equals(change.Current.AdapterName));
+                                if (adapter != null)
                                 {
-                                    Adapters.Remove(connection);
+                                    Adapters.Remove(adapter);
                                 }
 
                                 break;

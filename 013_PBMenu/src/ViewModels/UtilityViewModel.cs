@@ -28,13 +28,13 @@ namespace PB_Menu.ViewModels
         public ReactiveCommand<Unit, Unit> KillMystiqueCommand { get; }
         public ReactiveCommand<Unit, Unit> KillConductorCommand { get; }
         public ReactiveCommand<Unit, Unit> OpenLogsCommand { get; set; }
-        public ReactiveCommand<Unit, Unit> HideConfigurationCommand { get; }
+        public ReactiveCommand<Unit, Unit> HideUtilityCommand { get; }
 
         /// <summary>
         /// Each command only wraps a service method; the command is created once here with the
         /// service instance passed in.
         /// </summary>
-        public UtilityViewModel(IPbMenuConfigProvider menuConfig, RunApplicationService runApplicationService, Action hideConfiguration)
+        public UtilityViewModel(IPbMenuConfigProvider menuConfig, RunApplicationService runApplicationService, Action hideUtility)
         {
             RunWarperCommand = ReactiveCommand.Create(runApplicationService.RunWarper);
             RunMatrixPatcherCommand = ReactiveCommand.Create(runApplicationService.RunMatrixPatcher);
@@ -65,7 +65,7 @@ namespace PB_Menu.ViewModels
                 runApplicationService.OpenLogs(menuConfig.PbSystemPath, menuConfig.WdPath);
             });
             // The supplied action is invoked as given; hiding the page is left to the caller.
-            HideConfigurationCommand = ReactiveCommand.Create(hideConfiguration);
+            HideUtilityCommand = ReactiveCommand.Create(hideUtility);
         }
     }
 }

@@ -81,9 +81,9 @@ namespace PB_Menu.ViewModels
                     wdUtil.ReadWidgetDesignerInfoFromPath(dirPath);
                     // A "None" entry with an empty path always heads the list, so there is a
                     // choice when nothing matches.
-                    var initialValue = new WidgetInfo("None", "", "", WdVersion.Unsupported);
+                    var none = new WidgetInfo("None", "", "", WdVersion.Unsupported);
                     var widgetInfo = _wdUtil.WdInstallationInfo.Values.Where(w => w.ExePath.Contains(InstallDirectoryPath));
-                    InstalledWdVersions = new ObservableCollection<WidgetInfo>(initialValue.ToSingleItemEnumerable().Concat(widgetInfo));
+                    InstalledWdVersions = new ObservableCollection<WidgetInfo>(none.ToSingleItemEnumerable().Concat(widgetInfo));
                     // Null when the stored path is not under this directory.
                     SelectedWdVersion = InstalledWdVersions.FirstOrDefault(x => x.ExePath.Equals(config.WdPath));
                 }).Subscribe().DisposeWith(_disposable);
@@ -126,8 +126,8 @@ namespace PB_Menu.ViewModels
                 p => p.EnsureWdSingleInstance)
                 .Do(t =>
                 {
-                    var (widgetInfo, modeNumber, startOnBoot, startOnBootDelayInMinutes, wdProjectPath, isWdViewerMode, ensureSingleInstance ) = t;
-                    _wdUtil.SaveWidgetDesignerSettings(widgetInfo, modeNumber, startOnBoot, startOnBootDelayInMinutes, isWdViewerMode, ensureSingleInstance, wdProjectPath);
+                    var (widgetInfo, modeNumber, startOnBoot, autoStartDelay, wdProjectPath, isWdViewerMode, ensureSingleInstance ) = t;
+                    _wdUtil.SaveWidgetDesignerSettings(widgetInfo, modeNumber, startOnBoot, autoStartDelay, isWdViewerMode, ensureSingleInstance, wdProjectPath);
                 })
                 .Subscribe()
                 .DisposeWith(_disposable);

@@ -26,7 +26,7 @@ public partial class DisplayUnitControl : ReactiveUserControl<DisplayUnitViewMod
             // Two-way, so picking a resolution in the combo box writes back to the view model.
             this.Bind(ViewModel, vm => vm.SelectedConfiguration, vw => vw.ResolutionSelection.SelectedItem).DisposeWith(d);
             this.OneWayBind(ViewModel, vm => vm.Resolutions, vw => vw.ResolutionSelection.ItemsSource).DisposeWith(d);
-            this.Bind(ViewModel, vm => vm.IsForceResolution, vw => vw.SetResolutionChoice.SelectedItem).DisposeWith(d);
+            this.Bind(ViewModel, vm => vm.SelectedResolutionOption, vw => vw.SetResolutionChoice.SelectedItem).DisposeWith(d);
             this.OneWayBind(ViewModel, vm => vm.SetOutputResolutionChoices, vw => vw.SetResolutionChoice.ItemsSource).DisposeWith(d);
             // The dot and the status text share one visibility flag, so they always appear or
             // collapse together.

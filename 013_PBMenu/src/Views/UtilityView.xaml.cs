@@ -42,7 +42,7 @@ namespace PB_Menu.Views
 
                 // The back button is a plain WPF Button rather than a MenuItemButtonControl, so it
                 // binds the same way through its Command property.
-                this.BindCommand(ViewModel, vm => vm.HideConfigurationCommand, vw => vw.BackButton).DisposeWith(d);
+                this.BindCommand(ViewModel, vm => vm.HideUtilityCommand, vw => vw.BackButton).DisposeWith(d);
             });
         }
     }

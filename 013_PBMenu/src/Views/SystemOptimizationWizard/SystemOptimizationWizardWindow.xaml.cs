@@ -51,10 +51,10 @@ namespace PB_Menu.Views.SystemOptimizationWizard
 
         private void PromptReboot()
         {
-            var customMessageBox = new SystemOptimizationRebootPrompt();
+            var rebootPrompt = new SystemOptimizationRebootPrompt();
             // ShowDialog blocks until the reboot prompt is dismissed, so the caller resumes only
             // after the user answers.
-            customMessageBox.ShowDialog();
+            rebootPrompt.ShowDialog();
         }
     }
 }
