@@ -76,7 +76,7 @@ namespace PB_ServerManagement
         private readonly Configurations _config;
         private RemoteInstallViewModel? _remoteInstallViewModel;
         private RemoteUninstallViewModel? _remoteUninstallViewModel;
-        private RemoteSelectionViewModel? _remoteRemoteSelectionViewModel;
+        private RemoteSelectionViewModel? _remoteSelectionViewModel;
         private GatherLogViewModel? _gatherLogViewModel;
         private GatherPropertiesViewModel? _gatherPropertiesViewModel;
         public string DataDirectoryPath = Path.Combine(
@@ -425,7 +425,7 @@ namespace PB_ServerManagement
                             return new PageViewModel(
                                 x,
                                 _deviceCache.AsObservableCache(),
-                                _deviceUtil.AddNewDevice,
+                                _deviceUtil.ShowDevicePropertiesWindow,
                                 PageCache,
                                 _pageUtil,
                                 AddOrMoveToPageCallback,
@@ -678,7 +678,7 @@ namespace PB_ServerManagement
                 _deviceCache.AsObservableCache(),
                 GetPreferredAdapter);
 
-            _remoteRemoteSelectionViewModel = new RemoteSelectionViewModel(
+            _remoteSelectionViewModel = new RemoteSelectionViewModel(
                 _pbRemoteUtil,
                 GetActivePageId,
                 _deviceCache.AsObservableCache(),
@@ -830,9 +830,9 @@ namespace PB_ServerManagement
             return MainWindow;
         }
 
-        private void SetVncVisible(bool isViewOnly)
+        private void SetVncVisible(bool isVisible)
         {
-            IsVncVisible = isViewOnly;
+            IsVncVisible = isVisible;
         }
 
         public void OnVncConnect(IPAddress? address)
@@ -866,8 +866,8 @@ namespace PB_ServerManagement
 
         private RemoteSelectionViewModel GetRemoteSelectionViewModel()
         {
-            if (_remoteRemoteSelectionViewModel == null)
-                _remoteRemoteSelectionViewModel = new RemoteSelectionViewModel(
+            if (_remoteSelectionViewModel == null)
+                _remoteSelectionViewModel = new RemoteSelectionViewModel(
                     _pbRemoteUtil,
                     GetActivePageId,
                     _deviceCache.AsObservableCache(),
@@ -982,13 +982,13 @@ namespace PB_ServerManagement
 
             // The dialog gets the addresses selected on the current page plus the version sets
             // gathered from every reply.
-            _remoteRemoteSelectionViewModel.UpdateSelectedEntry(
+            _remoteSelectionViewModel.UpdateSelectedEntry(
                 SelectedPage.DeviceViewModels
                 .Where(i => i.IsSelected).Select(j => j.Address).ToList(), 
                 pbVersions,
                 wdVersions);
             
-            return _remoteRemoteSelectionViewModel;
+            return _remoteSelectionViewModel;
         }
 
         private RemoteUninstallViewModel GetRemoteUninstallViewModel()
@@ -1226,15 +1226,15 @@ namespace PB_ServerManagement
 
         private void DeviceSelectionChangeCallback()
         {
-            var device = SelectedPage?.PbSystemDeviceViewModels
+            var selectedDevices = SelectedPage?.PbSystemDeviceViewModels
                 .Where(d => d.IsSelected)
                 .ToList();
 
             // The properties panel shows details only when exactly one server device is selected;
             // any other selection shows an empty panel.
-            if (device?.Count == 1)
+            if (selectedDevices?.Count == 1)
             {
-                var d = device.First();
+                var d = selectedDevices.First();
 
                 var deviceSettings = _deviceCache.Lookup(d.Id);
 
@@ -1402,11 +1402,11 @@ namespace PB_ServerManagement
 
             // The page is captured before the dialog opens, because the selection may change while
             // the dialog is shown.
-            var pageId = SelectedPage;
+            var sourcePage = SelectedPage;
 
             var newPageId = _pageUtil.ShowCreateAndAddToNewPageWindow();
 
-            var selectedDevices = pageId.DeviceViewModels.Where(d => d.IsSelected).ToList();
+            var selectedDevices = sourcePage.DeviceViewModels.Where(d => d.IsSelected).ToList();
 
             // The new page id is used directly; AddOrMoveToPageCallback returns early if that id
             // is not in the cache, for example when the dialog was cancelled.

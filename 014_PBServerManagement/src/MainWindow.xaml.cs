@@ -243,9 +243,9 @@ namespace PB_ServerManagement
                 var host = new System.Windows.Forms.Integration.WindowsFormsHost();
 
                 _vncControl = new VncViewerHost.AxHostViewerXControl();
-                _vncControl.ConnectedEvent += (args) =>
+                _vncControl.ConnectedEvent += (address) =>
                 {
-                    ViewModel.OnVncConnect(args);
+                    ViewModel.OnVncConnect(address);
                 };
 
                 _vncControl.DisconnectedEvent += (sender, args) =>
@@ -263,9 +263,9 @@ namespace PB_ServerManagement
             var dataGridRow = sender as DataGridRow;
             // Rows whose DataContext is not a PbSystemDeviceViewModel ignore the double click.
             if (dataGridRow is not null &&
-                dataGridRow.DataContext is PbSystemDeviceViewModel pd)
+                dataGridRow.DataContext is PbSystemDeviceViewModel device)
             {
-                await pd?.VncConnectCommand.Execute();
+                await device?.VncConnectCommand.Execute();
             }
         }
 
@@ -430,9 +430,9 @@ namespace PB_ServerManagement
             // example, 300 px out of 1000 px gives 0.3. ContainerHeight also includes the Auto
             // splitter row, so the stored share slightly understates the list's part of the two
             // star rows.
-            var rowHeightPercent = rowHeight / containerHeight;
+            var rowHeightShare = rowHeight / containerHeight;
 
-            ViewModel.SplitterPosition = rowHeightPercent;
+            ViewModel.SplitterPosition = rowHeightShare;
             // Any completed drag switches to UserSet, so the default branches above apply the new
             // SplitterPosition.
             ViewModel.GridState = GridState.UserSet;

@@ -44,7 +44,7 @@ namespace PB_ServerManagement.MenuItems
             var subItems = new List<IMainMenuItem>
             {
                 new ActionMenuItem("VNC", () => vncUtil.ConnectVnc(first.Address, 5900)) { IsEnable = _devices.Count == 1 },
-                new ActionMenuItem("Properties", () => deviceUtil.AddNewDevice(first.Id, first.MachineName, first.Alias,
+                new ActionMenuItem("Properties", () => deviceUtil.ShowDevicePropertiesWindow(first.Id, first.MachineName, first.Alias,
                     first.Address, first.MacAddress, first.DeviceType, first.IconPath, first.PageNames,
                     first.IsTcpDevice, first.Notes)) { IsEnable = _devices.Count == 1 },
                 null,

@@ -285,7 +285,7 @@ namespace PB_ServerManagement.MenuItems
         /// </summary>
         private void SaveVncScreenShotMenuAction()
         {
-            _vncUtil.GetVncScreenshot();
+            _vncUtil.SaveVncScreenshot();
         }
 
         /// <summary>

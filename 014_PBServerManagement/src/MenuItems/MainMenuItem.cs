@@ -23,7 +23,7 @@ public class MainMenuItem
     private readonly LoadSaveUtil _loadSaveUtil;
     private readonly PageUtil _pageUtil;
     private readonly ToolsUtil _toolsUtil;
-    private readonly PbRemoteUtil _pbPbRemoteUtil;
+    private readonly PbRemoteUtil _pbRemoteUtil;
     private readonly PbRemoteMessageUtil _messageUtil;
     private readonly VncUtil _vncUtil;
     private readonly List<string> _macListHistory;
@@ -42,7 +42,7 @@ public class MainMenuItem
     internal MainMenuItem(LoadSaveUtil loadSaveUtil,
         PageUtil pageUtil,
         ToolsUtil toolsUtil,
-        PbRemoteUtil pbPbRemoteUtil,
+        PbRemoteUtil pbRemoteUtil,
         PbRemoteMessageUtil messageUtil,
         VncUtil vncUtil,
         List<string> macListHistory,
@@ -57,7 +57,7 @@ public class MainMenuItem
         _loadSaveUtil = loadSaveUtil;
         _pageUtil = pageUtil;
         _toolsUtil = toolsUtil;
-        _pbPbRemoteUtil = pbPbRemoteUtil;
+        _pbRemoteUtil = pbRemoteUtil;
         _messageUtil = messageUtil;
         _vncUtil = vncUtil;
         _macListHistory = macListHistory;
@@ -101,7 +101,7 @@ public class MainMenuItem
             new FileMenuItem(FileMenuString, _loadSaveUtil, _vncUtil, _setOpenLastProject, _openLastProject, _getIsDirty),
             new PageMenuItem(PageMenuString, _pageUtil),
             new VncMenuItem(VNCMenuString, _vncUtil),
-            new CommandsMenuItem(CommandsMenuString, _getCurrentPage, _getConnectedDeviceIp, _pbPbRemoteUtil, _messageUtil, _vncUtil, _macListHistory,
+            new CommandsMenuItem(CommandsMenuString, _getCurrentPage, _getConnectedDeviceIp, _pbRemoteUtil, _messageUtil, _vncUtil, _macListHistory,
                 _getOwnerWindow),
             new ToolsMenuItem(ToolsMenuString, _toolsUtil),
             new VersionMenuItem("?", _versionString)

@@ -17,7 +17,7 @@ public class DeviceUtil
     private readonly Action<Guid, string, IPAddress, string, DeviceTypes, string, Dictionary<Guid, Point>, bool, string> _addNewDevice;
     private readonly Func<Guid, string> _getPageName;
 
-    private DevicePropertiesWindow _createPageWindow;
+    private DevicePropertiesWindow _devicePropertiesWindow;
 
     public DeviceUtil(IEnumerable<string> deviceTypes,
         Action<Guid, string, IPAddress, string, DeviceTypes, string, Dictionary<Guid, Point>, bool, string> addNewDevice,
@@ -29,36 +29,36 @@ public class DeviceUtil
     }
 
 
-    public void AddNewDevice(Guid id, string deviceName, string alias, IPAddress deviceIpAddress, string macAddress,
+    public void ShowDevicePropertiesWindow(Guid id, string deviceName, string alias, IPAddress deviceIpAddress, string macAddress,
         DeviceTypes deviceType, string deviceIconPath, Dictionary<Guid, Point> devicePageNames, bool isTcpDevice, string notes)
     {
-        if (_createPageWindow == null)
+        if (_devicePropertiesWindow == null)
         {
             var viewModel = new DevicePropertiesViewModel(id, deviceName, alias, deviceIpAddress, macAddress,
                 deviceType, deviceIconPath, devicePageNames, _deviceTypes, _addNewDevice, _getPageName, isTcpDevice, notes);
 
             //window doesn't exist, so we create a new one and show it
-            _createPageWindow = new DevicePropertiesWindow()
+            _devicePropertiesWindow = new DevicePropertiesWindow()
             {
                 ViewModel = viewModel,
                 WindowStartupLocation = WindowStartupLocation.CenterScreen
             };
             // ShowDialog blocks until the window closes. A later call then finds it hidden and
             // goes through the source check below.
-            _createPageWindow.ShowDialog();
+            _devicePropertiesWindow.ShowDialog();
         }
         else
         {
             //window exist, we check if the window is visible or hidden (minimized)
-            if (_createPageWindow.IsVisible)
+            if (_devicePropertiesWindow.IsVisible)
             {
                 //window is already visible so we activate
-                _createPageWindow.Activate();
+                _devicePropertiesWindow.Activate();
             }
             else
             {
                 //window is hidden (minimize by user)
-                var source = PresentationSource.FromVisual(_createPageWindow);
+                var source = PresentationSource.FromVisual(_devicePropertiesWindow);
 
                 // The closed window is replaced by a new view model built from the current
                 // arguments. Edits left in the old window are not carried over.
@@ -68,7 +68,7 @@ public class DeviceUtil
                         deviceType, deviceIconPath, devicePageNames, _deviceTypes, _addNewDevice, _getPageName, isTcpDevice, notes);
 
                     //window is closed by user, we dispose and create a new
-                    _createPageWindow = new DevicePropertiesWindow()
+                    _devicePropertiesWindow = new DevicePropertiesWindow()
                     {
                         ViewModel = viewModel,
                         WindowStartupLocation = WindowStartupLocation.CenterScreen
@@ -78,10 +78,10 @@ public class DeviceUtil
                 {
                     // Only the startup location is reset. The existing view model and its values
                     // are kept.
-                    _createPageWindow.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                    _devicePropertiesWindow.WindowStartupLocation = WindowStartupLocation.CenterScreen;
                 }
 
-                _createPageWindow.ShowDialog();
+                _devicePropertiesWindow.ShowDialog();
             }
         }
     }

@@ -196,14 +196,14 @@ namespace PB_ServerManagement.Utils
 
                     // Only a non-editable page named "Active" becomes the active page, and the
                     // last match wins. Every page is still created, whether it matches or not.
-                    foreach (Page createPage in projectData.Pages)
+                    foreach (Page page in projectData.Pages)
                     {
-                        if (!createPage.IsEditable && createPage.Name.Equals("Active"))
+                        if (!page.IsEditable && page.Name.Equals("Active"))
                         {
-                            activePage = createPage;
+                            activePage = page;
                         }
 
-                        _createPage(createPage, false);
+                        _createPage(page, false);
                     }
 
                     _setSelectedPage(projectData.SelectedPage);
@@ -261,19 +261,19 @@ namespace PB_ServerManagement.Utils
             // exists.
             if (string.IsNullOrEmpty(_projectPath) || !File.Exists(_projectPath) || isSaveAs)
             {
-                var cofd = new CommonSaveFileDialog
+                var dialog = new CommonSaveFileDialog
                 {
                     AlwaysAppendDefaultExtension = true,
                     DefaultExtension = ".smp"
                 };
-                cofd.Filters.Add(new CommonFileDialogFilter("servermanagementproject", "*.smp"));
-                cofd.InitialDirectory = _initialDirectory;
+                dialog.Filters.Add(new CommonFileDialogFilter("servermanagementproject", "*.smp"));
+                dialog.InitialDirectory = _initialDirectory;
                 
-                if (cofd.ShowDialog() != CommonFileDialogResult.Ok)
+                if (dialog.ShowDialog() != CommonFileDialogResult.Ok)
                 {
                     return false;
                 }
-                projectPath = cofd.FileName;
+                projectPath = dialog.FileName;
             }
             else
             {

@@ -73,36 +73,36 @@ namespace PB_ServerManagement.Utils
                     // Only the last message start in the buffer is kept, and anything in front of
                     // it is dropped. This search is case-sensitive, while the regex below ignores
                     // case.
-                    var indexInvalid = str.LastIndexOf("(PBRemoting,", StringComparison.InvariantCulture);
-                    if (indexInvalid > -1)
+                    var messageStart = str.LastIndexOf("(PBRemoting,", StringComparison.InvariantCulture);
+                    if (messageStart > -1)
                     {
-                        str = str.Substring(indexInvalid);
+                        str = str.Substring(messageStart);
                     }
 
-                    var msg = Regex.Match(str, @"^\(PbRemoting,([^,]+)(?:,([^,]+)?)*\)$", RegexOptions.IgnoreCase);
-                    if (msg.Groups.Count < 3)
+                    var match = Regex.Match(str, @"^\(PbRemoting,([^,]+)(?:,([^,]+)?)*\)$", RegexOptions.IgnoreCase);
+                    if (match.Groups.Count < 3)
                     {
                         return null;
                     }
 
-                    var id = msg.Groups[1].Value;
+                    var id = match.Groups[1].Value;
 
                     PbRemotingMessage message;
                     // If the id parses as an IP address, the first field is the command and the
                     // rest are its arguments. Otherwise every field is passed along with the id.
-                    if (IPAddress.TryParse(id, out var ep))
+                    if (IPAddress.TryParse(id, out var address))
                     {
-                        if (msg.Groups[2].Captures.Count == 0)
+                        if (match.Groups[2].Captures.Count == 0)
                         {
                             return null;
                         }
-                        message = new PbRemotingMessage(ep, msg.Groups[2].Captures[0].Value,
-                        msg.Groups[2].Captures.OfType<Capture>().Skip(1).Select(c => c.Value).ToArray());
+                        message = new PbRemotingMessage(address, match.Groups[2].Captures[0].Value,
+                        match.Groups[2].Captures.OfType<Capture>().Skip(1).Select(c => c.Value).ToArray());
                     }
                     else
                     {
                         message = new PbRemotingMessage(id,
-                        msg.Groups[2].Captures.OfType<Capture>().Select(c => c.Value).ToArray());
+                        match.Groups[2].Captures.OfType<Capture>().Select(c => c.Value).ToArray());
                     }
 
                     return message;

@@ -249,7 +249,7 @@ namespace PB_ServerManagement.Utils
                 File.Delete(filePath);
             }
 
-            var threshold = 0;
+            var writtenBytes = 0;
 
             using (var stream = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write))
             {
@@ -262,9 +262,9 @@ namespace PB_ServerManagement.Utils
                         var bytes = _queue.Take(ct);
 
                         stream.Write(bytes, 0, bytes.Length);
-                        threshold += bytes.Length;
+                        writtenBytes += bytes.Length;
 
-                        if (threshold < fileSize)
+                        if (writtenBytes < fileSize)
                         {
                             continue;
                         }

@@ -48,7 +48,7 @@ namespace PB_ServerManagement.Utils {
             _setConnectedDeviceIp = setConnectedDeviceIp;
         }
 
-        public void GetVncScreenshot() {
+        public void SaveVncScreenshot() {
             Bitmap image = _vncScreenshot.Invoke();
             // A null bitmap means there is nothing to save, so no dialog is shown.
             if (image == null) {

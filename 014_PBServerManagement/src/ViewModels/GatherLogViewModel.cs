@@ -50,7 +50,7 @@ namespace PB_ServerManagement.ViewModels
         ///    Represents a private readonly variable of type PbRemoteUtil.
         ///    This variable is used for remote communication with the devices.
         /// </summary>
-        private readonly PbRemoteUtil _pbPbRemote;
+        private readonly PbRemoteUtil _pbRemoteUtil;
 
         /// <summary>
         ///    Represents a PbRemoteMessageUtil object that is used to build the messages sent to the devices.
@@ -127,10 +127,10 @@ namespace PB_ServerManagement.ViewModels
         ///    Represents a view model for gathering logs.
         /// </summary>
         public GatherLogViewModel(
-            PbRemoteUtil pbPbRemote, Func<Guid> getActivePageId, IObservableCache<DeviceBase, Guid> deviceCache,
+            PbRemoteUtil pbRemoteUtil, Func<Guid> getActivePageId, IObservableCache<DeviceBase, Guid> deviceCache,
             Func<NetworkInfo> getPreferredAdapter)
         {
-            _pbPbRemote = pbPbRemote;
+            _pbRemoteUtil = pbRemoteUtil;
 
             _getPreferredAdapter = getPreferredAdapter;
 
@@ -421,13 +421,13 @@ namespace PB_ServerManagement.ViewModels
                     task.Start();
                 });
 
-            BrowseInstallerCommand = ReactiveCommand.Create<Window>(BrowseDirectory);
+            BrowseLogPathCommand = ReactiveCommand.Create<Window>(BrowseDirectory);
             CancelAllCommand = ReactiveCommand.Create(CancelAll);
 
             // A single consumer drains the connection queue for the lifetime of this view model,
             // until Dispose cancels _source.
-            var t1 = new Task(() => { ConnectionQueue(_source.Token); });
-            t1.Start();
+            var queueTask = new Task(() => { ConnectionQueue(_source.Token); });
+            queueTask.Start();
         }
 
         #endregion
@@ -441,9 +441,9 @@ namespace PB_ServerManagement.ViewModels
 
         /// <summary>
         ///    Represents a Reactive Command for browsing the installer in a Windows application.
-        ///    BrowseInstallerCommand can be used in MVVM to bind to the UI.
+        ///    BrowseLogPathCommand can be used in MVVM to bind to the UI.
         /// </summary>
-        public ReactiveCommand<Window, Unit> BrowseInstallerCommand { get; }
+        public ReactiveCommand<Window, Unit> BrowseLogPathCommand { get; }
 
         /// <summary>
         ///    Represents the command object for cancelling all operations.
@@ -534,7 +534,7 @@ namespace PB_ServerManagement.ViewModels
             foreach (var deviceVm in DeviceList)
             {
                 // Addresses are matched by their text form.
-                var enable = deviceIpList.FirstOrDefault(
+                var isListed = deviceIpList.FirstOrDefault(
                     address => address.ToString().Equals(deviceVm.Address.ToString())) != null;
 
                 var notRunning = deviceVm.StatusValue == ActionStatus.None ||
@@ -556,7 +556,7 @@ namespace PB_ServerManagement.ViewModels
                                          deviceVm.StatusValue != ActionStatus.Offline;
                 }
 
-                deviceVm.IsSelected = deviceVm.IsEnabled & enable;
+                deviceVm.IsSelected = deviceVm.IsEnabled & isListed;
             }
 
             SelectedSystems = DeviceList.Where(d => d.IsSelected).ToList();
@@ -586,7 +586,7 @@ namespace PB_ServerManagement.ViewModels
                 var preferredNic = _getPreferredAdapter.Invoke();
                 var closeMsg = _messageUtil.GetGatherLogCloseConnectionMessage(
                     dev.Address, preferredNic?.IpAddress, "Cancel Action", 1);
-                _pbPbRemote.SendMessage(closeMsg);
+                _pbRemoteUtil.SendMessage(closeMsg);
                 UpdateDeviceStatus(dev.Address, ActionStatus.Canceled, 0);
             }
         }
@@ -617,7 +617,7 @@ namespace PB_ServerManagement.ViewModels
             // affect this run.
             var deviceList = DeviceList.Where(d => d.IsSelected).ToList();
 
-            var fileName = DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
+            var timestamp = DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
 
             var id = Guid.NewGuid();
 
@@ -639,7 +639,7 @@ namespace PB_ServerManagement.ViewModels
 
             // The result is <LogPath>\<prefix>_<timestamp>, with the timestamp precise to the
             // second.
-            var dataPath = Path.Combine(LogPath, prefix + "_" + fileName);
+            var dataPath = Path.Combine(LogPath, prefix + "_" + timestamp);
 
             try
             {
@@ -1042,11 +1042,11 @@ namespace PB_ServerManagement.ViewModels
             Log.Debug("Send PB Log Request message");
             var msg = _messageUtil.GetPbLogRequestMessage(
                 senderAddress, receiverAddress, localPort, repeatCount);
-            _pbPbRemote.SendMessage(msg);
+            _pbRemoteUtil.SendMessage(msg);
         }
 
         /// <summary>
-        ///    Sends a WD Log Request message to request the Workstation Designer logs.
+        ///    Sends a WD Log Request message to request the Widget Designer logs.
         /// </summary>
         /// <param name="senderAddress">The IP address of the sender.</param>
         /// <param name="receiverAddress">The IP address of the receiver.</param>
@@ -1057,7 +1057,7 @@ namespace PB_ServerManagement.ViewModels
             Log.Debug("Send WD Log Request message");
             var msg = _messageUtil.GetWdLogRequestMessage(
                 senderAddress, receiverAddress, localPort, repeatCount);
-            _pbPbRemote.SendMessage(msg);
+            _pbRemoteUtil.SendMessage(msg);
         }
 
         /// <summary>
@@ -1069,7 +1069,7 @@ namespace PB_ServerManagement.ViewModels
             Log.Debug("Send WD Log Request message");
             var msg = _messageUtil.GetPbMenuLogRequestMessage(
                 senderAddress, receiverAddress, localPort, repeatCount);
-            _pbPbRemote.SendMessage(msg);
+            _pbRemoteUtil.SendMessage(msg);
         }
 
         #endregion

@@ -35,7 +35,7 @@ namespace PB_ServerManagement.ViewModels
         private readonly SourceCache<PbSystemEntity, System.Net.IPAddress> _deviceEntityCache;
 
         private string _selectedSeparator;
-        private string _csvFilePath;
+        private string _csvFolderPath;
         private string _customSeparatorChar;
         private bool _includeHeaders;
         private readonly ObservableAsPropertyHelper<bool> _canExecute;
@@ -187,7 +187,7 @@ namespace PB_ServerManagement.ViewModels
             // custom separator, a non-empty custom string.
             _canExecute = this
                 .WhenAnyValue(
-                    p => p.CsvFilePath,
+                    p => p.CsvFolderPath,
                     p => p.SelectedSystems,
                     p => p.SelectedSeparator,
                     p => p.CustomSeparatorChar,
@@ -252,10 +252,10 @@ namespace PB_ServerManagement.ViewModels
             set => this.RaiseAndSetIfChanged(ref _selectedSystems, value);
         }
 
-        public string CsvFilePath
+        public string CsvFolderPath
         {
-            get => _csvFilePath;
-            private set => this.RaiseAndSetIfChanged(ref _csvFilePath, value);
+            get => _csvFolderPath;
+            private set => this.RaiseAndSetIfChanged(ref _csvFolderPath, value);
         }
 
         public string CustomSeparatorChar
@@ -282,7 +282,7 @@ namespace PB_ServerManagement.ViewModels
         /// </summary>
         private void CreateExportedCsvFile()
         {
-            if (string.IsNullOrEmpty(CsvFilePath))
+            if (string.IsNullOrEmpty(CsvFolderPath))
             {
                 return;
             }
@@ -298,7 +298,7 @@ namespace PB_ServerManagement.ViewModels
             // The file name has one-second resolution. A second export within the same second
             // targets the same file, and WriteAllText replaces it.
             string runDateTime = DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
-            string fullFileName = Path.Combine(CsvFilePath, "PB_ServerManagement_List_" + runDateTime + ".csv");
+            string fullFileName = Path.Combine(CsvFolderPath, "PB_ServerManagement_List_" + runDateTime + ".csv");
 
             // NotSet, and any separator without a case in GetSeparator, give an empty string, so
             // the fields run together.
@@ -462,10 +462,10 @@ namespace PB_ServerManagement.ViewModels
                 Multiselect = false,
             };
 
-            // With a parent, the picker is modal to it. Cancelling leaves CsvFilePath unchanged.
+            // With a parent, the picker is modal to it. Cancelling leaves CsvFolderPath unchanged.
             if ((parent == null ? folderPicker.ShowDialog() : folderPicker.ShowDialog(parent)) == CommonFileDialogResult.Ok)
             {
-                CsvFilePath = folderPicker.FileNames.FirstOrDefault();
+                CsvFolderPath = folderPicker.FileNames.FirstOrDefault();
             }
         }
 

@@ -73,13 +73,13 @@ namespace PB_ServerManagement.ViewModels
                             switch (e.Reason)
                             {
                                 case ChangeReason.Add:
-                                    var containedData = updater.Lookup(e.Key);
-                                    if (containedData.HasValue)
+                                    var alreadyAdded = updater.Lookup(e.Key);
+                                    if (alreadyAdded.HasValue)
                                     {
                                         return;
                                     }
-                                    int firstItemY = 0;
-                                    int firstItemX = 0;
+                                    int slotY = 0;
+                                    int slotX = 0;
                                     // This searches diagonal slots (0,0), (51,51), (102,102) and
                                     // so on for one that no other device on the page occupies
                                     // exactly. With n devices there are n+1 candidates, so at
@@ -88,9 +88,9 @@ namespace PB_ServerManagement.ViewModels
                                     // the inner loop never runs and (0,0) is taken.
                                     for (int i = 0; i <= updater.Count; i++)
                                     {
-                                        firstItemX = 51 * i;
-                                        firstItemY = 51 * i;
-                                        var itemFound = true;
+                                        slotX = 51 * i;
+                                        slotY = 51 * i;
+                                        var isSlotFree = true;
                                         foreach (var item in updater.Items)
                                         {
                                             // The incoming device itself is ignored, so its own
@@ -98,38 +98,38 @@ namespace PB_ServerManagement.ViewModels
                                             // and Y match counts as occupied; overlapping but
                                             // offset devices do not.
                                             if ((item.Id == e.Current.Id) ||
-                                                ((item.PageNames[Id].X != firstItemX) ||
-                                                 (item.PageNames[Id].Y != firstItemY)))
+                                                ((item.PageNames[Id].X != slotX) ||
+                                                 (item.PageNames[Id].Y != slotY)))
                                             {
-                                                itemFound = true;
+                                                isSlotFree = true;
                                             }
                                             else
                                             {
-                                                itemFound = false;
+                                                isSlotFree = false;
                                                 break;
                                             }
                                         }
 
-                                        if (itemFound)
+                                        if (isSlotFree)
                                         {
                                             break;
                                         }
                                     }
 
-                                    var currentTestData = e.Current;
+                                    var addedDevice = e.Current;
 
                                     // The free slot is applied only when the device sits at
                                     // exactly (0,0), which is treated as not placed yet. Any
                                     // explicit position is kept. This writes into the PageNames
                                     // dictionary of the incoming device object.
-                                    if (currentTestData.PageNames.ContainsKey(Id))
+                                    if (addedDevice.PageNames.ContainsKey(Id))
                                     {
-                                        if (currentTestData.PageNames[Id].X == 0)
+                                        if (addedDevice.PageNames[Id].X == 0)
                                         {
-                                            if (currentTestData.PageNames[Id].Y == 0)
+                                            if (addedDevice.PageNames[Id].Y == 0)
                                             {
-                                                currentTestData.PageNames[Id] =
-                                                    new Point(firstItemX, firstItemY);
+                                                addedDevice.PageNames[Id] =
+                                                    new Point(slotX, slotY);
                                             }
                                         }
                                     }
@@ -137,82 +137,82 @@ namespace PB_ServerManagement.ViewModels
                                     // The view model type is chosen once, when the device is
                                     // added. A later change to IsTcpDevice arrives as an update
                                     // and does not swap the view model type.
-                                    IDeviceViewModel templateContainedDeviceData = e.Current.IsTcpDevice
-                                        ? new GenericTcpDeviceViewModel(currentTestData, this,
+                                    IDeviceViewModel deviceVm = e.Current.IsTcpDevice
+                                        ? new GenericTcpDeviceViewModel(addedDevice, this,
                                             updateDevicePosition, deviceSelectionChangeCallback, pingOk, vncUtil,
                                             networkUtil)
-                                        : new PbSystemDeviceViewModel(currentTestData, this, vncUtil,
+                                        : new PbSystemDeviceViewModel(addedDevice, this, vncUtil,
                                             updateDevicePosition, deviceSelectionChangeCallback, null,
                                             networkUtil);
 
                                     updater.AddOrUpdate(
-                                        templateContainedDeviceData);
+                                        deviceVm);
 
                                     break;
                                 // Selection listeners are notified only when a view model was
                                 // actually removed, because a removed device may have been
                                 // selected.
                                 case ChangeReason.Remove:
-                                    var containedData2 = updater.Lookup(e.Current.Id);
-                                    if (containedData2.HasValue)
+                                    var removed = updater.Lookup(e.Current.Id);
+                                    if (removed.HasValue)
                                     {
-                                        updater.Remove(containedData2.Value.Id);
+                                        updater.Remove(removed.Value.Id);
                                         deviceSelectionChangeCallback();
                                     }
 
                                     break;
                                 case ChangeReason.Update:
                                 case ChangeReason.Refresh:
-                                    var containedData3 = updater.Lookup(e.Current.Id);
-                                    if (containedData3.HasValue)
+                                    var existing = updater.Lookup(e.Current.Id);
+                                    if (existing.HasValue)
                                     {
                                         // Updates copy fields onto the existing view model instead
                                         // of replacing it. This keeps its identity, selection
                                         // state and bindings.
-                                        containedData3.Value.Alias = e.Current.Alias;
-                                        containedData3.Value.MachineName = e.Current.MachineName;
-                                        containedData3.Value.Address = e.Current.IpAddress;
-                                        containedData3.Value.MacAddress = e.Current.MacAddress;
-                                        containedData3.Value.DeviceType = e.Current.DeviceType;
-                                        containedData3.Value.IconPath = e.Current.IconPath;
-                                        containedData3.Value.PageNames = e.Current.PageNames;
-                                        containedData3.Value.IsOnline = e.Current.IsOnline;
-                                        containedData3.Value.Notes = e.Current.Notes;
-                                        if (containedData3.Value is PbSystemDeviceViewModel deviceD)
+                                        existing.Value.Alias = e.Current.Alias;
+                                        existing.Value.MachineName = e.Current.MachineName;
+                                        existing.Value.Address = e.Current.IpAddress;
+                                        existing.Value.MacAddress = e.Current.MacAddress;
+                                        existing.Value.DeviceType = e.Current.DeviceType;
+                                        existing.Value.IconPath = e.Current.IconPath;
+                                        existing.Value.PageNames = e.Current.PageNames;
+                                        existing.Value.IsOnline = e.Current.IsOnline;
+                                        existing.Value.Notes = e.Current.Notes;
+                                        if (existing.Value is PbSystemDeviceViewModel pbSystemVm)
                                         {
                                             // An empty value shows as "---" only while the device
                                             // is online. Offline devices keep the raw value, which
                                             // may be empty.
-                                            deviceD.NetworkConnectionSpeed = string.IsNullOrEmpty(e.Current.NetworkConnectionSpeed) && containedData3.Value.IsOnline ? "---" : e.Current.NetworkConnectionSpeed;
-                                            deviceD.GpuName = string.IsNullOrEmpty(e.Current.GpuName) && containedData3.Value.IsOnline ? "---" : e.Current.GpuName;
-                                            deviceD.GraphicsCardDriverVersion = (string.IsNullOrEmpty(e.Current.GraphicsCardDriverVersion) && containedData3.Value.IsOnline ? "---" : e.Current.GraphicsCardDriverVersion);
+                                            pbSystemVm.NetworkConnectionSpeed = string.IsNullOrEmpty(e.Current.NetworkConnectionSpeed) && existing.Value.IsOnline ? "---" : e.Current.NetworkConnectionSpeed;
+                                            pbSystemVm.GpuName = string.IsNullOrEmpty(e.Current.GpuName) && existing.Value.IsOnline ? "---" : e.Current.GpuName;
+                                            pbSystemVm.GraphicsCardDriverVersion = (string.IsNullOrEmpty(e.Current.GraphicsCardDriverVersion) && existing.Value.IsOnline ? "---" : e.Current.GraphicsCardDriverVersion);
                                             // Status is blanked whenever the device is offline, so
                                             // a stale status is not shown.
-                                            deviceD.Status = e.Current.IsOnline ? e.Current.Status : string.Empty;
-                                            deviceD.PbVersion = (string.IsNullOrEmpty(e.Current.PbVersion) && containedData3.Value.IsOnline ? "---" : e.Current.PbVersion);
-                                            deviceD.WdStatus = (string.IsNullOrEmpty(e.Current.WdStatus) && containedData3.Value.IsOnline ? "---" : e.Current.WdStatus);
-                                            deviceD.WdVersion = (string.IsNullOrEmpty(e.Current.WdVersion) && containedData3.Value.IsOnline ? "---" : e.Current.WdVersion);
-                                            deviceD.AvailableDiskSpace = (string.IsNullOrEmpty(e.Current.AvailableDiskSpace) && containedData3.Value.IsOnline ? "---" : e.Current.AvailableDiskSpace);
-                                            deviceD.OutputResolution1 = (string.IsNullOrEmpty(e.Current.OutputResolution1) && containedData3.Value.IsOnline ? "---" : e.Current.OutputResolution1);
-                                            deviceD.OutputResolution2 = (string.IsNullOrEmpty(e.Current.OutputResolution2) && containedData3.Value.IsOnline ? "---" : e.Current.OutputResolution2);
-                                            deviceD.OutputResolution3 = (string.IsNullOrEmpty(e.Current.OutputResolution3) && containedData3.Value.IsOnline ? "---" : e.Current.OutputResolution3);
-                                            deviceD.OutputResolution4 = (string.IsNullOrEmpty(e.Current.OutputResolution4) && containedData3.Value.IsOnline ? "---" : e.Current.OutputResolution4);
-                                            deviceD.OutputResolution5 = (string.IsNullOrEmpty(e.Current.OutputResolution5) && containedData3.Value.IsOnline ? "---" : e.Current.OutputResolution5);
-                                            deviceD.OutputResolution6 = (string.IsNullOrEmpty(e.Current.OutputResolution6) && containedData3.Value.IsOnline ? "---" : e.Current.OutputResolution6);
-                                            deviceD.OutputResolution7 = (string.IsNullOrEmpty(e.Current.OutputResolution7) && containedData3.Value.IsOnline ? "---" : e.Current.OutputResolution7);
-                                            deviceD.OutputResolution8 = (string.IsNullOrEmpty(e.Current.OutputResolution8) && containedData3.Value.IsOnline ? "---" : e.Current.OutputResolution8);
-                                            deviceD.MosaicActivated = (string.IsNullOrEmpty(e.Current.MosaicActivated) && containedData3.Value.IsOnline ? "---" : e.Current.MosaicActivated);
-                                            deviceD.DpiScalingForced = (string.IsNullOrEmpty(e.Current.DpiScalingForced) && containedData3.Value.IsOnline ? "---" : e.Current.DpiScalingForced);
-                                            deviceD.Fps = (string.IsNullOrEmpty(e.Current.Fps) && containedData3.Value.IsOnline ? "---" : e.Current.Fps);
-                                            deviceD.Domain = (string.IsNullOrEmpty(e.Current.Domain) && containedData3.Value.IsOnline ? "---" : e.Current.Domain);
-                                            deviceD.OsVersion = (string.IsNullOrEmpty(e.Current.OsVersion) && containedData3.Value.IsOnline ? "---" : e.Current.OsVersion);
-                                            deviceD.MenuVersion = (string.IsNullOrEmpty(e.Current.MenuVersion) && containedData3.Value.IsOnline ? "---" : e.Current.MenuVersion);
+                                            pbSystemVm.Status = e.Current.IsOnline ? e.Current.Status : string.Empty;
+                                            pbSystemVm.PbVersion = (string.IsNullOrEmpty(e.Current.PbVersion) && existing.Value.IsOnline ? "---" : e.Current.PbVersion);
+                                            pbSystemVm.WdStatus = (string.IsNullOrEmpty(e.Current.WdStatus) && existing.Value.IsOnline ? "---" : e.Current.WdStatus);
+                                            pbSystemVm.WdVersion = (string.IsNullOrEmpty(e.Current.WdVersion) && existing.Value.IsOnline ? "---" : e.Current.WdVersion);
+                                            pbSystemVm.AvailableDiskSpace = (string.IsNullOrEmpty(e.Current.AvailableDiskSpace) && existing.Value.IsOnline ? "---" : e.Current.AvailableDiskSpace);
+                                            pbSystemVm.OutputResolution1 = (string.IsNullOrEmpty(e.Current.OutputResolution1) && existing.Value.IsOnline ? "---" : e.Current.OutputResolution1);
+                                            pbSystemVm.OutputResolution2 = (string.IsNullOrEmpty(e.Current.OutputResolution2) && existing.Value.IsOnline ? "---" : e.Current.OutputResolution2);
+                                            pbSystemVm.OutputResolution3 = (string.IsNullOrEmpty(e.Current.OutputResolution3) && existing.Value.IsOnline ? "---" : e.Current.OutputResolution3);
+                                            pbSystemVm.OutputResolution4 = (string.IsNullOrEmpty(e.Current.OutputResolution4) && existing.Value.IsOnline ? "---" : e.Current.OutputResolution4);
+                                            pbSystemVm.OutputResolution5 = (string.IsNullOrEmpty(e.Current.OutputResolution5) && existing.Value.IsOnline ? "---" : e.Current.OutputResolution5);
+                                            pbSystemVm.OutputResolution6 = (string.IsNullOrEmpty(e.Current.OutputResolution6) && existing.Value.IsOnline ? "---" : e.Current.OutputResolution6);
+                                            pbSystemVm.OutputResolution7 = (string.IsNullOrEmpty(e.Current.OutputResolution7) && existing.Value.IsOnline ? "---" : e.Current.OutputResolution7);
+                                            pbSystemVm.OutputResolution8 = (string.IsNullOrEmpty(e.Current.OutputResolution8) && existing.Value.IsOnline ? "---" : e.Current.OutputResolution8);
+                                            pbSystemVm.MosaicActivated = (string.IsNullOrEmpty(e.Current.MosaicActivated) && existing.Value.IsOnline ? "---" : e.Current.MosaicActivated);
+                                            pbSystemVm.DpiScalingForced = (string.IsNullOrEmpty(e.Current.DpiScalingForced) && existing.Value.IsOnline ? "---" : e.Current.DpiScalingForced);
+                                            pbSystemVm.Fps = (string.IsNullOrEmpty(e.Current.Fps) && existing.Value.IsOnline ? "---" : e.Current.Fps);
+                                            pbSystemVm.Domain = (string.IsNullOrEmpty(e.Current.Domain) && existing.Value.IsOnline ? "---" : e.Current.Domain);
+                                            pbSystemVm.OsVersion = (string.IsNullOrEmpty(e.Current.OsVersion) && existing.Value.IsOnline ? "---" : e.Current.OsVersion);
+                                            pbSystemVm.MenuVersion = (string.IsNullOrEmpty(e.Current.MenuVersion) && existing.Value.IsOnline ? "---" : e.Current.MenuVersion);
                                         }
 
                                         // Refresh makes downstream pipelines re-evaluate the item,
                                         // for example the address sort, even though the object
                                         // reference did not change.
-                                        updater.Refresh(containedData3.Value.Id);
+                                        updater.Refresh(existing.Value.Id);
                                     }
 
                                     break;
@@ -299,13 +299,13 @@ namespace PB_ServerManagement.ViewModels
         {
             // Only currently selected devices go into the menu. Callers must handle null when
             // nothing is selected.
-            var d = DeviceViewModels.Where(d => d.IsSelected).ToArray();
-            if (!d.Any())
+            var selected = DeviceViewModels.Where(d => d.IsSelected).ToArray();
+            if (!selected.Any())
             {
                 return null;
             }
 
-            var te = new DeviceContextMenu(d, this, _pageCache, _deviceUtil, _vncUtil, _pbRemoteUtil, _messageUtil,
+            var te = new DeviceContextMenu(selected, this, _pageCache, _deviceUtil, _vncUtil, _pbRemoteUtil, _messageUtil,
                 _pageUtil, _toolsUtil, _addOrMoveToPageCallback, _deleteDeviceCallback);
             return te;
         }

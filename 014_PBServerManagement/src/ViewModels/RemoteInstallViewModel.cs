@@ -30,7 +30,7 @@ namespace PB_ServerManagement.ViewModels
     public class RemoteInstallViewModel : ReactiveObject, IDisposable
     {
         private readonly CompositeDisposable _disposable = new CompositeDisposable();
-        private readonly PbRemoteUtil _pbPbRemote;
+        private readonly PbRemoteUtil _pbRemoteUtil;
         private readonly PbRemoteMessageUtil _pbRemoteMessageUtil = new PbRemoteMessageUtil();
 
         private readonly ConcurrentDictionary<Guid, RemoteInstallAction> _remoteActionBag =
@@ -65,10 +65,10 @@ namespace PB_ServerManagement.ViewModels
         private bool? _isSelectAll;
         private List<PbSystemEntity> _selectedSystems;
 
-        public RemoteInstallViewModel(PbRemoteUtil pbPbRemote, Func<Guid> getActivePageId, IObservableCache<DeviceBase, Guid> deviceCache,
+        public RemoteInstallViewModel(PbRemoteUtil pbRemoteUtil, Func<Guid> getActivePageId, IObservableCache<DeviceBase, Guid> deviceCache,
             Func<NetworkInfo> getPreferredAdapter)
         {
-            _pbPbRemote = pbPbRemote;
+            _pbRemoteUtil = pbRemoteUtil;
             _getPreferredAdapter = getPreferredAdapter;
 
             // Only non-TCP devices on the active page are shown. The page id is read each time the
@@ -228,7 +228,7 @@ namespace PB_ServerManagement.ViewModels
                 .Subscribe(s => ShowPbSettings = s.Contains("Box"))
                 .DisposeWith(_disposable);
 
-            BrowseInstallerCommand = ReactiveCommand.Create<Window>(BrowseDirectory);
+            BrowseInstallerCommand = ReactiveCommand.Create<Window>(BrowseInstaller);
             // Running requires a chosen installer whose version passed the check and at least one
             // selected system.
             _canExecute = this.WhenAnyValue(x => x.InstallerPath, p => p.IsWrongVersion, p => p.SelectedSystems, (path, version, lst)
@@ -263,16 +263,16 @@ namespace PB_ServerManagement.ViewModels
 
             foreach (var deviceVm in DeviceList)
             {
-                var isNowConnected = deviceIpList.FirstOrDefault(address => address
+                var isListed = deviceIpList.FirstOrDefault(address => address
                     .ToString().Equals(deviceVm.Address.ToString())) != null;
-                var isInQueue = deviceVm.StatusValue == ActionStatus.None ||
-                                deviceVm.StatusValue == ActionStatus.Done ||
-                                deviceVm.StatusValue == ActionStatus.Failed ||
-                                deviceVm.StatusValue == ActionStatus.FailedToSetVersion ||
-                                deviceVm.StatusValue == ActionStatus.Canceled;
-                deviceVm.IsEnabled = isInQueue && deviceVm.StatusValue != ActionStatus.NotSupported &&
+                var notRunning = deviceVm.StatusValue == ActionStatus.None ||
+                                 deviceVm.StatusValue == ActionStatus.Done ||
+                                 deviceVm.StatusValue == ActionStatus.Failed ||
+                                 deviceVm.StatusValue == ActionStatus.FailedToSetVersion ||
+                                 deviceVm.StatusValue == ActionStatus.Canceled;
+                deviceVm.IsEnabled = notRunning && deviceVm.StatusValue != ActionStatus.NotSupported &&
                                      deviceVm.StatusValue != ActionStatus.Offline;
-                deviceVm.IsSelected = isInQueue && isNowConnected;
+                deviceVm.IsSelected = notRunning && isListed;
             }
 
             SelectedSystems = DeviceList.Where(d => d.IsSelected).ToList();
@@ -327,7 +327,7 @@ namespace PB_ServerManagement.ViewModels
                 // The adapter can be null; its address is then passed as null.
                 var adapter = _getPreferredAdapter();
                 var message = _pbRemoteMessageUtil.GetCloseConnectionMessage(deviceVm.Address, adapter?.IpAddress, 1);
-                _pbPbRemote.SendMessage(message);
+                _pbRemoteUtil.SendMessage(message);
                 UpdateDeviceStatus(deviceVm.Address, ActionStatus.Canceled, 0);
             }
         }
@@ -351,7 +351,7 @@ namespace PB_ServerManagement.ViewModels
                 }
                 var adapter = _getPreferredAdapter();
                 var message = _pbRemoteMessageUtil.GetCloseConnectionMessage(clientAddress, adapter?.IpAddress, 1);
-                _pbPbRemote.SendMessage(message);
+                _pbRemoteUtil.SendMessage(message);
             }
             catch (Exception exception)
             {
@@ -513,7 +513,7 @@ namespace PB_ServerManagement.ViewModels
         {
             var message = _pbRemoteMessageUtil.GetPbAppInstallRequestMessage(senderAddress, receiverAddress, fileName,
                 fileSize, localPort, deleteInstaller, setVersion, pbApp, repeatCount, domain, isFullscreen, vncPassword);
-            _pbPbRemote.SendMessage(message);
+            _pbRemoteUtil.SendMessage(message);
         }
 
         /// <summary>
@@ -538,27 +538,27 @@ namespace PB_ServerManagement.ViewModels
                     // First() takes whichever run the dictionary enumerates first.
                     // ConcurrentDictionary keeps no insertion order, so runs are not served
                     // strictly in the order they were created.
-                    var uniqueElement =
+                    var nextRun =
                         _remoteActionBag.First();
-                    var device = uniqueElement.Value.Devices[0];
+                    var device = nextRun.Value.Devices[0];
                     // Devices are consumed from the front, and the run is dropped once its list is
                     // empty. This list is the copy made for the run, so the caller's device list
                     // is untouched.
-                    uniqueElement.Value.Devices.RemoveAt(0);
-                    if (!uniqueElement.Value.Devices.Any())
+                    nextRun.Value.Devices.RemoveAt(0);
+                    if (!nextRun.Value.Devices.Any())
                     {
-                        _remoteActionBag.TryRemove(uniqueElement.Key, out _);
+                        _remoteActionBag.TryRemove(nextRun.Key, out _);
                     }
 
-                    RequestPbAppInstall(device.Address, uniqueElement.Value.Server.LocalEndPoint.Address,
-                        uniqueElement.Value.Server.LocalEndPoint.Port,
-                        uniqueElement.Value.PbApp, uniqueElement.Value.FileName,
-                        uniqueElement.Value.FileSize,
-                        uniqueElement.Value.DeleteInstaller,
-                        uniqueElement.Value.SetVersion,
-                        domain: uniqueElement.Value.Domain,
-                        isFullscreen: uniqueElement.Value.IsFullscreen,
-                        vncPassword: uniqueElement.Value.VncPassword);
+                    RequestPbAppInstall(device.Address, nextRun.Value.Server.LocalEndPoint.Address,
+                        nextRun.Value.Server.LocalEndPoint.Port,
+                        nextRun.Value.PbApp, nextRun.Value.FileName,
+                        nextRun.Value.FileSize,
+                        nextRun.Value.DeleteInstaller,
+                        nextRun.Value.SetVersion,
+                        domain: nextRun.Value.Domain,
+                        isFullscreen: nextRun.Value.IsFullscreen,
+                        vncPassword: nextRun.Value.VncPassword);
                     // The status is set only after the request message is out. The next pass
                     // counts this row toward the two-transfer limit.
                     UpdateDeviceStatus(device.Address, ActionStatus.Requested, 5);
@@ -635,9 +635,9 @@ namespace PB_ServerManagement.ViewModels
                     // Domain and IsFullscreen are read when the server becomes available, not when
                     // the run was requested. The device list is copied because SendQueue removes
                     // entries from it.
-                    var requestBag = new RemoteInstallAction(server, devices.ToList(), pbApp, fileName, fileSize,
+                    var installAction = new RemoteInstallAction(server, devices.ToList(), pbApp, fileName, fileSize,
                         deleteInstaller, setVersion, Domain, IsFullscreen, vncPassword);
-                    _remoteActionBag.TryAdd(Guid.NewGuid(), requestBag);
+                    _remoteActionBag.TryAdd(Guid.NewGuid(), installAction);
                     foreach (var deviceVm in devices)
                     {
                         UpdateDeviceStatus(deviceVm.Address, ActionStatus.Queued, 5);
@@ -775,7 +775,7 @@ namespace PB_ServerManagement.ViewModels
         /// The name still becomes InstallerPath when the check fails; IsWrongVersion then keeps
         /// CanExecute false.
         /// </summary>
-        private void BrowseDirectory(Window parent)
+        private void BrowseInstaller(Window parent)
         {
             var dialog = new CommonOpenFileDialog
             {

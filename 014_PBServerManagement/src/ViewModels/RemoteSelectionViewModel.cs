@@ -26,7 +26,7 @@ namespace PB_ServerManagement.ViewModels
 		private readonly CompositeDisposable _disposable = new CompositeDisposable();
 
 		private readonly PbRemoteMessageUtil _pbPbRemoteMessageUtil = new PbRemoteMessageUtil();
-		private readonly PbRemoteUtil _pbPbRemote;
+		private readonly PbRemoteUtil _pbRemoteUtil;
 
 		/// <summary>
 		/// The cache is keyed by each entity's Address, so the Remove and Update branches below
@@ -39,10 +39,10 @@ namespace PB_ServerManagement.ViewModels
 
 		#endregion Declarations
 
-		public RemoteSelectionViewModel(PbRemoteUtil pbPbRemote, Func<Guid> getActivePageId,
+		public RemoteSelectionViewModel(PbRemoteUtil pbRemoteUtil, Func<Guid> getActivePageId,
 			IObservableCache<DeviceBase, Guid> deviceCache, Func<NetworkInfo> getPreferredAdapter)
 		{
-			_pbPbRemote = pbPbRemote;
+			_pbRemoteUtil = pbRemoteUtil;
 
 			var preferredAdapter = getPreferredAdapter();
 			// This asks remote machines for their installed versions. Nothing is sent if no
@@ -50,7 +50,7 @@ namespace PB_ServerManagement.ViewModels
 			var message = _pbPbRemoteMessageUtil.GetPbInstalledVersionsMessage(preferredAdapter?.IpAddress);
 			if (string.IsNullOrEmpty(message) == false)
 			{
-				_pbPbRemote.SendMessage(message);
+				_pbRemoteUtil.SendMessage(message);
 			}
 
 			// Only the first two PbApplications values are offered. The last of those two is the
@@ -70,7 +70,7 @@ namespace PB_ServerManagement.ViewModels
 						  .ToArray();
 			WdAutoStartDelay = 10;
 			WdAutoStartEnabled = false;
-			WdMode = ((Sellaza.Core.Models.WdModes) 3).GetDescriptionFromEnumValue();
+			WdMode = Sellaza.Core.Models.WdModes.Server.GetDescriptionFromEnumValue();
 
 			// The active page id is read again for every change, so devices are filtered against
 			// whichever page is active when the change arrives, not the page active at
@@ -93,10 +93,10 @@ namespace PB_ServerManagement.ViewModels
 											  // A Remove for an address that was never added, for
 											  // example one filtered out earlier, is ignored
 											  // instead of throwing.
-											  var items = (DynamicData.Kernel.Optional<PbSystemEntity>) updater.Lookup(change.Current.IpAddress);
-											  if (items.HasValue)
+											  var toRemove = (DynamicData.Kernel.Optional<PbSystemEntity>) updater.Lookup(change.Current.IpAddress);
+											  if (toRemove.HasValue)
 											  {
-												  updater.Remove(items.Value.Address);
+												  updater.Remove(toRemove.Value.Address);
 											  }
 
 											  break;
@@ -191,9 +191,9 @@ namespace PB_ServerManagement.ViewModels
 
 					if (string.IsNullOrEmpty(v))
 					{
-						var isEnable = SelectedSystems.FindIndex(d => d.Address.ToString().Equals(systemEntity.Address.ToString())) >= 0;
+						var wasSelected = SelectedSystems.FindIndex(d => d.Address.ToString().Equals(systemEntity.Address.ToString())) >= 0;
 						systemEntity.IsEnabled = true;
-						systemEntity.IsSelected = isEnable;
+						systemEntity.IsSelected = wasSelected;
 						systemEntity.StatusValue = ActionStatus.None;
 					}
 					else
@@ -225,9 +225,9 @@ namespace PB_ServerManagement.ViewModels
 
 					if (string.IsNullOrEmpty(v))
 					{
-						var isEnable = SelectedSystems.FindIndex(d => d.Address.ToString().Equals(systemEntity.Address.ToString())) >= 0;
+						var wasSelected = SelectedSystems.FindIndex(d => d.Address.ToString().Equals(systemEntity.Address.ToString())) >= 0;
 						systemEntity.IsEnabled = true;
-						systemEntity.IsSelected = isEnable;
+						systemEntity.IsSelected = wasSelected;
 						systemEntity.StatusValue = ActionStatus.None;
 					}
 					else
@@ -245,8 +245,8 @@ namespace PB_ServerManagement.ViewModels
 			// changes. A description that maps to neither product throws.
 			DisposableExtensions.DisposeWith(this.WhenAnyValue(p => p.SelectedPbApplication).Do(val =>
 			{
-				var setSoftWare = val.GetEnumValueFromDescription<PbApplications>();
-				switch (setSoftWare)
+				var selectedApp = val.GetEnumValueFromDescription<PbApplications>();
+				switch (selectedApp)
 				{
 					case PbApplications.PandorasBox:
 						IsPandorasBox = true;
@@ -257,11 +257,11 @@ namespace PB_ServerManagement.ViewModels
 								continue;
 							}
 
-							var isEnable = SelectedSystems.FindIndex(d => d.Address.ToString().Equals(systemEntity.Address.ToString())) >= 0;
+							var wasSelected = SelectedSystems.FindIndex(d => d.Address.ToString().Equals(systemEntity.Address.ToString())) >= 0;
 							if (string.IsNullOrEmpty(SelectedPbVersion))
 							{
 								systemEntity.IsEnabled = true;
-								systemEntity.IsSelected = isEnable;
+								systemEntity.IsSelected = wasSelected;
 								systemEntity.StatusValue = ActionStatus.None;
 							}
 							else
@@ -285,11 +285,11 @@ namespace PB_ServerManagement.ViewModels
 								continue;
 							}
 
-							var isEnable = SelectedSystems.FindIndex(d => d.Address.ToString().Equals(systemEntity.Address.ToString())) >= 0;
+							var wasSelected = SelectedSystems.FindIndex(d => d.Address.ToString().Equals(systemEntity.Address.ToString())) >= 0;
 							if (string.IsNullOrEmpty(SelectedWdVersion))
 							{
 								systemEntity.IsEnabled = true;
-								systemEntity.IsSelected = isEnable;
+								systemEntity.IsSelected = wasSelected;
 								systemEntity.StatusValue = ActionStatus.None;
 							}
 							else
@@ -328,8 +328,8 @@ namespace PB_ServerManagement.ViewModels
 			// of execution.
 			OkCommand = ReactiveCommand.Create(() =>
 			{
-				var setSoftWare = SelectedPbApplication.GetEnumValueFromDescription<PbApplications>();
-				switch (setSoftWare)
+				var selectedApp = SelectedPbApplication.GetEnumValueFromDescription<PbApplications>();
+				switch (selectedApp)
 				{
 					case PbApplications.PandorasBox:
 						SendSetPandorasBox(SelectedSystems, SelectedPbVersion, ApplyAdditionalSettings);
@@ -370,9 +370,9 @@ namespace PB_ServerManagement.ViewModels
 					device.StatusValue = ActionStatus.None;
 				}
 
-				var isEnableDevice = deviceIpList.FirstOrDefault(address => address.ToString().Equals(device.Address.ToString())) !=
-									 null;
-				device.IsSelected = device.IsEnabled && isEnableDevice;
+				var isListed = deviceIpList.FirstOrDefault(address => address.ToString().Equals(device.Address.ToString())) !=
+							   null;
+				device.IsSelected = device.IsEnabled && isListed;
 			}
 
 			// SelectedSystems is assigned before the product is reset, because the product handler
@@ -407,7 +407,7 @@ namespace PB_ServerManagement.ViewModels
 						IsCheckProcessEnable));
 				foreach (var message in messages)
 				{
-					_pbPbRemote.SendMessage(message);
+					_pbRemoteUtil.SendMessage(message);
 				}
 			}
 			else
@@ -416,7 +416,7 @@ namespace PB_ServerManagement.ViewModels
 					_pbRemoteMessageUtil.GetSetPbVersionMessage(device.Address, versionName));
 				foreach (var message in messages)
 				{
-					_pbPbRemote.SendMessage(message);
+					_pbRemoteUtil.SendMessage(message);
 				}
 			}
 		}
@@ -435,7 +435,7 @@ namespace PB_ServerManagement.ViewModels
 						WdAutoStartEnabled));
 				foreach (var message in messages)
 				{
-					_pbPbRemote.SendMessage(message);
+					_pbRemoteUtil.SendMessage(message);
 				}
 			}
 			else
@@ -444,7 +444,7 @@ namespace PB_ServerManagement.ViewModels
 					_pbRemoteMessageUtil.GetSetWdVersionMessage(device.Address, versionName));
 				foreach (var message in messages)
 				{
-					_pbPbRemote.SendMessage(message);
+					_pbRemoteUtil.SendMessage(message);
 				}
 			}
 		}
@@ -453,7 +453,7 @@ namespace PB_ServerManagement.ViewModels
 
 		private List<PbSystemEntity> _selectedSystems;
 		private string _selectedPbApplication;
-		private string _selectedVersion;
+		private string _selectedPbVersion;
 		private string _selectedWdVersion;
 		private ObservableCollection<string> _availablePbVersions;
 		private ObservableCollection<string> _availableWdVersions;
@@ -572,8 +572,8 @@ namespace PB_ServerManagement.ViewModels
 
 		public string SelectedPbVersion
 		{
-			get => _selectedVersion;
-			set => this.RaiseAndSetIfChanged(ref _selectedVersion, value);
+			get => _selectedPbVersion;
+			set => this.RaiseAndSetIfChanged(ref _selectedPbVersion, value);
 		}
 
 		public string SelectedWdVersion

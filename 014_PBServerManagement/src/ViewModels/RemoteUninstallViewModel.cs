@@ -36,7 +36,7 @@ namespace PB_ServerManagement.ViewModels {
         /// </summary>
         private const int TempServerPort = 23657;
 
-        private readonly PbRemoteUtil _pbPbRemote;
+        private readonly PbRemoteUtil _pbRemoteUtil;
 
         private readonly CompositeDisposable _disposable = new();
 
@@ -55,18 +55,18 @@ namespace PB_ServerManagement.ViewModels {
         private CancellationTokenSource _cts = new();
 
         public RemoteUninstallViewModel(
-            PbRemoteUtil pbPbRemote,
+            PbRemoteUtil pbRemoteUtil,
             Func<Guid> getActivePageId,
             IObservableCache<DeviceBase, Guid> deviceCache,
             Func<NetworkInfo> getPreferredAdapter) {
-            _pbPbRemote = pbPbRemote;
+            _pbRemoteUtil = pbRemoteUtil;
             _getPreferredAdapter = getPreferredAdapter;
 
             // Asks the servers for their installed versions once, at construction; nothing is sent
             // when no message is built for the adapter address.
             var getPbInstalledVersionsMessage = _pbPbRemoteMessageUtil.GetPbInstalledVersionsMessage(_getPreferredAdapter()?.IpAddress);
             if (!string.IsNullOrEmpty(getPbInstalledVersionsMessage)) {
-                _pbPbRemote.SendMessage(getPbInstalledVersionsMessage);
+                _pbRemoteUtil.SendMessage(getPbInstalledVersionsMessage);
             }
 
             // Only the first two enum members are offered.
@@ -286,12 +286,12 @@ namespace PB_ServerManagement.ViewModels {
                 .DisposeWith(_disposable);
 
             // Executable only when the current application has a non-empty version and at least
-            // one system is selected. The version check comes first, so ds is read only after a
-            // version is set; before that SelectedSystems may still be null.
+            // one system is selected. The version check comes first, so selectedSystems is read
+            // only after a version is set; before that SelectedSystems may still be null.
             _canExecute = this.WhenAnyValue(x => x.IsPandorasBox, x => x.SelectedPbVersion, x => x.SelectedWdVersion, x => x.SelectedSystems,
-                    (bPb, pb, wd, ds) =>
-                        bPb && !string.IsNullOrEmpty(pb) && ds!.Count > 0 ||
-                        !bPb && !string.IsNullOrEmpty(wd) && ds!.Count > 0)
+                    (isPb, pbVersion, wdVersion, selectedSystems) =>
+                        isPb && !string.IsNullOrEmpty(pbVersion) && selectedSystems!.Count > 0 ||
+                        !isPb && !string.IsNullOrEmpty(wdVersion) && selectedSystems!.Count > 0)
                 .ObserveOnDispatcher()
                 .ToProperty(this, p => p.CanExecute);
 
@@ -517,7 +517,7 @@ namespace PB_ServerManagement.ViewModels {
                                                                      versionName, adapter.IpAddress, TempServerPort))
                                                      .ToList();
             foreach (var command in commandList) {
-                _pbPbRemote.SendMessage(command);
+                _pbRemoteUtil.SendMessage(command);
             }
         }
 
@@ -529,7 +529,7 @@ namespace PB_ServerManagement.ViewModels {
                     TempServerPort))
                                                      .ToList();
             foreach (var command in commandList) {
-                _pbPbRemote.SendMessage(command);
+                _pbRemoteUtil.SendMessage(command);
             }
         }
 

@@ -49,10 +49,10 @@ namespace PB_ServerManagement.Views
                 this.Bind(ViewModel, vm => vm.CanExecute, vw => vw.OkButton.IsEnabled)
                     .DisposeWith(d);
 
-                this.Bind(ViewModel, vm => vm.LogPath, vw => vw.InstallerPath.Text)
+                this.Bind(ViewModel, vm => vm.LogPath, vw => vw.LogPathInput.Text)
                     .DisposeWith(d);
 
-                this.BindCommand(ViewModel, vm => vm.BrowseInstallerCommand, vw => vw.BrowseButton,
+                this.BindCommand(ViewModel, vm => vm.BrowseLogPathCommand, vw => vw.BrowseButton,
                         Observable.Never<Window>().StartWith(this))
                     .DisposeWith(d);
 

@@ -81,8 +81,8 @@ public partial class GatherPropertiesDialog : ReactiveWindow<GatherPropertiesVie
                 .DisposeWith(disposable);
 
             this.Bind(ViewModel,
-                    vm => vm.CsvFilePath,
-                    vw => vw.InstallerPath.Text)
+                    vm => vm.CsvFolderPath,
+                    vw => vw.CsvFolderInput.Text)
                 .DisposeWith(disposable);
 
             // The window is supplied as the command parameter once at binding time, letting

@@ -350,29 +350,29 @@ namespace PB_ServerManagement.Views
 
             // The edge devices are ordered left, right, top, bottom; the bounds checks below index
             // them by that order.
-            var x = getEdgeDevices(
+            var edges = getEdgeDevices(
                     this.ViewModel.DeviceViewModels.Where(d => d.IsSelected).ToList(),
                 li.ActualWidth,
                 li.ActualHeight
              );
             // Null means nothing is selected, so no group move is made.
-            if (x == null) return;
+            if (edges == null) return;
 
             // apply keep-in-bounds
-            if ((finalXSnap + (x[0].PageNames[ViewModel.Id].X - refLeft)) < 0)
-                finalXSnap = li.DataContext != x[0] ? refLeft - x[0].PageNames[ViewModel.Id].X : 0;
+            if ((finalXSnap + (edges[0].PageNames[ViewModel.Id].X - refLeft)) < 0)
+                finalXSnap = li.DataContext != edges[0] ? refLeft - edges[0].PageNames[ViewModel.Id].X : 0;
             // The right and bottom limits round the canvas size down to a whole number of grid
             // cells, so a clamped item still sits on the grid.
-            if ((finalXSnap + (x[1].PageNames[ViewModel.Id].X - refLeft)) >= this.containingCanvas.ActualWidth - li.ActualWidth)
-                finalXSnap = li.DataContext != x[1] ? maxWidth - (x[1].PageNames[ViewModel.Id].X - refLeft) : maxWidth;
-            if ((finalYSnap + (x[2].PageNames[ViewModel.Id].Y - refTop)) < 0)
-                finalYSnap = li.DataContext != x[2] ? refTop - x[2].PageNames[ViewModel.Id].Y : 0;
-            if ((finalYSnap + (x[3].PageNames[ViewModel.Id].Y - refTop)) >= this.containingCanvas.ActualHeight - li.ActualHeight)
-                finalYSnap = li.DataContext != x[3] ? maxHeight - (x[3].PageNames[ViewModel.Id].Y - refTop) : maxHeight;
+            if ((finalXSnap + (edges[1].PageNames[ViewModel.Id].X - refLeft)) >= this.containingCanvas.ActualWidth - li.ActualWidth)
+                finalXSnap = li.DataContext != edges[1] ? maxWidth - (edges[1].PageNames[ViewModel.Id].X - refLeft) : maxWidth;
+            if ((finalYSnap + (edges[2].PageNames[ViewModel.Id].Y - refTop)) < 0)
+                finalYSnap = li.DataContext != edges[2] ? refTop - edges[2].PageNames[ViewModel.Id].Y : 0;
+            if ((finalYSnap + (edges[3].PageNames[ViewModel.Id].Y - refTop)) >= this.containingCanvas.ActualHeight - li.ActualHeight)
+                finalYSnap = li.DataContext != edges[3] ? maxHeight - (edges[3].PageNames[ViewModel.Id].Y - refTop) : maxHeight;
 
             // Scrolls one grid cell towards whichever side the selection's bounding box reaches
             // past the visible area.
-            checkScroll(x[0].PageNames[ViewModel.Id].X, x[2].PageNames[ViewModel.Id].Y, x[1].PageNames[ViewModel.Id].X + li.ActualWidth, x[3].PageNames[ViewModel.Id].Y + li.ActualHeight);
+            checkScroll(edges[0].PageNames[ViewModel.Id].X, edges[2].PageNames[ViewModel.Id].Y, edges[1].PageNames[ViewModel.Id].X + li.ActualWidth, edges[3].PageNames[ViewModel.Id].Y + li.ActualHeight);
 
             // update viewmodel with keep-in-bounds values
             var vm = li.DataContext as IDeviceViewModel;
@@ -383,9 +383,9 @@ namespace PB_ServerManagement.Views
             // position before this move.
             this.ViewModel.DeviceViewModels.Where(d => d.IsSelected && d != (IDeviceViewModel)li.DataContext).ToList().ForEach((d) =>
             {
-                double newWidth = finalXSnap + (d.PageNames[ViewModel.Id].X - refLeft);
-                double newHeight = finalYSnap + (d.PageNames[ViewModel.Id].Y - refTop);
-                d.UpdatePosition(newWidth, newHeight);
+                double newX = finalXSnap + (d.PageNames[ViewModel.Id].X - refLeft);
+                double newY = finalYSnap + (d.PageNames[ViewModel.Id].Y - refTop);
+                d.UpdatePosition(newX, newY);
             });
         }
         void checkScroll(double left, double top, double right, double bottom)

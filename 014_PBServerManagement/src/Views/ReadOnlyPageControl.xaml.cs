@@ -133,20 +133,20 @@ namespace PB_ServerManagement.Views
                         mousePos.X = mousePos.X - 16;
                         mousePos.Y = mousePos.Y - 16;
                         var reverseOld = reverse;
-                        var posX = Math.Min(mouseDownPos.X, mousePos.X);
-                        var posrX = Math.Max(mouseDownPos.X, mousePos.X);
-                        var posY = Math.Min(mouseDownPos.Y, mousePos.Y);
-                        var posrY = Math.Max(mouseDownPos.Y, mousePos.Y);
+                        var left = Math.Min(mouseDownPos.X, mousePos.X);
+                        var right = Math.Max(mouseDownPos.X, mousePos.X);
+                        var top = Math.Min(mouseDownPos.Y, mousePos.Y);
+                        var bottom = Math.Max(mouseDownPos.Y, mousePos.Y);
 
-                        Canvas.SetLeft(selectionBox, posX - horizontalPosition);
-                        Canvas.SetTop(selectionBox, posY - verticalPosition);
-                        selectionBox.Width = posrX - posX;
-                        selectionBox.Height = posrY - posY;
+                        Canvas.SetLeft(selectionBox, left - horizontalPosition);
+                        Canvas.SetTop(selectionBox, top - verticalPosition);
+                        selectionBox.Width = right - left;
+                        selectionBox.Height = bottom - top;
                         // Reverse means the pointer is left of or above the start point on at
                         // least one axis, so a purely upward drag counts as reverse. When the
                         // pointer is exactly on the start line, the Min/Max values tie and the
                         // drag also counts as reverse.
-                        if (posX == mousePos.X || posY == mousePos.Y)
+                        if (left == mousePos.X || top == mousePos.Y)
                         {
                             reverse = true;
                             // Brushes are swapped only when the direction flips, not on every
@@ -245,21 +245,21 @@ namespace PB_ServerManagement.Views
                 listBoxItem.IsSelected = true;
             }
 
-            ContextMenu? cm = MainGrid.FindResource("PbSystemContextMenu") as ContextMenu;
-            if (cm == null)
+            ContextMenu? contextMenu = MainGrid.FindResource("PbSystemContextMenu") as ContextMenu;
+            if (contextMenu == null)
             {
                 return;
             }
-            var dcm = ViewModel.GetDeviceContextMenu();
-            if (dcm == null)
+            var deviceMenu = ViewModel.GetDeviceContextMenu();
+            if (deviceMenu == null)
             {
                 return;
             }
 
             // The shared menu resource is refilled from the view model each time before it is
             // opened.
-            cm.ItemsSource = dcm.SubItems;
-            cm.IsOpen = true;
+            contextMenu.ItemsSource = deviceMenu.SubItems;
+            contextMenu.IsOpen = true;
             
         }
     }

@@ -37,9 +37,9 @@ namespace PB_ServerManagement.ViewModels.DeviceViewModels
         private readonly Action<Guid, Guid, Point, bool, bool> _updateDevicePosition;
         private readonly Action _deviceSelectionChangeCallback;
         private readonly Func<IPAddress, bool> _pingOk;
-        private string? _name;
+        private string? _alias;
         private string? _machineName;
-        private Dictionary<Guid, Point>? _pageName;
+        private Dictionary<Guid, Point>? _pageNames;
         private string _status;
         private IPAddress _address;
         private bool _isOnline;
@@ -86,9 +86,9 @@ namespace PB_ServerManagement.ViewModels.DeviceViewModels
             Notes = device.Notes;
             // Position is stored per page id. A page with no entry starts at the origin without
             // adding an entry.
-            var pageName = PageNames.ContainsKey(page.Id) ? PageNames[page.Id] : new Point(0, 0);
-            XPosition = pageName.X;
-            YPosition = pageName.Y;
+            var position = PageNames.ContainsKey(page.Id) ? PageNames[page.Id] : new Point(0, 0);
+            XPosition = position.X;
+            YPosition = position.Y;
          
             _tcpStatusCheckTimer.Elapsed += OnTcpStatusCheckTimer;
         
@@ -257,8 +257,8 @@ namespace PB_ServerManagement.ViewModels.DeviceViewModels
 
         public string Alias
         {
-            get => _name;
-            set => this.RaiseAndSetIfChanged(ref _name, value);
+            get => _alias;
+            set => this.RaiseAndSetIfChanged(ref _alias, value);
         }
         public string MachineName
         {
@@ -297,8 +297,8 @@ namespace PB_ServerManagement.ViewModels.DeviceViewModels
 
         public Dictionary<Guid, Point>? PageNames
         {
-            get => _pageName;
-            set => this.RaiseAndSetIfChanged(ref _pageName, value);
+            get => _pageNames;
+            set => this.RaiseAndSetIfChanged(ref _pageNames, value);
         }
 
         public string Status

@@ -75,7 +75,7 @@ public class PbSystemDeviceViewModel : ReactiveObject, IDeviceViewModel
 
     private string _mosaicActivated;
 
-    private string _name;
+    private string _alias;
 
     private string _networkConnectionSpeed;
 
@@ -99,7 +99,7 @@ public class PbSystemDeviceViewModel : ReactiveObject, IDeviceViewModel
 
     private string _outputResolution8;
 
-    private Dictionary<Guid, Point> _pageName;
+    private Dictionary<Guid, Point> _pageNames;
 
     private string _pbVersion;
 
@@ -303,8 +303,8 @@ public class PbSystemDeviceViewModel : ReactiveObject, IDeviceViewModel
 
     public string Alias
     {
-        get => _name;
-        set => this.RaiseAndSetIfChanged(ref _name, value);
+        get => _alias;
+        set => this.RaiseAndSetIfChanged(ref _alias, value);
     }
 
     public string MachineName
@@ -327,8 +327,8 @@ public class PbSystemDeviceViewModel : ReactiveObject, IDeviceViewModel
 
     public Dictionary<Guid, Point> PageNames
     {
-        get => _pageName;
-        set => this.RaiseAndSetIfChanged(ref _pageName, value);
+        get => _pageNames;
+        set => this.RaiseAndSetIfChanged(ref _pageNames, value);
     }
 
     public IPAddress Address
