@@ -51,5 +51,12 @@ namespace PB_Menu.Util.Configuration
         /// </summary>
         public static string InstallDirectoryOf(string exePath) =>
             string.IsNullOrEmpty(exePath) ? string.Empty : Directory.GetParent(exePath)?.Parent?.FullName ?? string.Empty;
+
+        /// <summary>
+        /// Whether the executable lies under the folder, ignoring case and the kind of slash, so a
+        /// folder such as "C:\App" does not hold installs under "C:\App2".
+        /// </summary>
+        public static bool IsUnder(string exePath, string folder) =>
+            exePath.Replace('/', '\\').StartsWith(folder.Replace('/', '\\').TrimEnd('\\') + "\\", StringComparison.OrdinalIgnoreCase);
     }
 }

@@ -55,11 +55,9 @@ namespace PB_Menu.ViewModels {
                 .Do(dirPath => {
                     conductorUtil.ReadConductorInfoFromPath(dirPath);
                     var empty = new PB_Menu.Util.Models.ConductorInfo("None", "", "");
-                    // Matches installs under the chosen folder only, ignoring case, so a folder such
-                    // as "C:\App" does not match installs under "C:\App2".
-                    var dirPrefix = dirPath.Replace('/', '\\').TrimEnd('\\') + "\\";
+                    // Matches installs under the chosen folder only.
                     var conductorInfo =
-                        _conductorUtil.ConductorInstallationInfo.Values.Where(w => w.ExePath.Replace('/', '\\').StartsWith(dirPrefix, StringComparison.OrdinalIgnoreCase));
+                        _conductorUtil.ConductorInstallationInfo.Values.Where(w => InstallationFinder.IsUnder(w.ExePath, dirPath));
 
                     _conductorUtil.SaveConductorSettings(
                         conductorInfo.FirstOrDefault(item => !string.IsNullOrEmpty(item.ExePath)) ?? empty,

@@ -11,6 +11,7 @@ using Sellaza.Core;
 using Sellaza.Core.Models;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using PB_Menu.Util;
+using PB_Menu.Util.Configuration;
 using PB_Menu.Util.ConfigProviders;
 using PB_Menu.Util.Models;
 using ReactiveUI;
@@ -235,11 +236,9 @@ public class PandorasBoxConfigurationViewModel : ReactiveObject, IConfigurationI
         // Assigning the same value again raises no change, because RaiseAndSetIfChanged compares
         // values first.
         this.InstallDirectoryPath = selectedPath;
-        // Picks the first entry under the folder, ignoring case, so "C:\App" does not pick an
-        // install under "C:\App2". The result is null if none matches, and the save pipeline
-        // ignores null.
-        var dirPrefix = selectedPath.Replace('/', '\\').TrimEnd('\\') + "\\";
-        this.SelectedPbVersion = this.InstalledPbVersions.FirstOrDefault(x => x.ExePath.Replace('/', '\\').StartsWith(dirPrefix, StringComparison.OrdinalIgnoreCase));
+        // Picks the first entry under the folder. The result is null if none matches, and the
+        // save pipeline ignores null.
+        this.SelectedPbVersion = this.InstalledPbVersions.FirstOrDefault(x => InstallationFinder.IsUnder(x.ExePath, selectedPath));
     }
 
     public void Dispose()
