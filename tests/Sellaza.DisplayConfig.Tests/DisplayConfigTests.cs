@@ -95,6 +95,28 @@ namespace Sellaza.DisplayConfig.Tests
             DisplayConfigService.SetDisplayConfiguration(vm);
 
             Assert.Equal(new[] { 1920, 1920, 1920, 1920 }, Driver.GetArrangement().Select(g => g.Width));
+
+            // Mosaic with every output switched off leaves no mode for a grid.
+            vm = new SetConfigurationsViewModel();
+            vm.IsInMosaic = true;
+            foreach (var info in vm.DisplayInfos)
+            {
+                info.SelectedConfiguration = info.ResConfigs.First(c => c.IsDisableOption);
+            }
+            DisplayConfigService.SetDisplayConfiguration(vm);
+            Assert.Equal(4, Driver.GetArrangement().Length);
+        }
+
+        [Fact]
+        public void TwoGpuFixEdidWithoutAProfileAppliesNothing()
+        {
+            var vm = new SetConfigurationsViewModel { SingleGpu = false };
+            vm.TwoGpuDisplayInfo = new Sellaza.DisplayConfig.Models.MosaicDisplayInfo(vm.DisplayInfos[0]) { FixEdid = true };
+            Assert.Null(vm.TwoGpuDisplayInfo.SelectedConfiguration);
+
+            DisplayConfigService.SetDisplayConfiguration(vm);
+
+            Assert.False(Driver.GetAllDisplays()[0].IsFixedEdid());
         }
 
         [Fact]

@@ -32,7 +32,7 @@ public class DisplayConfigService
             var selectedDisplays = vm.TwoGpuDisplayInfo;
             var selectedConfig = selectedDisplays.SelectedConfiguration;
 
-            if (selectedDisplays.FixEdid)
+            if (selectedDisplays.FixEdid && selectedConfig != null)
             {
                 var displayEdid = Edid.FromHex(selectedDisplays.SelectedConfiguration.EdidString);
 
@@ -105,9 +105,10 @@ public class DisplayConfigService
                     }
                 }
 
-                if (useMosaic)
+                if (useMosaic && configs.Count > 0)
                 {
-                    // The grid takes the mode of the first enabled entry for every display.
+                    // The grid takes the mode of the first enabled entry for every display. With
+                    // every entry disabled there is no mode for a grid, so it is applied as without Mosaic.
                     Driver.SetMosaic(disp.ToArray(), configs[0].Width, configs[0].Height, configs[0].RefreshRate1k);
                 }
                 else
