@@ -24,9 +24,9 @@ namespace Sellaza.Interop.PandorasAutomation
 
         public static bool Initialize(string pIpStr, int domain)
         {
-            // Every method takes the same lock, so only one native call runs at a time across all
-            // threads. A call that blocks inside the native layer, such as waiting for a
-            // connection, holds every other caller up until it returns.
+            // Every method but StopWaitingForConnection takes the same lock, so only one of them
+            // runs a native call at a time across all threads. A call that blocks inside the native
+            // layer, such as waiting for a connection, holds every other caller up until it returns.
             lock (_lock)
             {
                 return _Initialize(pIpStr, domain);
@@ -47,8 +47,7 @@ namespace Sellaza.Interop.PandorasAutomation
 
         /// <summary>
         /// With waitForConnection true the call can block while the lock is held. Every other
-        /// method here then waits behind it, including StopWaitingForConnection, which needs the
-        /// same lock to get in.
+        /// method here then waits behind it, except StopWaitingForConnection, which takes no lock.
         /// </summary>
         public static bool InitializeTCP(string pIpStr, int domain, bool waitForConnection)
         {
@@ -60,8 +59,7 @@ namespace Sellaza.Interop.PandorasAutomation
 
         /// <summary>
         /// This runs under the shared lock for as long as the native wait lasts.
-        /// StopWaitingForConnection takes the same lock, so it cannot interrupt this wait from
-        /// another thread while the wait is still running inside the lock.
+        /// StopWaitingForConnection takes no lock, so another thread can end the wait.
         /// </summary>
         public static bool WaitForConnection()
         {
@@ -73,10 +71,7 @@ namespace Sellaza.Interop.PandorasAutomation
         
         public static bool StopWaitingForConnection()
         {
-            lock (_lock)
-            {
-                return _StopWaitingForConnection();
-            }
+            return _StopWaitingForConnection();
         }
 
         /// <summary>

@@ -20,9 +20,9 @@ namespace Sellaza.Interop.PandorasAutomation
         /// <param name="domain">domain of the remote instance</param>
         public static bool Initialize(string pIpStr, int domain)
         {
-            // Every public member follows this pattern: it takes the shared lock and forwards its
-            // arguments unchanged to the underscore-prefixed counterpart. No call overlaps with
-            // another on a different thread.
+            // Every public member but StopWaitingForConnection follows this pattern: it takes the
+            // shared lock and forwards its arguments unchanged to the underscore-prefixed
+            // counterpart. No other call overlaps with another on a different thread.
             lock (_lock)
             {
                 // The result of the inner call is returned as is. This wrapper adds no retry and
@@ -53,7 +53,7 @@ namespace Sellaza.Interop.PandorasAutomation
         public static bool InitializeTCP(string pIpStr, int domain, bool waitForConnection)
         {
             // When waitForConnection is true, the wait happens inside the lock. Every other call
-            // from other threads stays blocked until this returns.
+            // from other threads but StopWaitingForConnection stays blocked until this returns.
             lock (_lock)
             {
                 return _InitializeTCP(pIpStr, domain, waitForConnection);
@@ -66,7 +66,7 @@ namespace Sellaza.Interop.PandorasAutomation
         /// <returns>true if tcp server connected to a client</returns>
         public static bool WaitForConnection()
         {
-            // The lock is held for the whole wait. Any other call from another thread, including
+            // The lock is held for the whole wait. Any other call from another thread, except
             // StopWaitingForConnection, cannot start until this one returns.
             lock (_lock)
             {
@@ -79,12 +79,9 @@ namespace Sellaza.Interop.PandorasAutomation
         /// </summary>
         public static bool StopWaitingForConnection()
         {
-            // This needs the same lock as WaitForConnection. A stop request from a second thread
-            // therefore runs only after a pending wait has returned and released the lock.
-            lock (_lock)
-            {
-                return _StopWaitingForConnection();
-            }
+            // This takes no lock, so a stop request from a second thread reaches a pending wait
+            // that holds it.
+            return _StopWaitingForConnection();
         }
 
         public static int GetDllRevisionNumber()

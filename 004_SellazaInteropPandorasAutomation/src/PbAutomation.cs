@@ -7,7 +7,8 @@ namespace Sellaza.Interop.PandorasAutomation
         /// <summary>
         /// One lock shared by every wrapper below, so at most one native automation call runs at a
         /// time across all threads; any new entry point must take this same lock or it can run
-        /// alongside another call into the library.
+        /// alongside another call into the library. StopWaitingForConnection alone takes none, so
+        /// that it can end a wait that holds the lock.
         /// </summary>
         private static readonly object _lock = new object();
 
