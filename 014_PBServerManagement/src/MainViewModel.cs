@@ -923,13 +923,12 @@ namespace PB_ServerManagement
             var adapter = GetPreferredAdapter();
             string pbInstalledVersionsMessage = _messageUtil.GetPbInstalledVersionsMessage(adapter?.IpAddress);
 
-            // If no message can be built, the timer never starts; the wait below then ends only
-            // when deviceCount replies arrive, which without a request can block forever.
+            // The timer starts even when no message can be built, so the wait below always ends.
             if (!string.IsNullOrEmpty(pbInstalledVersionsMessage))
             {
                 _pbRemoteUtil.SendMessage(pbInstalledVersionsMessage);
-                timer.Enabled = true;
             }
+            timer.Enabled = true;
 
             while (_versionDictionary.Count < deviceCount && !isTimeOut) { };
             while (_versionDictionary.Count < deviceCount && !isTimeOut) { };
@@ -1045,8 +1044,8 @@ namespace PB_ServerManagement
             if (!string.IsNullOrEmpty(pbInstalledVersionsMessage))
             {
                 _pbRemoteUtil.SendMessage(pbInstalledVersionsMessage);
-                timer.Enabled = true;
             }
+            timer.Enabled = true;
             
             while (_versionDictionary.Count < deviceCount && !isTimeOut) { };
 
