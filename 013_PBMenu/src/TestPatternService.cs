@@ -44,6 +44,9 @@ namespace PB_Menu
         [DllImport("TestPattern10Bit.dll", CallingConvention = CallingConvention.Cdecl)]
         private static extern void DisposeImageViewerCallbacks();
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
 
         private delegate void OnImageViewerMouseClick();
         /// <summary>
@@ -174,12 +177,22 @@ namespace PB_Menu
             // then runs after the await, on the caller's context.
             _spinner.OnNext(true);
             string filename = string.Empty;
-            await Task.Run(async () =>
+            try
             {
-                var final = RegenerateWallpaper(index, _sixteenBitsPatterns);
-                filename = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".png");
-                final.Save(filename);
-            });
+                await Task.Run(async () =>
+                {
+                    var final = RegenerateWallpaper(index, _sixteenBitsPatterns);
+                    filename = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".png");
+                    final.Save(filename);
+                });
+            }
+            catch (Exception ex)
+            {
+                // No composite to show: the spinner is turned off and the viewer is left as it is.
+                Log.Error("Cannot create TestPattern " + index + ". Error: " + ex.Message);
+                _spinner.OnNext(false);
+                return;
+            }
             ShowImage(filename);
             // The temp file is deleted as soon as ShowImage returns, so the viewer must have read
             // it by then.
@@ -233,8 +246,11 @@ namespace PB_Menu
 
         public BitmapSource GetBitmapSource(System.Drawing.Bitmap bitmap)
         {
-            BitmapSource bitmapSource = Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero,
+            // The call copies the pixels, so the GDI bitmap is deleted right afterwards.
+            IntPtr hBitmap = bitmap.GetHbitmap();
+            BitmapSource bitmapSource = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero,
                 System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+            DeleteObject(hBitmap);
             return bitmapSource;
         }
 
