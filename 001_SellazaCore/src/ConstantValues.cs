@@ -51,7 +51,7 @@ namespace Sellaza.Core
         public const string CloseGatherLogConnection = "CloseGatherLogConnection";
 
         public const string PBStart = "PBStart";
-        public const string PBStartAll = "PBStart";
+        public const string PBStartAll = "PBStartAll";
         public const string PBStartMaster = "PBStartMaster";
         public const string PBStartMasterAll = "PBStartMasterAll";
         public const string PBStartClient = "PBStartClient";
