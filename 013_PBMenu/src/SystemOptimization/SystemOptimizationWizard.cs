@@ -61,7 +61,7 @@ namespace PB_Menu.SystemOptimization
         private readonly Subject<LogEntry>
             _log = new Subject<LogEntry>();
 
-        private readonly CancellationTokenSource
+        private CancellationTokenSource
             _cancellationTokenSource = new CancellationTokenSource();
 
         private FileSystemWatcher _watcher = new FileSystemWatcher();
@@ -147,7 +147,8 @@ namespace PB_Menu.SystemOptimization
         public async Task ProcessTasksAsync(List<Guid> toProcessIds, Action? onStopped = null)
         {
             // Every task, not only the selected ones, is reset to Pending so stale statuses from
-            // an earlier run are cleared.
+            // an earlier run are cleared. Each run gets its own token for StopTasks.
+            _cancellationTokenSource = new CancellationTokenSource();
             LogList.Clear();
             foreach (var t in TasksCache.Items)
             {
@@ -193,12 +194,17 @@ namespace PB_Menu.SystemOptimization
                 {
                     foreach (var task in tasks)
                     {
-                        TaskStatus status = task.Execute();
+                        TaskStatus status = task.Execute(_cancellationTokenSource.Token);
 
                         SetAndUpdateTaskStatus(task, status);
                     }
                 });
                 // In the admin path busy is cleared directly; the sentinel is never written there.
+                // A stopped run cancels the reboot prompt first, as in the path above.
+                if (_cancellationTokenSource.IsCancellationRequested)
+                {
+                    onStopped?.Invoke();
+                }
                 _isBusy.OnNext(false);
             }
         }
@@ -252,7 +258,11 @@ namespace PB_Menu.SystemOptimization
                 {
                     if (process is not null)
                     {
-                        process.WaitForExit();
+                        // StopTasks ends the process, which then exits with a nonzero code.
+                        using (_cancellationTokenSource.Token.Register(() => StopProcess(process)))
+                        {
+                            process.WaitForExit();
+                        }
 
                         if (process.ExitCode == 0)
                         {
@@ -275,6 +285,18 @@ namespace PB_Menu.SystemOptimization
             {
                 Console.WriteLine("Failed to run PowerShell with elevation: " + ex.Message);
                 return TaskStatus.Stopped;
+            }
+        }
+
+        private static void StopProcess(System.Diagnostics.Process process)
+        {
+            try
+            {
+                process.Kill();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Failed to stop PowerShell: " + ex.Message);
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Management.Automation;
 using System.Reactive.Subjects;
+using System.Threading;
 using PB_Menu;
 using PB_Menu.SystemOptimization.Scripts;
 
@@ -26,10 +27,10 @@ namespace PB_Menu.SystemOptimization
         public bool NeedReboot { get; set; }
 
         /// <summary>
-        /// Runs the script in-process and blocks until it finishes. Output and error records are
-        /// forwarded to the shared log as they arrive.
+        /// Runs the script in-process and blocks until it finishes or the token is cancelled.
+        /// Output and error records are forwarded to the shared log as they arrive.
         /// </summary>
-        public TaskStatus Execute()
+        public TaskStatus Execute(CancellationToken token)
         {
             if (Script is null)
             {
@@ -46,10 +47,10 @@ namespace PB_Menu.SystemOptimization
 
             var asyncResult = powerShell.BeginInvoke<object, string>(null, outputCollection);
 
-            // WaitOne with no timeout returns only when signalled, so this branch is not reached
-            // through a timeout.
-            if (!asyncResult.AsyncWaitHandle.WaitOne())
+            // A cancelled token stops the script; the run's own end gives index 0.
+            if (WaitHandle.WaitAny(new[] { asyncResult.AsyncWaitHandle, token.WaitHandle }) != 0)
             {
+                powerShell.Stop();
                 return TaskStatus.Stopped;
             }
 
