@@ -254,6 +254,18 @@ namespace PB_Menu.Tests
             Assert.Equal(0.53f, Device.Brightness, 3);
         }
 
+        [Fact]
+        public void SliderKeepsToItsGivenBounds()
+        {
+            var slider = new PbSlider(20, 120, () => true);
+            Assert.Equal(70f, slider.Value);
+            slider.Press();
+            while (slider.LeftNavigation()) { }
+            Assert.Equal(20f, slider.Value);
+            while (slider.RightNavigation()) { }
+            Assert.Equal(120f, slider.Value);
+        }
+
         [Theory]
         [InlineData(2, 256)]
         [InlineData(1, 200)]

@@ -5,7 +5,7 @@ using System.Drawing;
 namespace Sellaza.OledPbMenu.Controls;
 
 /// <summary>
-/// Horizontal slider. Value moves in steps of _minValue between _minValue and _maxValue.
+/// Horizontal slider. Value moves in steps of _step between _minValue and _maxValue.
 /// </summary>
 public class PbSlider : IControl, IControlable
 {
@@ -17,6 +17,7 @@ public class PbSlider : IControl, IControlable
     public float Value { get; set; }
     private readonly int _minValue;
     private readonly int _maxValue;
+    private readonly int _step;
     private readonly Func<bool> _setHandle;
 
     public PbSlider(float minVal, float maxVal, Func<bool> setHandle)
@@ -29,19 +30,20 @@ public class PbSlider : IControl, IControlable
             range *= 100;
         }
         var fixedRange = (int)range;
-        // The step is one hundredth of the range. For a range of 100, the step is 1, the maximum
-        // is 100 and the start value is 50.
-        _minValue = fixedRange / 100;
-        _maxValue = fixedRange;
-        Value = fixedRange / 2;
+        // The step is one hundredth of the range. For 20 to 120, the step is 1 and the start
+        // value is 70.
+        _step = fixedRange / 100;
+        _minValue = (int)minVal;
+        _maxValue = (int)maxVal;
+        Value = _minValue + fixedRange / 2;
 
         // Throws if the range truncates to below 100, because the loop writes indices up to 99.
         var steps = new float[fixedRange];
 
-        steps[0] = _minValue;
+        steps[0] = _step;
         for (int i = 1; i < 100; i++)
         {
-            steps[i] = steps[i - 1] + _minValue;
+            steps[i] = steps[i - 1] + _step;
         }
     }
 
@@ -58,11 +60,11 @@ public class PbSlider : IControl, IControlable
 
         if (_isSelected)
         {
-            graphics.FillRectangle(Brushes.White, xCoordinate + (Value - _minValue) * width / _maxValue, yCoordinate - height, height * 2, height * 3);
+            graphics.FillRectangle(Brushes.White, xCoordinate + (Value - _minValue) * width / (_maxValue - _minValue), yCoordinate - height, height * 2, height * 3);
         }
         else
         {
-            graphics.DrawRectangle(pen, xCoordinate + Value * width / _maxValue, yCoordinate - height, height * 2, height * 3);
+            graphics.DrawRectangle(pen, xCoordinate + (Value - _minValue) * width / (_maxValue - _minValue), yCoordinate - height, height * 2, height * 3);
         }
     }
 
@@ -95,7 +97,7 @@ public class PbSlider : IControl, IControlable
         {
             return false;
         }
-        Value -= _minValue;
+        Value -= _step;
         _setHandle();
         return true;
     }
@@ -106,7 +108,7 @@ public class PbSlider : IControl, IControlable
         {
             return false;
         }
-        Value += _minValue;
+        Value += _step;
         _setHandle();
         return true;
     }
