@@ -424,6 +424,13 @@ namespace PB_ServerManagement
         }
         private void GridSplitter_DragCompleted(object sender, System.Windows.Controls.Primitives.DragCompletedEventArgs e)
         {
+            // A drag ended by the snap above (its released capture) or by Escape is cancelled: it
+            // keeps the snapped state and the last user-set position.
+            if (e.Canceled)
+            {
+                return;
+            }
+
             var containerHeight = PageControlGrid.ActualHeight;
             var rowHeight = PageControlGrid.RowDefinitions[2].ActualHeight;
             // The list row's share of the grid height becomes the new SplitterPosition. For
@@ -433,8 +440,8 @@ namespace PB_ServerManagement
             var rowHeightShare = rowHeight / containerHeight;
 
             ViewModel.SplitterPosition = rowHeightShare;
-            // Any completed drag switches to UserSet, so the default branches above apply the new
-            // SplitterPosition.
+            // Any drag that is not cancelled switches to UserSet, so the default branches above
+            // apply the new SplitterPosition.
             ViewModel.GridState = GridState.UserSet;
         }
         private void SelectAllDevices(object sender, ExecutedRoutedEventArgs e)

@@ -218,8 +218,8 @@ namespace PB_ServerManagement.Utils
 
             var data = Encoding.ASCII.GetBytes(message);
 
-            // The bytes go to the same endpoint twice: once through the client and once through
-            // the connection.
+            // The client wrapper refuses an explicit target (InvalidTarget), so only the
+            // connection's send, which finds the client by its endpoint, writes the bytes.
             client.Send(data, client.RemoteEndPoint);
             _connection.Send(data, client.RemoteEndPoint);
         }
